@@ -1,0 +1,36 @@
+using System;
+
+[Serializable]
+public class MotionDataArray
+{
+    public String[] MotionName;
+    public MotionData[] Motion;
+    public int[] MotionStepSize;
+    public int nMotionDataCount;
+
+    /// <summary>
+    /// Same as the MotionDataFile constructor but with a caller-chosen slot count. Missing sizes
+    /// give motions with zero steps.
+    /// </summary>
+    public MotionDataArray(int nIronActMax, int[] nNewMoionStepSize)
+    {
+        MotionName = new string[nIronActMax];
+        Motion = new MotionData[nIronActMax];
+        MotionStepSize = new int[nIronActMax];
+        nMotionDataCount = nIronActMax;
+        
+
+        for (int n = 0; n < Motion.Length; n++)
+        {
+            if (nNewMoionStepSize.Length > n)
+            {
+                this.MotionStepSize[n] = nNewMoionStepSize[n];               
+            }
+        }
+
+        for (int n = 0; n < Motion.Length; n++)
+        {
+            this.Motion[n] = new MotionData(this.MotionStepSize[n]);
+        }
+    }
+}

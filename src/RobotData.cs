@@ -1,0 +1,71 @@
+using System;
+
+[Serializable]
+public class RobotData
+{
+    public byte nRobotID;
+    public byte nBatteryFullVoltage;
+    public byte nBatteryLowWarningVoltage;
+
+    public byte nMotionSpeedRate;
+
+    public byte nBalance_PID_Kp;
+    public byte nBalance_PID_Ki;
+    public byte nBalance_PID_Kd;
+    public byte nAutoRecovery_TriggerAngle;
+    public byte nAutoRecovery_FrontDownMotion;
+    public byte nAutoRecovery_RearDownMotion;
+
+    public bool[] bActuator_Direction = new bool[Constants.mtMax];
+    public bool[] bActuator_Activation = new bool[Constants.mtMax];
+
+    public int[] nActuator_ZeroPosition = new int[Constants.mtMax];
+    public int[] nActuator_BasicPosePosition = new int[Constants.mtMax];
+
+    public RobotData()
+    {
+        for (int i = 0; i < Constants.mtMax; i++)
+        {
+            bActuator_Direction[i] = true;
+            bActuator_Activation[i] = true;
+            // The zero position defaults to the real-range midpoint, (1023 + 1) / 2 = 512.
+            nActuator_ZeroPosition[i] = (Constants.nActuatorPositionReal_Max + 1) / 2;
+            nActuator_BasicPosePosition[i] = 0;
+        }
+
+        nRobotID = 0x01;
+        nBatteryFullVoltage = 126;
+        nBatteryLowWarningVoltage = 105;
+        nMotionSpeedRate = 100;
+        nBalance_PID_Kp = 50;
+        nBalance_PID_Ki = 0;
+        nBalance_PID_Kd = 20;
+        nAutoRecovery_TriggerAngle = 75;
+        nAutoRecovery_FrontDownMotion = 0x00;
+        nAutoRecovery_RearDownMotion = 0x00;
+    
+        // Every optional function starts disabled, and RTS_Tx_FunctionEnable keeps the enum
+        // default, which is also None.
+        this.FunctionEnable = FunctionEnableByte.None;
+    }
+
+    public byte nRTS_Tx_MotionSpeedRate = 100;
+
+    [Flags]
+    public enum FunctionEnableByte : int
+    {
+        None                    = 0x00000000,
+        BalanceControl          = 0x00000001,
+        AutoRecovery            = 0x00000002,
+        Flag_2                  = 0x00000004,
+        Flag_3                  = 0x00000008,
+        Flag_4                  = 0x00000010,
+        Flag_5                  = 0x00000020,
+        Flag_6                  = 0x00000040,
+        TotalTorque             = 0x00000080,
+        All = 0x7FFFFFFF
+    }
+
+    public FunctionEnableByte FunctionEnable;
+    public FunctionEnableByte RTS_Tx_FunctionEnable;
+}

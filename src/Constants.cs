@@ -78,6 +78,9 @@ public class Constants
         Flag_12 = 0x1000,
         Flag_13 = 0x2000,
         Flag_14 = 0x4000,
+        ALR_BRD_DCCKT = Flag_12,
+        ALR_BRD_IMPEDANCE = Flag_13,
+        ALR_BRD_PRESSURE = Flag_14,
 
         /// <summary>
         /// unchecked is needed so the 0x8000 literal converts to int inside the enum declaration.
@@ -188,4 +191,35 @@ public class Constants
         RequestFeedbackControllerInfo = 133,
         SendTag_255 = 255,
     }
+
+    /// <summary>
+    /// Command codes that have no SendTag of the same value; every other command's code is its
+    /// SendTag value.
+    /// </summary>
+    public enum Command
+    {
+        FeedbackRequest = 2,
+        MoveActuatorPositionAim = 3,
+        MoveActuatorPositionReal = 7,
+        SetLED = 8,
+        PlayPiezo = 9,
+    }
+
+    public class Main
+    {
+        public enum FEEDBACK_CONTROLLER_COMMAND
+        {
+            SingleStepMove = SendTag.SingleStepMove,
+            ROBT_RealTimeSetting = SendTag.RealTimeSet,
+            PoseCaptureSet = SendTag.PoseCaptureSet,
+        }
+    }
+}
+
+/// <summary>
+/// The motion slots the robot holds: 0 up to Max - 1.
+/// </summary>
+public enum BondingMotion : int
+{
+    Max = Constants.nIronActMax,
 }

@@ -270,7 +270,7 @@ public class MotionData
     /// swap the two six-axis groups, 12..16 and 17..21 swap with each other, and 22 and 23 stay in
     /// place.
     /// </summary>
-    static readonly int[] nSymmetryID = new int[]
+    public static readonly int[] nSymmetryID = new int[]
     {
         6, 7, 8, 9, 10, 11, //R
         0, 1, 2, 3, 4, 5, //L

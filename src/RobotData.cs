@@ -51,6 +51,47 @@ public class RobotData
 
     public byte nRTS_Tx_MotionSpeedRate = 100;
 
+    public const int bMotionStpMax = Constants.nStepSize_Max;
+
+    /// <summary>
+    /// The pad and joystick inputs of the robot control form, with the values of
+    /// Constants.CtrlNormalButton and Constants.CtrlJoystickButton.
+    /// </summary>
+    public enum UserInputPushedList : int
+    {
+        INPUT_LU = Constants.CtrlNormalButton.LU,
+        INPUT_LR = Constants.CtrlNormalButton.LR,
+        INPUT_LD = Constants.CtrlNormalButton.LD,
+        INPUT_LL = Constants.CtrlNormalButton.LL,
+        INPUT_RU = Constants.CtrlNormalButton.RU,
+        INPUT_RR = Constants.CtrlNormalButton.RR,
+        INPUT_RD = Constants.CtrlNormalButton.RD,
+        INPUT_RL = Constants.CtrlNormalButton.RL,
+        INPUT_F1 = Constants.CtrlNormalButton.F1,
+        INPUT_F2 = Constants.CtrlNormalButton.F2,
+        NONE = Constants.CtrlNormalButton.None,
+
+        LEFT_JOYSTICK_NONE = Constants.CtrlJoystickButton.L_None,
+        LEFT_JOYSTICK_U,
+        LEFT_JOYSTICK_UR,
+        LEFT_JOYSTICK_R,
+        LEFT_JOYSTICK_DR,
+        LEFT_JOYSTICK_D,
+        LEFT_JOYSTICK_DL,
+        LEFT_JOYSTICK_L,
+        LEFT_JOYSTICK_UL,
+
+        RIGHT_JOYSTICK_NONE = Constants.CtrlJoystickButton.R_None,
+        RIGHT_JOYSTICK_U,
+        RIGHT_JOYSTICK_UR,
+        RIGHT_JOYSTICK_R,
+        RIGHT_JOYSTICK_DR,
+        RIGHT_JOYSTICK_D,
+        RIGHT_JOYSTICK_DL,
+        RIGHT_JOYSTICK_L,
+        RIGHT_JOYSTICK_UL,
+    }
+
     [Flags]
     public enum FunctionEnableByte : int
     {
@@ -62,6 +103,12 @@ public class RobotData
         Flag_4                  = 0x00000010,
         Flag_5                  = 0x00000020,
         Flag_6                  = 0x00000040,
+        BodyIMUPitchRoll        = Flag_2,
+        BodyIMUYaw              = Flag_3,
+        QuickCompliance         = Flag_4,
+        SoftWalkCompliance      = Flag_5,
+        SensorIRRemote          = Flag_6,
+        SensorIRCoeff           = 0x00000100,
         TotalTorque             = 0x00000080,
         All = 0x7FFFFFFF
     }

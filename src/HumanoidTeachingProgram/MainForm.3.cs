@@ -506,6 +506,9 @@ namespace HumanoidTeachingProgram
         {
             SplashScreenForm frm = new SplashScreenForm(this);
             frm.ShowDialog();
+
+            if (m_stmCPAutoLink != null)
+                toolStripLabel_PortName.Text = m_stmCPAutoLink;
         }
         private void buttonPushStepImage_Click(object sender, EventArgs e)
         {

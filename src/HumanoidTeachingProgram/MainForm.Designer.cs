@@ -602,6 +602,9 @@ namespace HumanoidTeachingProgram
             {
                 SplashScreenForm form = new SplashScreenForm(this);
                 form.ShowDialog();
+
+                if (m_stmCPAutoLink != null)
+                    toolStripLabel_PortName.Text = m_stmCPAutoLink;
             }
         }
 

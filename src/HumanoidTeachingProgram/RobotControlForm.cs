@@ -72,7 +72,6 @@ namespace HumanoidTeachingProgram
         public int m_nMeanRollDifferential, m_nOutput_RollDifferential;
         public int m_nOld_Pitch, m_nOld_Roll;        
 
-        private System.ComponentModel.IContainer components;
         private GroupBox groupBoxRobotCtrl;
         private PictureBox pictureBoxUserRobotCtrl;
         private CheckBox checkL2;

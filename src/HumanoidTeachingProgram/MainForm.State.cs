@@ -1,0 +1,201 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Globalization;
+using System.IO.Ports;
+using System.Resources;
+using System.Threading;
+using System.Windows.Forms;
+using HumanoidTeachingProgram.Communications.Datagram.Commander;
+
+namespace HumanoidTeachingProgram
+{
+    delegate void crossHandler(int mot);
+
+    /// <summary>
+    /// The main window's state, its start-up and the members its handlers share.
+    /// </summary>
+    public partial class MainForm : Form
+    {
+        #region [// Serial link and robot ]
+
+        public SerialPort HI;
+        public CommandSender m_Execute;
+        public RobotData m_Robot = new RobotData();
+        public RobotIKData m_RobotIK = new RobotIKData();
+
+        public ResourceManager resManager = Language.ResString.ResourceManager;
+        public CultureInfo cultureInfo = CultureInfo.CurrentUICulture;
+
+        public Constants.Flag BitArray = Constants.Flag.None;
+        public bool[] m_sndTgOn = new bool[256];
+
+        public bool m_bCOMUserOpened;
+        public string m_stmCP_LastConnected = string.Empty;
+        public string m_stmCPAutoLink;
+
+        public int m_CommCallTickOver;
+        public int m_nTickFeedbackRx_NoResponse;
+        public int m_nTickCommandSendSingleStepMove;
+        public int m_nTickCommandSendRealTimeSetting;
+        public int m_nTickCommandSendPoseCaptureSet;
+        public bool m_bPortOpen_FeedbackRequestRobotZeroPosition;
+        public bool m_bPortOpen_FeedbackRequestRobotBasicSetting;
+        public bool m_bPortOpen_FeedbackRequestRobotBasicPose;
+
+        // Receive parser (serial_Rx_Process).
+        private byte CKS;
+        private byte nRxID;
+        private int callSend, callTemp, clStrmNum;
+        private byte[] clStrm = new byte[80];
+
+        // Robot status.
+        public int conAngPitch, conAngRoll, conAngYaw;
+        public int conPowRemaining;
+        public int conInputVoltage;
+        public int conCurMotion, conNextMotion;
+        public byte conFunctionEnableByte;
+        public int m_filterBatteryRemaining;
+        public int m_outputBatteryRemaining;
+
+        public byte[] m_nPosCapEn = new byte[3];
+        public byte[] m_nZeroCapEn = new byte[3];
+        public int[] m_nActuatorGetPosition = new int[Constants.mtMax];
+
+        // Motions read back from the robot.
+        public MotionData[] ironActRx = new MotionData[Constants.nIronActMax];
+        public bool[] m_bOnMotionProperty = new bool[Constants.nIronActMax];
+        public bool[,] m_bOnMotionStep = new bool[Constants.nIronActMax, Constants.nStepSize_Max];
+        public string[] m_MotionNameRRx = new string[Constants.nIronActMax];
+
+        public uint irRemoteCode;
+        public byte irRemoteMotion;
+        public string irRemoteCodeNameStr;
+        public bool IrRemoteReceivedFlag;
+
+        public char[] FwVersion = new char[3];
+        public bool FwVersionReceivedFlag;
+
+        #endregion
+
+        #region [// Motion editing ]
+
+        public MotionData[] m_ActEct = new MotionData[Constants.nIronActMax];
+        public MotionDataFile[] m_File = { new MotionDataFile(), new MotionDataFile() };
+        public string[] m_strMotionDataFile = new string[2];
+        public MotionData.MotionStep m_TxStpSingleStepMove = new MotionData.MotionStep();
+
+        public Color[] ClrPlt = new Color[64];
+        public int[] m_nCtrlBndMtn = new int[Constants.nCtrlIronActMax];
+
+        public int actSel;
+        public int frameSel;
+        public int motID;
+        public int m_framePreviousSelected;
+        public int motion_lst_block;
+        public bool MotionDataChangedFlag;
+
+        private int[] nSymmetryID = MotionData.nSymmetryID;
+        private bool[] m_bPOSE_EDIT_ENABLE = new bool[Constants.mtMax];
+        private bool[] m_bTxRequestActPos = new bool[Constants.mtMax];
+        private bool m_enableMsClkMvActuatorPositionChange;
+        private Point mousePrvLoc;
+
+        #endregion
+
+        public MainForm()
+        {
+            for (int i = 0; i < Constants.nIronActMax; i++)
+            {
+                m_ActEct[i] = new MotionData();
+                ironActRx[i] = new MotionData();
+            }
+
+            HI = new SerialPort();
+            m_Execute = new CommandSender(this);
+
+            InitializeComponent();
+            InitializeClrPlt();
+
+            HI.DataReceived += new SerialDataReceivedEventHandler(HI_DataReceived);
+
+            this.KeyPreview = true;
+            this.timer_ActuatorControl.Tick += new EventHandler(GlobalMouseEventHandler);
+
+            UpdateFilePROTOCOLGridView(true);
+            UpdateMotionData_ListView(true);
+            UpdatePresentStep(true);
+
+            timer_DisplayUpdate.Start();
+            timer_ActuatorControl.Start();
+            timer_FeedbackRequest_CommandTx.Start();
+            timer_10msec.Start();
+
+            // Mono never raises SerialPort.DataReceived, so a background thread hands what the
+            // robot sends to HI_DataReceived instead.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                Thread rxThread = new Thread(HI_PollDataReceived);
+                rxThread.IsBackground = true;
+                rxThread.Start();
+            }
+        }
+
+        private void HI_PollDataReceived()
+        {
+            while (!IsDisposed)
+            {
+                if (HI.IsOpen && HI.BytesToRead > 0)
+                    HI_DataReceived(HI, null);
+                else
+                    Thread.Sleep(1);
+            }
+        }
+
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+            toolStripLabel_PortName.Text = RxTempReg("COM Port");
+            HI_RefreshPortList();
+        }
+
+        private void MainForm_KeyDown(object sender, KeyEventArgs e)
+        {
+            dataGridView_FMtn_KeyDown(sender, e);
+        }
+
+        private void MainForm_Scroll(object sender, ScrollEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Waits ms milliseconds. On the UI thread the window keeps handling its messages while it
+        /// waits, so replies and timers are served.
+        /// </summary>
+        public void Delay(int ms)
+        {
+            if (InvokeRequired || !IsHandleCreated)
+            {
+                Thread.Sleep(ms);
+                return;
+            }
+
+            Stopwatch stopwatch = Stopwatch.StartNew();
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(1);
+            } while (stopwatch.ElapsedMilliseconds < ms);
+        }
+
+        /// <summary>
+        /// Forgets any earlier reply for motion mot, so only a new one counts.
+        /// </summary>
+        public void ResetIronActionRxStatus(int mot)
+        {
+            m_bOnMotionProperty[mot] = false;
+
+            for (int stp = 0; stp < Constants.nStepSize_Max; stp++)
+                m_bOnMotionStep[mot, stp] = false;
+        }
+    }
+}

@@ -1470,7 +1470,6 @@ namespace HumanoidTeachingProgram
             this.radioButton2.Name = "radioButton2";
             this.radioButton2.TabStop = true;
             this.radioButton2.UseVisualStyleBackColor = true;
-            this.serviceController1.ServiceName = "UI0Detect";
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             resources.ApplyResources(this, "$this");
             this.Controls.Add(this.radioButton2);

@@ -211,7 +211,7 @@ namespace HumanoidTeachingProgram
             
             // The upper grid covers motions 0..99 directly; the 200 bound only filters out invalid
             // row indexes.
-            if (dataGridView_FMtn.CurrentCell.RowIndex < 0 || 200 <= dataGridView_FMtn.CurrentCell.RowIndex)
+            if (dataGridView_FMtn.CurrentCell == null || dataGridView_FMtn.CurrentCell.RowIndex < 0 || 200 <= dataGridView_FMtn.CurrentCell.RowIndex)
                 return;
 
             if (MotionDataChangedFlag == true)
@@ -239,7 +239,7 @@ namespace HumanoidTeachingProgram
 
         private void dataGridView_FMLtn_SelectionChanged(object sender, EventArgs e)
         {
-            if (dataGridView_FMLtn.CurrentCell.RowIndex < 0 || 200 <= dataGridView_FMLtn.CurrentCell.RowIndex)
+            if (dataGridView_FMLtn.CurrentCell == null || dataGridView_FMLtn.CurrentCell.RowIndex < 0 || 200 <= dataGridView_FMLtn.CurrentCell.RowIndex)
                 return;
 
             if (MotionDataChangedFlag == true)

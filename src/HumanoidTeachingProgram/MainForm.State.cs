@@ -120,6 +120,29 @@ namespace HumanoidTeachingProgram
             HI.DataReceived += new SerialDataReceivedEventHandler(HI_DataReceived);
 
             this.KeyPreview = true;
+
+            // Step list columns: step, repeat mark, move time, stop time, reference pitch and
+            // roll, then the 24 actuators (UpdateMotionData_ListView).
+            listViewMotionStream.Columns.Add(resManager.GetString("STEP", cultureInfo), 64);
+            listViewMotionStream.Columns.Add("Repeat", 48);
+            listViewMotionStream.Columns.Add("Move", 56);
+            listViewMotionStream.Columns.Add("Stop", 56);
+            listViewMotionStream.Columns.Add("Pitch", 48);
+            listViewMotionStream.Columns.Add("Roll", 48);
+            for (int i = 0; i < Constants.mtMax; i++)
+                listViewMotionStream.Columns.Add(i.ToString(), 40);
+
+            // The time and reference angle boxes are read by index: time = 255 - index,
+            // pitch = 900 - index, roll = 1799 - index.
+            for (int i = 255; i >= 0; i--)
+            {
+                motorJogMtnTm.Items.Add(i.ToString());
+                motorJogStTm.Items.Add(i.ToString());
+            }
+            for (int i = 900; i >= -900; i--)
+                motorJogRefAngPitch.Items.Add(string.Format("{0:F1}", 0.1 * i));
+            for (int i = 1799; i >= -1800; i--)
+                motorJogRefAngRoll.Items.Add(string.Format("{0:F1}", 0.1 * i));
             this.timer_ActuatorControl.Tick += new EventHandler(GlobalMouseEventHandler);
 
             UpdateFilePROTOCOLGridView(true);
@@ -156,6 +179,10 @@ namespace HumanoidTeachingProgram
         {
             toolStripLabel_PortName.Text = RxTempReg("COM Port");
             HI_RefreshPortList();
+
+            // The hidden list's grid may have selected its first motion while the window was
+            // built; start on the motion of the list that is shown.
+            tabControl_MotionList_SelectedIndexChanged(sender, e);
         }
 
         private void MainForm_KeyDown(object sender, KeyEventArgs e)

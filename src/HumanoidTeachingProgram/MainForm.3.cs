@@ -194,6 +194,8 @@ namespace HumanoidTeachingProgram
             {
                 nTotalSeconds += Convert.ToInt32(m_ActEct[mot].Step[i].fMoveTime + m_ActEct[mot].Step[i].fStopTime);
             }
+            // Step times are in 10 ms units.
+            nTotalSeconds /= 100;
             int nSeconds, nMinutes, nHours;
             nSeconds = nTotalSeconds % 60;
             nMinutes = (nTotalSeconds / 60) % 60;
@@ -550,9 +552,10 @@ namespace HumanoidTeachingProgram
         }
         private void contextMenuStrip_StepEditOpening(object sender, CancelEventArgs e)
         {
+            // Mono returns no data object at all for an empty clipboard.
             IDataObject data = Clipboard.GetDataObject();
 
-            if (data.GetDataPresent(typeof(MotionData.MotionStep).FullName))
+            if (data != null && data.GetDataPresent(typeof(MotionData.MotionStep).FullName))
             {
                 contextMenuStrip_StepEdit.Items[1].Enabled = true;
             }
@@ -563,13 +566,14 @@ namespace HumanoidTeachingProgram
         }
         private void ToolStripMenuItem_StepCopy_Click(object sender, EventArgs e)
         {
-            Clipboard.SetDataObject(new MotionData.MotionStep(m_ActEct[actSel].Step[frameSel]));
+            // Wrapped in a DataObject: Mono drops a bare object whose type it has not seen as a format.
+            Clipboard.SetDataObject(new DataObject(new MotionData.MotionStep(m_ActEct[actSel].Step[frameSel])));
         }
         private void ToolStripMenuItem_StepPaste_Click(object sender, EventArgs e)
         {
             IDataObject data = Clipboard.GetDataObject();
 
-            if (data.GetDataPresent(typeof(MotionData.MotionStep).FullName))
+            if (data != null && data.GetDataPresent(typeof(MotionData.MotionStep).FullName))
             {
                 MotionData.MotionStep tmp = (MotionData.MotionStep)data.GetData(typeof(MotionData.MotionStep).FullName);
                 m_ActEct[actSel].StepCopy(tmp, m_ActEct[actSel].Step[frameSel]);

@@ -63,8 +63,8 @@ namespace HumanoidTeachingProgram
 				case Constants.CtrlJoystickButton.R_315D: nMotionIndex = controlUserMotion_RightJoystick_UL.SelectedIndex; break;
 			}
 
-			// Indices 199 and above are sent as 255.
-			if (nMotionIndex >= 199)
+			// The "no motion" entry, index 200, and above are sent as 255.
+			if (nMotionIndex >= 200)
 				nMotionIndex = 255;
 			
 			//-----------------------------------------------------

@@ -552,7 +552,7 @@ namespace HumanoidTeachingProgram
                                              mouseGlobalCoordXY.Y + (pictureBoxInput_LR.Height >> 1));
             if (CalculateXY(mouseGlobalCoordXYCi, MousePosition) < 18)
             {
-                m_nInputUserPushed = (int)RobotData.UserInputPushedList.INPUT_LL;
+                m_nInputUserPushed = (int)RobotData.UserInputPushedList.INPUT_LR;
                 return;
             }
 
@@ -570,7 +570,7 @@ namespace HumanoidTeachingProgram
                                              mouseGlobalCoordXY.Y + (pictureBoxInput_LL.Height >> 1));
             if (CalculateXY(mouseGlobalCoordXYCi, MousePosition) < 18)
             {
-                m_nInputUserPushed = (int)RobotData.UserInputPushedList.INPUT_LR;
+                m_nInputUserPushed = (int)RobotData.UserInputPushedList.INPUT_LL;
                 return;
             }
 

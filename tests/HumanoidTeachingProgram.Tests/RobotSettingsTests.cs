@@ -1,0 +1,333 @@
+extern alias standin;
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows.Forms;
+using standin::RobotStandIn;
+using Xunit;
+
+namespace HumanoidTeachingProgram.Tests
+{
+    /// <summary>
+    /// The robot basic setting, robot control and IR remote dialogs, each opened from the main
+    /// window with the port open and worked through its whole exchange with the stand-in.
+    /// </summary>
+    public class RobotSettingsTests
+    {
+        [Fact]
+        public void BasicSettingShowsVersionReadsSavesResetsAndCapturesZero()
+        {
+            Run(robot =>
+            {
+                robot.Board.FirmwareVersion = "123";
+                MainForm form = Open();
+                try
+                {
+                    form.m_Robot.nMotionSpeedRate = 77;             // stale local values the read must replace
+                    form.m_Robot.nActuator_ZeroPosition[3] = 100;
+                    int top = 0;
+                    WorkDialog(form, "ToolStripMenuItem_RobotBasicSetting", 30,
+                        d => Get<Label>(d, "label_Version").Text == "V 1.23" && Ready(d),
+                        d =>
+                        {
+                            Assert.Equal(100, form.m_Robot.nMotionSpeedRate);
+                            Assert.Equal(512m, Get<NumericUpDown>(d, "motorSetZeroPos3").Value);
+                            Get<DomainUpDown>(d, "motorJogSelectedID").SelectedIndex = 23 - 3;  // servo 3
+                            Get<RadioButton>(d, "radioButton_DirectionReverse").Checked = true;
+                            Edit(Get<NumericUpDown>(d, "motorSetZeroPos3"), c => c.Value = 600);
+                            Edit(Get<DomainUpDown>(d, "motorJogMotionSpeedRate"), c => c.SelectedIndex = 150 - 120);
+                            Get<Button>(d, "button_Save").PerformClick();
+                            return true;
+                        },
+                        d => Ready(d) && robot.Board.Settings.nMotionSpeedRate == 120,
+                        d =>
+                        {
+                            var s = robot.Board.Settings;
+                            Assert.Equal(600, s.nActuator_ZeroPosition[3]);
+                            Assert.False(s.bActuator_Direction[3]);
+                            Get<Button>(d, "button_DirectionTest_Positive").PerformClick();
+                            return true;
+                        },
+                        d => (top = Math.Max(top, robot.Board.LivePositions[3])) >= 10,   // turns the right way
+                        d =>
+                        {
+                            d.BeginInvoke((Action)(() => Get<Button>(d, "button_FactoryReset").PerformClick()));
+                            return true;
+                        },
+                        d => AnswerBox(d, DialogResult.Yes),
+                        d => Ready(d) && robot.Board.Settings.nMotionSpeedRate == 100 && form.m_Robot.nActuator_ZeroPosition[3] == 512,
+                        d =>
+                        {
+                            robot.Board.SetLivePosition(5, 40);         // servo 5 turned by hand
+                            Get<RadioButton>(d, "radioButtonGetAll").Checked = true;
+                            return true;
+                        },
+                        d => form.m_Robot.nActuator_ZeroPosition[5] == 552,
+                        d =>
+                        {
+                            Get<Button>(d, "buttonGetSet").PerformClick();
+                            Get<Button>(d, "button_Save").PerformClick();
+                            return true;
+                        },
+                        d => Ready(d) && robot.Board.Settings.nActuator_ZeroPosition[5] == 552,
+                        d => robot.Board.CaptureMasks.All(m => m == 0));
+                    Assert.Equal(3, robot.Board.CommandCount((int)Constants.SendTag.RequestFeedbackControllerInfo));
+                }
+                finally { form.Close(); }
+            });
+        }
+
+        [Fact]
+        public void RobotControlLoadsNamesAndThePadPlaysTheBoundMotion()
+        {
+            Run(robot =>
+            {
+                Name(robot, 7, "Walk"); Name(robot, 42, "Wave"); Name(robot, 199, "Bow");
+                MainForm form = Open();
+                try
+                {
+                    WorkDialog(form, "robotControlToolStripMenuItem", 40,
+                        d => Get<Timer>(d, "timerRobotCommandTx").Enabled,
+                        d =>
+                        {
+                            Assert.Equal("[199] Bow", Get<ComboBox>(d, "controlUserMotionInput_F1").Items[199]);
+                            Assert.Equal("Wave", form.m_MotionNameRRx[42]);
+                            Assert.True(Get<CheckBox>(d, "checkTotalTorque").Checked);
+                            Get<ComboBox>(d, "controlUserMotionInput_LR").SelectedIndex = 7;
+                            Get<ComboBox>(d, "controlUserMotionInput_LL").SelectedIndex = 42;
+                            Get<ComboBox>(d, "controlUserMotionInput_F1").SelectedIndex = 199;
+                            return true;
+                        },
+                        // The left pad's right arrow, its left arrow, then F1 bound to motion 199.
+                        Press("pictureBoxInput_LR"), Played(robot, 7), Release, Played(robot, 255),
+                        Press("pictureBoxInput_LL"), Played(robot, 42), Release, Played(robot, 255),
+                        Press("pictureBoxInput_F1"), Played(robot, 199), Release, Played(robot, 255));
+                    Assert.Equal(7, form.RxIntReg("Ctrl Binding Motion 1"));
+                    Assert.Equal(42, form.RxIntReg("Ctrl Binding Motion 3"));
+                    Assert.Equal(199, form.RxIntReg("Ctrl Binding Motion 8"));
+                    Assert.Equal(form.m_Robot.nRTS_Tx_MotionSpeedRate, form.RxIntReg("Ctrl RT Setting 1"));
+                }
+                finally { Mouse(null, false); form.Close(); }
+            });
+        }
+
+        [Fact]
+        public void IrRemoteLoadsGetsCodeAddsDeletesAndSaves()
+        {
+            Run(robot =>
+            {
+                Name(robot, 42, "Wave"); Name(robot, 7, "Walk");
+                Ir(robot, 0, 0x11, 42, "PWR"); Ir(robot, 1, 0x22, 255, "STOP");
+                robot.Board.IrCodeReceiving = 0xABCDEF;
+                MainForm form = Open();
+                try
+                {
+                    DataGridView grid = null;
+                    WorkDialog(form, "iRRemoteSettingToolStripMenuItem", 30,
+                        d => (grid = Get<DataGridView>(d, "dataGridView_IrRemoteCode")).Rows.Count == 2
+                             && Get<Button>(d, "button_CodeTableRecovery").Enabled,
+                        d =>
+                        {
+                            Assert.Equal(new object[] { "PWR", "17", "42", "Wave" }, Row(grid, 0));
+                            Assert.Equal("MOTION STOP", grid.Rows[1].Cells[3].Value);
+                            Get<Button>(d, "button_CodeAdd").PerformClick();
+                            return Click(grid, 1, 2);
+                        },
+                        d => Get<Button>(d, "button_getIRcode").Enabled,
+                        d =>
+                        {
+                            Get<Button>(d, "button_getIRcode").PerformClick();
+                            grid.Rows[2].Cells[0].Value = "UP";
+                            grid.Rows[2].Cells[2].Value = "7";
+                            Assert.Equal(new object[] { "UP", "11259375", "7", "Walk" }, Row(grid, 2));
+                            return Click(grid, 0, 1);
+                        },
+                        d => grid.CurrentCell.RowIndex == 1 && Get<Button>(d, "button_CodeDelete").Enabled,
+                        d =>
+                        {
+                            Get<Button>(d, "button_CodeDelete").PerformClick();
+                            Assert.Equal(2, grid.Rows.Count);
+                            Get<Button>(d, "button_SaveIRcode").PerformClick();
+                            return true;
+                        });
+                    IrEntry up = robot.Board.GetIrEntry(1);
+                    Assert.Equal(0xABCDEFu, up.Code);
+                    Assert.Equal(7, up.Motion);
+                    Assert.Equal("UP\0\0\0", Encoding.UTF8.GetString(up.Name));
+                    Assert.Equal(0x11u, robot.Board.GetIrEntry(0).Code);
+                    Assert.Equal(RobotBoard.IrEndCode, robot.Board.GetIrEntry(2).Code);
+                }
+                finally { form.Close(); }
+            });
+        }
+
+        // ---------------------------------------------------------------- the dialog driver
+
+        static void Run(Action<PtyHost> body)
+        {
+            UiThread.Run(() => { using (PtyHost robot = RobotLink.Start()) body(robot); }, 90);
+        }
+
+        static MainForm Open()
+        {
+            MainForm form = UiThread.NewMainForm();
+            RobotLink.Open(form);
+            return form;
+        }
+
+        /// <summary>
+        /// Clicks the main window's menu item, then works the modal dialog it opens from a timer:
+        /// each step runs on every tick until it returns true, and the dialog is closed after the
+        /// last. Checks that status polling is stopped under the dialog and restarted after.
+        /// </summary>
+        static void WorkDialog(MainForm form, string menuItem, int seconds, params Func<Form, bool>[] steps)
+        {
+            Exception error = null;
+            Form dialog = null;
+            int next = 0;
+            bool busy = false;
+            Stopwatch watch = Stopwatch.StartNew();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                if (busy) return;
+                busy = true;
+                try
+                {
+                    dialog = dialog ?? Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (watch.Elapsed.TotalSeconds > seconds)
+                        throw new TimeoutException("dialog step " + next + " not done in " + seconds + " s");
+                    if (dialog == null) return;
+                    Assert.True((form.BitArray & Constants.Flag.EnRCSR) == 0, "status polling runs under the dialog");
+                    while (next < steps.Length && steps[next](dialog)) next++;
+                    if (next == steps.Length) { timer.Stop(); dialog.Close(); }
+                }
+                catch (Exception x)
+                {
+                    error = x;
+                    timer.Stop();
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).Reverse().ToList()) f.Close();
+                }
+                finally { busy = false; }
+            };
+            timer.Start();
+            Get<ToolStripMenuItem>(form, menuItem).PerformClick();
+            timer.Dispose();
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+            Assert.Equal(steps.Length, next);
+            Assert.True((form.BitArray & Constants.Flag.EnRCSR) != 0, "status polling not restarted");
+        }
+
+        static T Get<T>(object owner, string name) { return UiThread.Get<T>(owner, name); }
+
+        /// <summary>Controls and timers enabled again: the dialog's exchange is over.</summary>
+        static bool Ready(Form d)
+        {
+            return Get<Button>(d, "button_Save").Enabled && !Get<Timer>(d, "timer_FeedbackRequest").Enabled
+                && !Get<Timer>(d, "timerRobotZeroPositionSave").Enabled && !Get<Timer>(d, "timerRobotBasicSettingSave").Enabled
+                && !Get<Timer>(d, "timerRobotFactoryReset").Enabled;
+        }
+
+        /// <summary>A user edit: the handlers take only changes made while the control has focus.</summary>
+        static void Edit<T>(T control, Action<T> change) where T : Control
+        {
+            control.Focus();
+            Assert.True(control.Focused, control.Name + " took no focus");
+            change(control);
+        }
+
+        /// <summary>Answers the message box opened over dialog d, once it is there.</summary>
+        static bool AnswerBox(Form d, DialogResult answer)
+        {
+            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f != d);
+            if (box == null) return false;
+            box.DialogResult = answer;
+            return true;
+        }
+
+        static object[] Row(DataGridView grid, int row)
+        {
+            return grid.Rows[row].Cells.Cast<DataGridViewCell>().Select(c => (object)c.Value?.ToString().TrimEnd('\0')).ToArray();
+        }
+
+        // ---------------------------------------------------------------- the stand-in's memory
+
+        static void Name(PtyHost robot, int mot, string name)
+        {
+            byte[] body = new byte[71];
+            body[0] = (byte)mot; body[1] = 1; body[9] = 255;
+            Encoding.UTF8.GetBytes(name).CopyTo(body, 11);
+            robot.Board.Feed(RobotBoard.Frame(Constants.nBroadcastID, (byte)Constants.SendTag.MotionPropertySave, 110, body));
+        }
+
+        static void Ir(PtyHost robot, int index, uint code, int mot, string name)
+        {
+            byte[] body = new byte[12];
+            body[0] = (byte)index; BitConverter.GetBytes(code).CopyTo(body, 1); body[5] = (byte)mot;
+            Encoding.UTF8.GetBytes(name).CopyTo(body, 7);
+            robot.Board.Feed(RobotBoard.Frame(Constants.nBroadcastID, (byte)Constants.SendTag.StoreIrRemoteCodeTable, 130, body));
+        }
+
+        // ---------------------------------------------------------------- the pad, pressed through X
+
+        static Func<Form, bool> Press(string pad)
+        {
+            return d => { Mouse(Get<Control>(d, pad), true); return true; };
+        }
+
+        static bool Release(Form d) { Mouse(null, false); return true; }
+
+        /// <summary>Waits (3 s at most) until the robot plays a motion other than the last; it must be mot.</summary>
+        static Func<Form, bool> Played(PtyHost robot, int mot)
+        {
+            int before = -1;
+            Stopwatch watch = new Stopwatch();
+            return d =>
+            {
+                if (before < 0) { before = robot.Board.CurrentMotion; watch.Start(); }
+                if (robot.Board.CurrentMotion == before && watch.Elapsed.TotalSeconds < 3) return false;
+                Assert.Equal(mot, robot.Board.CurrentMotion);
+                return true;
+            };
+        }
+
+        /// <summary>Clicks the grid's cell (col, row) with the X pointer.</summary>
+        static bool Click(DataGridView grid, int col, int row)
+        {
+            Rectangle r = grid.GetCellDisplayRectangle(col, row, false);
+            Mouse(grid, new Point(r.X + r.Width / 2, r.Y + r.Height / 2), true);
+            Mouse(null, Point.Empty, false);
+            return true;
+        }
+
+        static IntPtr display;
+
+        /// <summary>Moves the X pointer to the centre of c (or to at in c) and presses the left button, or releases it.</summary>
+        static void Mouse(Control c, bool press)
+        {
+            Mouse(c, c == null ? Point.Empty : new Point(c.Width >> 1, c.Height >> 1), press);
+        }
+
+        static void Mouse(Control c, Point at, bool press)
+        {
+            if (display == IntPtr.Zero)
+                display = XOpenDisplay(IntPtr.Zero);
+            if (c != null)
+            {
+                Point p = c.PointToScreen(at);
+                XTestFakeMotionEvent(display, -1, p.X, p.Y, UIntPtr.Zero);
+            }
+            XTestFakeButtonEvent(display, 1, press ? 1 : 0, UIntPtr.Zero);
+            XFlush(display);
+        }
+
+        [DllImport("libX11.so.6")] static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11.so.6")] static extern int XFlush(IntPtr display);
+        [DllImport("libXtst.so.6")] static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, UIntPtr delay);
+        [DllImport("libXtst.so.6")] static extern int XTestFakeButtonEvent(IntPtr display, uint button, int press, UIntPtr delay);
+    }
+}

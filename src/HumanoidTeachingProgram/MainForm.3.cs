@@ -566,11 +566,18 @@ namespace HumanoidTeachingProgram
         }
         private void ToolStripMenuItem_StepCopy_Click(object sender, EventArgs e)
         {
+            // After the last step is deleted frameSel is -1: there is no step to copy or paste on.
+            if (frameSel < 0 || frameSel >= m_ActEct[actSel].nStepSize)
+                return;
+
             // Wrapped in a DataObject: Mono drops a bare object whose type it has not seen as a format.
             Clipboard.SetDataObject(new DataObject(new MotionData.MotionStep(m_ActEct[actSel].Step[frameSel])));
         }
         private void ToolStripMenuItem_StepPaste_Click(object sender, EventArgs e)
         {
+            if (frameSel < 0 || frameSel >= m_ActEct[actSel].nStepSize)
+                return;
+
             IDataObject data = Clipboard.GetDataObject();
 
             if (data != null && data.GetDataPresent(typeof(MotionData.MotionStep).FullName))

@@ -210,8 +210,9 @@ namespace HumanoidTeachingProgram
         {
             
             // The upper grid covers motions 0..99 directly; the 200 bound only filters out invalid
-            // row indexes.
-            if (dataGridView_FMtn.CurrentCell == null || dataGridView_FMtn.CurrentCell.RowIndex < 0 || 200 <= dataGridView_FMtn.CurrentCell.RowIndex)
+            // row indexes. Mono clears the grids' selection while the window is disposed, which
+            // is no change of motion.
+            if (Disposing || dataGridView_FMtn.CurrentCell == null || dataGridView_FMtn.CurrentCell.RowIndex < 0 || 200 <= dataGridView_FMtn.CurrentCell.RowIndex)
                 return;
 
             if (MotionDataChangedFlag == true)
@@ -239,7 +240,7 @@ namespace HumanoidTeachingProgram
 
         private void dataGridView_FMLtn_SelectionChanged(object sender, EventArgs e)
         {
-            if (dataGridView_FMLtn.CurrentCell == null || dataGridView_FMLtn.CurrentCell.RowIndex < 0 || 200 <= dataGridView_FMLtn.CurrentCell.RowIndex)
+            if (Disposing || dataGridView_FMLtn.CurrentCell == null || dataGridView_FMLtn.CurrentCell.RowIndex < 0 || 200 <= dataGridView_FMLtn.CurrentCell.RowIndex)
                 return;
 
             if (MotionDataChangedFlag == true)
@@ -469,11 +470,8 @@ namespace HumanoidTeachingProgram
             if (motorSetStepSound.Focused)
             {
                 m_ActEct[actSel].Step[frameSel].nSound = (int)motorSetStepSound.Value;
+                MotionDataChangedFlag = true;
             }
-
-            // This handler sets the changed flag even on programmatic updates, unlike the image
-            // and LED handlers, which set it only when the control has focus.
-            MotionDataChangedFlag = true;
         }
 
         private void motorSetStepLED_ValueChanged(object sender, EventArgs e)
@@ -761,8 +759,8 @@ namespace HumanoidTeachingProgram
         private void contextMenuStrip_MotionListOpening(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Paste is enabled only when the clipboard holds a MotionDataArray, found by the
-            // type's full name.
-            if (Clipboard.GetDataObject().GetDataPresent(typeof(MotionDataArray).FullName))
+            // type's full name (ContainsData, since Mono has no data object for an empty clipboard).
+            if (Clipboard.ContainsData(typeof(MotionDataArray).FullName))
                 contextMenuStrip_MotionList.Items[1].Enabled = true;
             else
                 contextMenuStrip_MotionList.Items[1].Enabled = false;
@@ -805,8 +803,9 @@ namespace HumanoidTeachingProgram
                 }
 
                 // The object must be serializable for the clipboard to carry it between processes;
-                // paste reads it back by the type's full name.
-                Clipboard.SetDataObject(MotionArray);
+                // paste reads it back by the type's full name. It goes in a DataObject because Mono
+                // drops a bare object whose type it has not seen as a format.
+                Clipboard.SetDataObject(new DataObject(MotionArray));
             }
             else
             {
@@ -837,7 +836,7 @@ namespace HumanoidTeachingProgram
                     }
                 }
 
-                Clipboard.SetDataObject(MotionArray);            
+                Clipboard.SetDataObject(new DataObject(MotionArray));            
             }
         }
 
@@ -845,7 +844,7 @@ namespace HumanoidTeachingProgram
         {
             IDataObject iDataObject = Clipboard.GetDataObject();
 
-            if (iDataObject.GetDataPresent(typeof(MotionDataArray).FullName))
+            if (iDataObject != null && iDataObject.GetDataPresent(typeof(MotionDataArray).FullName))
             {
                 MotionDataArray MotionArray = (MotionDataArray)iDataObject.GetData(typeof(MotionDataArray).FullName);
                 for (int MtnCnt = 0; MtnCnt < MotionArray.nMotionDataCount; MtnCnt++)

@@ -4,6 +4,10 @@ using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 
+// Every test body runs on the one UI thread, and a body that waits keeps that thread's messages
+// flowing: test classes must not run side by side.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace HumanoidTeachingProgram.Tests
 {
     /// <summary>

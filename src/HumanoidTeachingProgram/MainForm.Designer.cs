@@ -233,13 +233,17 @@ namespace HumanoidTeachingProgram
 
         private void GlobalMouseEventHandler(object sender, EventArgs e)
         {
+            // The pointer is read once: the offset and the place kept for the next tick must come
+            // from one reading, or a move made while this tick runs is lost.
+            System.Drawing.Point mousePos = MousePosition;
+
             // Only trigger the mouse movement when left button is pressed
             // There's no global handler for mouse up.
             if ((MouseButtons & MouseButtons.Left) != 0)
             {
                 System.Drawing.Point DragDropOffset = new System.Drawing.Point(
-                    MousePosition.X - mousePrvLoc.X,
-                    MousePosition.Y - mousePrvLoc.Y);
+                    mousePos.X - mousePrvLoc.X,
+                    mousePos.Y - mousePrvLoc.Y);
 
                 if (selectablePictureBox_JogDial.Focused && m_enableMsClkMvActuatorPositionChange)
                 {
@@ -353,8 +357,8 @@ namespace HumanoidTeachingProgram
                 // Disable shortcut and mouse movement.
                 m_enableMsClkMvActuatorPositionChange = false;
             }
-            mousePrvLoc.X = MousePosition.X;
-            mousePrvLoc.Y = MousePosition.Y;
+            mousePrvLoc.X = mousePos.X;
+            mousePrvLoc.Y = mousePos.Y;
         }
 
         /// <summary>

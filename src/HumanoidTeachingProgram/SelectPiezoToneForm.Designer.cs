@@ -13,7 +13,7 @@ namespace HumanoidTeachingProgram
             this.InitializeComponent();
 
             // Piezo Note 초기값 설정
-            m_nNI = srcCom.m_ActEct[srcCom.actSel].Step[srcCom.frameSel].nSound;
+            m_nNI = srcCom.m_ActEct[srcCom.actSel].Step[srcCom.frameSel].nPiezo;
 
             // 피아노 건반 갱신 및 Piezo 소리 테스트
             UpdatePianoKeyboard(new System.Drawing.Point(-1, -1));

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using standin::RobotStandIn;
@@ -304,8 +303,6 @@ namespace HumanoidTeachingProgram.Tests
             return true;
         }
 
-        static IntPtr display;
-
         /// <summary>Moves the X pointer to the centre of c (or to at in c) and presses the left button, or releases it.</summary>
         static void Mouse(Control c, bool press)
         {
@@ -314,20 +311,9 @@ namespace HumanoidTeachingProgram.Tests
 
         static void Mouse(Control c, Point at, bool press)
         {
-            if (display == IntPtr.Zero)
-                display = XOpenDisplay(IntPtr.Zero);
             if (c != null)
-            {
-                Point p = c.PointToScreen(at);
-                XTestFakeMotionEvent(display, -1, p.X, p.Y, UIntPtr.Zero);
-            }
-            XTestFakeButtonEvent(display, 1, press ? 1 : 0, UIntPtr.Zero);
-            XFlush(display);
+                Pointer.Move(c, at.X, at.Y);
+            Pointer.Button(press);
         }
-
-        [DllImport("libX11.so.6")] static extern IntPtr XOpenDisplay(IntPtr name);
-        [DllImport("libX11.so.6")] static extern int XFlush(IntPtr display);
-        [DllImport("libXtst.so.6")] static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, UIntPtr delay);
-        [DllImport("libXtst.so.6")] static extern int XTestFakeButtonEvent(IntPtr display, uint button, int press, UIntPtr delay);
     }
 }

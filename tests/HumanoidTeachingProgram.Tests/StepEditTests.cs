@@ -61,6 +61,7 @@ namespace HumanoidTeachingProgram.Tests
                     MotionData.MotionStep step = motion.Step[2];
                     Assert.Equal("120", Get<DomainUpDown>(form, "motorJogMtnTm").Text);
                     Assert.Equal(new[] { 120.0, 1.0 }, new[] { step.fMoveTime, step.fStopTime });
+                    Assert.EndsWith("00:00:02)", Get<GroupBox>(form, "groupBoxMotionStream").Text);   // 2.81 s in all
                     Assert.Equal(new[] { 300, 450 }, new[] { step.nRefAngle_Pitch, step.nRefAngle_Roll });
                     Assert.Equal(new[] { true, true, true, true }, new[] { step.bEnableImage, step.bEnableSound, step.bEnableLED, step.bEnablePiezo });
                     Assert.Equal(new[] { 5, 5, 5, 5 }, new[] { step.nImage, step.nSound, step.nLED, step.nPiezo });

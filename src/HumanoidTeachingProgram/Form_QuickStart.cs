@@ -17,7 +17,7 @@ namespace HumanoidTeachingProgram
 
             Label label = new Label();
             label.Text =
-                "1. Connect the robot, then press Auto Link, or pick the port and press Open.\n" +
+                "1. Connect the robot, then press Auto Link, or press Connect for the port shown.\n" +
                 "2. Pick a motion in the User (0-99) or Library (100-199) list.\n" +
                 "3. Add steps, then set each step's pose with the 24 actuator boxes, the jog dial\n" +
                 "    or the leg handles; with the port open the robot follows.\n" +

@@ -212,6 +212,27 @@ namespace HumanoidTeachingProgram.Tests
         }
 
         [Fact]
+        public void DownloadFromTheLibraryListStoresMotion100Up()
+        {
+            WithRobot((robot, form) =>
+            {
+                UiThread.Get<TabControl>(form, "tabControl_MotionList").SelectedIndex = 1;
+                form.dataGridView_FMLtn.CurrentCell = form.dataGridView_FMLtn.Rows[4].Cells[0];
+                form.dataGridView_FMLtn.ClearSelection();
+                form.dataGridView_FMLtn.Rows[4].Selected = true;
+                Assert.Equal(104, form.actSel);
+                AddTwoSteps(form);
+                form.dataGridView_FMLtn.Rows[4].Cells[0].Value = "Bow";
+
+                RunDialog(form, () => Click(form, "button_Download"), f => Every(5, f, () => f.IsDisposed), out bool polled);
+
+                Assert.Null(robot.Board.GetMotion(4));
+                Assert.Equal("Bow", robot.Board.GetMotion(104).Name);
+                Assert.Equal(-123, robot.Board.GetMotion(104).Steps[1].Aim[2]);
+            });
+        }
+
+        [Fact]
         public void MotionTestSendsPlaysAndPlotsTheAnglesUntilStop()
         {
             WithRobot((robot, form) =>

@@ -124,24 +124,9 @@ namespace HumanoidTeachingProgram.Tests
             }
         }
 
-        static void WithRobot(Action<PtyHost, MainForm> body, int seconds = 90)
+        static void WithRobot(Action<PtyHost, MainForm> body)
         {
-            UiThread.Run(() =>
-            {
-                using (var robot = RobotLink.Start())
-                {
-                    MainForm form = UiThread.NewMainForm();
-                    try
-                    {
-                        RobotLink.Open(form);
-                        body(robot, form);
-                    }
-                    finally
-                    {
-                        form.Close();
-                    }
-                }
-            }, seconds);
+            RobotLink.WithRobot((robot, form) => { RobotLink.Open(form); body(robot, form); });
         }
 
         // ------------------------------------------------------------------ the four dialogs

@@ -21,6 +21,28 @@ namespace HumanoidTeachingProgram.Tests
         }
 
         /// <summary>
+        /// Runs body on the UI thread with a stand-in (set up first by setup, if given) and the main
+        /// window as Program builds it; the port is left closed.
+        /// </summary>
+        public static void WithRobot(Action<PtyHost, MainForm> body, Action<RobotBoard> setup = null, int seconds = 90)
+        {
+            UiThread.Run(() =>
+            {
+                using (PtyHost robot = Start())
+                {
+                    setup?.Invoke(robot.Board);
+                    MainForm form = UiThread.NewMainForm();
+                    try { body(robot, form); }
+                    finally
+                    {
+                        form.MotionDataChangedFlag = false; // no "motion changed" prompt on closing
+                        form.Close();
+                    }
+                }
+            }, seconds);
+        }
+
+        /// <summary>
         /// Opens the port from the toolbar as a user does, and waits for the start-up exchange.
         /// </summary>
         public static void Open(MainForm form)

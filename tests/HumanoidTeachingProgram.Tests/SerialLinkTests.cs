@@ -15,24 +15,6 @@ namespace HumanoidTeachingProgram.Tests
     /// </summary>
     public class SerialLinkTests
     {
-        static void WithRobot(Action<PtyHost, MainForm> body, Action<RobotBoard> setup = null)
-        {
-            UiThread.Run(() =>
-            {
-                using (var robot = RobotLink.Start())
-                {
-                    setup?.Invoke(robot.Board);
-                    MainForm form = UiThread.NewMainForm();
-                    try { body(robot, form); }
-                    finally
-                    {
-                        form.MotionDataChangedFlag = false; // no "motion changed" prompt on closing
-                        form.Close();
-                    }
-                }
-            });
-        }
-
         static string Res(MainForm form, string key) { return form.resManager.GetString(key, form.cultureInfo); }
 
         static T Get<T>(MainForm form, string name) { return UiThread.Get<T>(form, name); }
@@ -76,7 +58,7 @@ namespace HumanoidTeachingProgram.Tests
         [Fact]
         public void RefreshFindsTheRobotsPortAndShowsIt()
         {
-            WithRobot((robot, form) =>
+            RobotLink.WithRobot((robot, form) =>
             {
                 ToolStripLabel port = Get<ToolStripLabel>(form, "toolStripLabel_PortName");
                 ToolStripButton refresh = Get<ToolStripButton>(form, "toolStripButton_RefleshPort");
@@ -90,7 +72,7 @@ namespace HumanoidTeachingProgram.Tests
         [Fact]
         public void OpenReadsTheRobotAndPollsItsStatusUntilClosed()
         {
-            WithRobot((robot, form) =>
+            RobotLink.WithRobot((robot, form) =>
             {
                 RobotLink.Open(form);
                 RobotData mine = form.m_Robot;
@@ -137,7 +119,7 @@ namespace HumanoidTeachingProgram.Tests
         [Fact]
         public void PortThatDoesNotOpenIsReportedThenAutoLinkOpensTheRobot()
         {
-            WithRobot((robot, form) =>
+            RobotLink.WithRobot((robot, form) =>
             {
                 string said = null;
                 UiThread.WhenModalOpens(f => { said = ModalText(f); f.Close(); });
@@ -153,7 +135,7 @@ namespace HumanoidTeachingProgram.Tests
         [Fact]
         public void StatusShowsBatteryAttitudeTorqueAndASilentRobotClosesThePortAfter3s()
         {
-            WithRobot((robot, form) =>
+            RobotLink.WithRobot((robot, form) =>
             {
                 RobotLink.Open(form);
                 // 11.55 V between low warning 10.5 V (20 %) and full 12.6 V (100 %): 60 %.
@@ -180,7 +162,7 @@ namespace HumanoidTeachingProgram.Tests
         [Fact]
         public void EditingAStepMovesTheRobotAndTorqueSwitchSendsTheSetting()
         {
-            WithRobot((robot, form) =>
+            RobotLink.WithRobot((robot, form) =>
             {
                 RobotLink.Open(form);
                 MotionData.MotionStep step = AddStep(robot, form);
@@ -210,7 +192,7 @@ namespace HumanoidTeachingProgram.Tests
         [Fact]
         public void PoseCaptureCopiesUpperLowerOrAllPositionsIntoTheStepUntilStopped()
         {
-            WithRobot((robot, form) =>
+            RobotLink.WithRobot((robot, form) =>
             {
                 RobotLink.Open(form);
                 MotionData.MotionStep step = AddStep(robot, form);
@@ -240,7 +222,7 @@ namespace HumanoidTeachingProgram.Tests
         [Fact]
         public void RetrieveRefAngleTakesTheRobotsAttitudeIntoTheStep()
         {
-            WithRobot((robot, form) =>
+            RobotLink.WithRobot((robot, form) =>
             {
                 RobotLink.Open(form);
                 MotionData.MotionStep step = AddStep(robot, form);

@@ -20,73 +20,69 @@ namespace HumanoidTeachingProgram.Tests
         [Fact]
         public void BasicSettingShowsVersionReadsSavesResetsAndCapturesZero()
         {
-            Run(robot =>
+            RobotLink.WithRobot((robot, form) =>
             {
                 robot.Board.FirmwareVersion = "123";
-                MainForm form = Open();
-                try
-                {
-                    form.m_Robot.nMotionSpeedRate = 77;             // stale local values the read must replace
-                    form.m_Robot.nActuator_ZeroPosition[3] = 100;
-                    int top = 0;
-                    WorkDialog(form, "ToolStripMenuItem_RobotBasicSetting", 30,
-                        d => Get<Label>(d, "label_Version").Text == "V 1.23" && Ready(d),
-                        d =>
-                        {
-                            Assert.Equal(100, form.m_Robot.nMotionSpeedRate);
-                            Assert.Equal(512m, Get<NumericUpDown>(d, "motorSetZeroPos3").Value);
-                            Get<DomainUpDown>(d, "motorJogSelectedID").SelectedIndex = 23 - 3;  // servo 3
-                            Get<RadioButton>(d, "radioButton_DirectionReverse").Checked = true;
-                            Edit(Get<NumericUpDown>(d, "motorSetZeroPos3"), c => c.Value = 600);
-                            Edit(Get<DomainUpDown>(d, "motorJogMotionSpeedRate"), c => c.SelectedIndex = 150 - 120);
-                            Get<Button>(d, "button_Save").PerformClick();
-                            return true;
-                        },
-                        d => Ready(d) && robot.Board.Settings.nMotionSpeedRate == 120,
-                        d =>
-                        {
-                            var s = robot.Board.Settings;
-                            Assert.Equal(600, s.nActuator_ZeroPosition[3]);
-                            Assert.False(s.bActuator_Direction[3]);
-                            Get<Button>(d, "button_DirectionTest_Positive").PerformClick();
-                            return true;
-                        },
-                        d => (top = Math.Max(top, robot.Board.LivePositions[3])) >= 10,   // turns the right way
-                        d =>
-                        {
-                            d.BeginInvoke((Action)(() => Get<Button>(d, "button_FactoryReset").PerformClick()));
-                            return true;
-                        },
-                        d => AnswerBox(d, DialogResult.Yes),
-                        d => Ready(d) && robot.Board.Settings.nMotionSpeedRate == 100 && form.m_Robot.nActuator_ZeroPosition[3] == 512,
-                        d =>
-                        {
-                            robot.Board.SetLivePosition(5, 40);         // servo 5 turned by hand
-                            Get<RadioButton>(d, "radioButtonGetAll").Checked = true;
-                            return true;
-                        },
-                        d => form.m_Robot.nActuator_ZeroPosition[5] == 552,
-                        d =>
-                        {
-                            Get<Button>(d, "buttonGetSet").PerformClick();
-                            Get<Button>(d, "button_Save").PerformClick();
-                            return true;
-                        },
-                        d => Ready(d) && robot.Board.Settings.nActuator_ZeroPosition[5] == 552,
-                        d => robot.Board.CaptureMasks.All(m => m == 0));
-                    Assert.Equal(3, robot.Board.CommandCount((int)Constants.SendTag.RequestFeedbackControllerInfo));
-                }
-                finally { form.Close(); }
+                RobotLink.Open(form);
+                form.m_Robot.nMotionSpeedRate = 77;             // stale local values the read must replace
+                form.m_Robot.nActuator_ZeroPosition[3] = 100;
+                int top = 0;
+                WorkDialog(form, "ToolStripMenuItem_RobotBasicSetting", 30,
+                    d => Get<Label>(d, "label_Version").Text == "V 1.23" && Ready(d),
+                    d =>
+                    {
+                        Assert.Equal(100, form.m_Robot.nMotionSpeedRate);
+                        Assert.Equal(512m, Get<NumericUpDown>(d, "motorSetZeroPos3").Value);
+                        Get<DomainUpDown>(d, "motorJogSelectedID").SelectedIndex = 23 - 3;  // servo 3
+                        Get<RadioButton>(d, "radioButton_DirectionReverse").Checked = true;
+                        Edit(Get<NumericUpDown>(d, "motorSetZeroPos3"), c => c.Value = 600);
+                        Edit(Get<DomainUpDown>(d, "motorJogMotionSpeedRate"), c => c.SelectedIndex = 150 - 120);
+                        Get<Button>(d, "button_Save").PerformClick();
+                        return true;
+                    },
+                    d => Ready(d) && robot.Board.Settings.nMotionSpeedRate == 120,
+                    d =>
+                    {
+                        var s = robot.Board.Settings;
+                        Assert.Equal(600, s.nActuator_ZeroPosition[3]);
+                        Assert.False(s.bActuator_Direction[3]);
+                        Get<Button>(d, "button_DirectionTest_Positive").PerformClick();
+                        return true;
+                    },
+                    d => (top = Math.Max(top, robot.Board.LivePositions[3])) >= 10,   // turns the right way
+                    d =>
+                    {
+                        d.BeginInvoke((Action)(() => Get<Button>(d, "button_FactoryReset").PerformClick()));
+                        return true;
+                    },
+                    d => AnswerBox(d, DialogResult.Yes),
+                    d => Ready(d) && robot.Board.Settings.nMotionSpeedRate == 100 && form.m_Robot.nActuator_ZeroPosition[3] == 512,
+                    d =>
+                    {
+                        robot.Board.SetLivePosition(5, 40);         // servo 5 turned by hand
+                        Get<RadioButton>(d, "radioButtonGetAll").Checked = true;
+                        return true;
+                    },
+                    d => form.m_Robot.nActuator_ZeroPosition[5] == 552,
+                    d =>
+                    {
+                        Get<Button>(d, "buttonGetSet").PerformClick();
+                        Get<Button>(d, "button_Save").PerformClick();
+                        return true;
+                    },
+                    d => Ready(d) && robot.Board.Settings.nActuator_ZeroPosition[5] == 552,
+                    d => robot.Board.CaptureMasks.All(m => m == 0));
+                Assert.Equal(3, robot.Board.CommandCount((int)Constants.SendTag.RequestFeedbackControllerInfo));
             });
         }
 
         [Fact]
         public void RobotControlLoadsNamesAndThePadPlaysTheBoundMotion()
         {
-            Run(robot =>
+            RobotLink.WithRobot((robot, form) =>
             {
                 Name(robot, 7, "Walk"); Name(robot, 42, "Wave"); Name(robot, 199, "Bow");
-                MainForm form = Open();
+                RobotLink.Open(form);
                 try
                 {
                     WorkDialog(form, "robotControlToolStripMenuItem", 40,
@@ -110,73 +106,57 @@ namespace HumanoidTeachingProgram.Tests
                     Assert.Equal(199, form.RxIntReg("Ctrl Binding Motion 8"));
                     Assert.Equal(form.m_Robot.nRTS_Tx_MotionSpeedRate, form.RxIntReg("Ctrl RT Setting 1"));
                 }
-                finally { Mouse(null, false); form.Close(); }
+                finally { Mouse(null, false); }
             });
         }
 
         [Fact]
         public void IrRemoteLoadsGetsCodeAddsDeletesAndSaves()
         {
-            Run(robot =>
+            RobotLink.WithRobot((robot, form) =>
             {
                 Name(robot, 42, "Wave"); Name(robot, 7, "Walk");
                 Ir(robot, 0, 0x11, 42, "PWR"); Ir(robot, 1, 0x22, 255, "STOP");
                 robot.Board.IrCodeReceiving = 0xABCDEF;
-                MainForm form = Open();
-                try
-                {
-                    DataGridView grid = null;
-                    WorkDialog(form, "iRRemoteSettingToolStripMenuItem", 30,
-                        d => (grid = Get<DataGridView>(d, "dataGridView_IrRemoteCode")).Rows.Count == 2
-                             && Get<Button>(d, "button_CodeTableRecovery").Enabled,
-                        d =>
-                        {
-                            Assert.Equal(new object[] { "PWR", "17", "42", "Wave" }, Row(grid, 0));
-                            Assert.Equal("MOTION STOP", grid.Rows[1].Cells[3].Value);
-                            Get<Button>(d, "button_CodeAdd").PerformClick();
-                            return Click(grid, 1, 2);
-                        },
-                        d => Get<Button>(d, "button_getIRcode").Enabled,
-                        d =>
-                        {
-                            Get<Button>(d, "button_getIRcode").PerformClick();
-                            grid.Rows[2].Cells[0].Value = "UP";
-                            grid.Rows[2].Cells[2].Value = "7";
-                            Assert.Equal(new object[] { "UP", "11259375", "7", "Walk" }, Row(grid, 2));
-                            return Click(grid, 0, 1);
-                        },
-                        d => grid.CurrentCell.RowIndex == 1 && Get<Button>(d, "button_CodeDelete").Enabled,
-                        d =>
-                        {
-                            Get<Button>(d, "button_CodeDelete").PerformClick();
-                            Assert.Equal(2, grid.Rows.Count);
-                            Get<Button>(d, "button_SaveIRcode").PerformClick();
-                            return true;
-                        });
-                    IrEntry up = robot.Board.GetIrEntry(1);
-                    Assert.Equal(0xABCDEFu, up.Code);
-                    Assert.Equal(7, up.Motion);
-                    Assert.Equal("UP\0\0\0", Encoding.UTF8.GetString(up.Name));
-                    Assert.Equal(0x11u, robot.Board.GetIrEntry(0).Code);
-                    Assert.Equal(RobotBoard.IrEndCode, robot.Board.GetIrEntry(2).Code);
-                }
-                finally { form.Close(); }
+                RobotLink.Open(form);
+                DataGridView grid = null;
+                WorkDialog(form, "iRRemoteSettingToolStripMenuItem", 30,
+                    d => (grid = Get<DataGridView>(d, "dataGridView_IrRemoteCode")).Rows.Count == 2
+                         && Get<Button>(d, "button_CodeTableRecovery").Enabled,
+                    d =>
+                    {
+                        Assert.Equal(new object[] { "PWR", "17", "42", "Wave" }, Row(grid, 0));
+                        Assert.Equal("MOTION STOP", grid.Rows[1].Cells[3].Value);
+                        Get<Button>(d, "button_CodeAdd").PerformClick();
+                        return Click(grid, 1, 2);
+                    },
+                    d => Get<Button>(d, "button_getIRcode").Enabled,
+                    d =>
+                    {
+                        Get<Button>(d, "button_getIRcode").PerformClick();
+                        grid.Rows[2].Cells[0].Value = "UP";
+                        grid.Rows[2].Cells[2].Value = "7";
+                        Assert.Equal(new object[] { "UP", "11259375", "7", "Walk" }, Row(grid, 2));
+                        return Click(grid, 0, 1);
+                    },
+                    d => grid.CurrentCell.RowIndex == 1 && Get<Button>(d, "button_CodeDelete").Enabled,
+                    d =>
+                    {
+                        Get<Button>(d, "button_CodeDelete").PerformClick();
+                        Assert.Equal(2, grid.Rows.Count);
+                        Get<Button>(d, "button_SaveIRcode").PerformClick();
+                        return true;
+                    });
+                IrEntry up = robot.Board.GetIrEntry(1);
+                Assert.Equal(0xABCDEFu, up.Code);
+                Assert.Equal(7, up.Motion);
+                Assert.Equal("UP\0\0\0", Encoding.UTF8.GetString(up.Name));
+                Assert.Equal(0x11u, robot.Board.GetIrEntry(0).Code);
+                Assert.Equal(RobotBoard.IrEndCode, robot.Board.GetIrEntry(2).Code);
             });
         }
 
         // ---------------------------------------------------------------- the dialog driver
-
-        static void Run(Action<PtyHost> body)
-        {
-            UiThread.Run(() => { using (PtyHost robot = RobotLink.Start()) body(robot); }, 90);
-        }
-
-        static MainForm Open()
-        {
-            MainForm form = UiThread.NewMainForm();
-            RobotLink.Open(form);
-            return form;
-        }
 
         /// <summary>
         /// Clicks the main window's menu item, then works the modal dialog it opens from a timer:

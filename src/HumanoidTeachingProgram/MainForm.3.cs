@@ -760,16 +760,17 @@ namespace HumanoidTeachingProgram
                 openFileDialogMotionStreamFile.FileName = Path.GetFileNameWithoutExtension(m_strMotionDataFile[tabControl_MotionList.SelectedIndex]);
             if (openFileDialogMotionStreamFile.ShowDialog() == DialogResult.OK)
             {
-                m_strMotionDataFile[tabControl_MotionList.SelectedIndex] = openFileDialogMotionStreamFile.FileName;
-                string name = Path.GetFileName(m_strMotionDataFile[tabControl_MotionList.SelectedIndex]);
+                string name = Path.GetFileName(openFileDialogMotionStreamFile.FileName);
 
                 try
                 {
                     //파일 열기 및 역직렬화
-                    Stream st = new FileStream(m_strMotionDataFile[tabControl_MotionList.SelectedIndex], FileMode.Open);
-                    BinaryFormatter bf = new BinaryFormatter();
-                    m_File[tabControl_MotionList.SelectedIndex] = (MotionDataFile)bf.Deserialize(st);
-                    st.Close();
+                    using (Stream st = new FileStream(openFileDialogMotionStreamFile.FileName, FileMode.Open))
+                    {
+                        BinaryFormatter bf = new BinaryFormatter();
+                        m_File[tabControl_MotionList.SelectedIndex] = (MotionDataFile)bf.Deserialize(st);
+                    }
+                    m_strMotionDataFile[tabControl_MotionList.SelectedIndex] = openFileDialogMotionStreamFile.FileName;
 
                     if (tabControl_MotionList.SelectedIndex == 1)
                     {

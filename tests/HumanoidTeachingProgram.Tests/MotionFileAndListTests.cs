@@ -120,15 +120,17 @@ namespace HumanoidTeachingProgram.Tests
 
                     Click(form, "ToolStripMenuItem_FileNew");
                     Assert.Equal(new[] { 1, 0 }, new[] { form.m_ActEct[0].nStepSize, form.m_ActEct[199].nStepSize });
-                    UiThread.WhenModalOpens(f => ((Button)f.CancelButton).PerformClick());
-                    Click(form, "toolStripButton_FileSave");
-                    Assert.Null(form.m_strMotionDataFile[1]);
-
                     string message = null;
                     AnswerFileDialog(bad, f => { message = f.Text; f.Close(); });
                     Click(form, "ToolStripMenuItem_FileOpen");
                     Assert.Equal("파일 열기 실패", message);
                     Assert.Equal(0, form.m_ActEct[199].nStepSize);
+
+                    // The file that failed to open is not the one Save writes: it asks, and is cancelled.
+                    UiThread.WhenModalOpens(f => ((Button)f.CancelButton).PerformClick());
+                    Click(form, "toolStripButton_FileSave");
+                    Assert.Equal("not a motion file", File.ReadAllText(bad));
+                    Assert.Null(form.m_strMotionDataFile[1]);
                 }
                 finally
                 {

@@ -15,7 +15,7 @@ namespace HumanoidTeachingProgram
     /// <summary>
     /// The main window's state, its start-up and the members its handlers share.
     /// </summary>
-    public partial class MainForm : Form
+    public partial class MainForm : Form, IMessageFilter
     {
         #region [// Serial link and robot ]
 
@@ -124,9 +124,9 @@ namespace HumanoidTeachingProgram
             // Step list columns: step, repeat mark, move time, stop time, reference pitch and
             // roll, then the 24 actuators (UpdateMotionData_ListView).
             listViewMotionStream.Columns.Add(resManager.GetString("STEP", cultureInfo), 64);
-            listViewMotionStream.Columns.Add("Repeat", 48);
-            listViewMotionStream.Columns.Add("Move", 56);
-            listViewMotionStream.Columns.Add("Stop", 56);
+            listViewMotionStream.Columns.Add(resManager.GetString("REPEAT", cultureInfo), 48);
+            listViewMotionStream.Columns.Add(resManager.GetString("MOVE_TIME", cultureInfo), 56);
+            listViewMotionStream.Columns.Add(resManager.GetString("STOP_TIME", cultureInfo), 56);
             listViewMotionStream.Columns.Add("Pitch", 48);
             listViewMotionStream.Columns.Add("Roll", 48);
             for (int i = 0; i < Constants.mtMax; i++)
@@ -144,6 +144,8 @@ namespace HumanoidTeachingProgram
             for (int i = 1799; i >= -1800; i--)
                 motorJogRefAngRoll.Items.Add(string.Format("{0:F1}", 0.1 * i));
             this.timer_ActuatorControl.Tick += new EventHandler(GlobalMouseEventHandler);
+            Application.AddMessageFilter(this);
+            this.FormClosed += delegate { Application.RemoveMessageFilter(this); };
 
             UpdateFilePROTOCOLGridView(true);
             UpdateMotionData_ListView(true);
@@ -164,11 +166,31 @@ namespace HumanoidTeachingProgram
             }
         }
 
+        /// <summary>
+        /// A press on the spin arrows of one of this window's up-down boxes focuses the box before
+        /// the arrows act, as on Windows (Mono's arrows do not), so the handlers that act only on
+        /// the focused box see the user's change.
+        /// </summary>
+        public bool PreFilterMessage(ref Message m)
+        {
+            Control arrows = (m.Msg == 0x0201) ? Control.FromHandle(m.HWnd) : null;    // WM_LBUTTONDOWN
+            if (arrows != null && arrows.Parent is UpDownBase && arrows.FindForm() == this)
+                arrows.Parent.Focus();
+            return false;
+        }
+
+        /// <summary>
+        /// A port whose device is gone reads as a silent robot, so the no-response watchdog
+        /// (timer_10msec_Tick) closes it.
+        /// </summary>
         private void HI_PollDataReceived()
         {
             while (!IsDisposed)
             {
-                if (HI.IsOpen && HI.BytesToRead > 0)
+                bool bRxData;
+                try { bRxData = HI.IsOpen && HI.BytesToRead > 0; }
+                catch (Exception) { bRxData = false; }
+                if (bRxData)
                     HI_DataReceived(HI, null);
                 else
                     Thread.Sleep(1);

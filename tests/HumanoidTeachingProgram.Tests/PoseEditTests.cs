@@ -123,13 +123,13 @@ namespace HumanoidTeachingProgram.Tests
             WithForm(1, form =>
             {
                 NumericUpDown a3 = Box(form, 3);
+                Pointer.Click(a3, a3.Width - 6, 5);   // the up arrow of a box without the focus
+                Assert.Equal(1, Pose(form)[3]);
                 EventHandler moveOn = null;           // the pointer moves on while the drag timer works
                 moveOn = (s, e) => { a3.ValueChanged -= moveOn; Pointer.Move(a3, a3.Width / 2, 0); };
                 a3.ValueChanged += moveOn;
                 Pointer.Drag(a3, 0, -10);             // up 10 px: +2 a pixel
-                Assert.Equal(new[] { 3, 20 }, new[] { form.motID, Pose(form)[3] });
-                Pointer.Click(a3, a3.Width - 6, 5);   // the box's up arrow
-                Assert.Equal(21, Pose(form)[3]);
+                Assert.Equal(new[] { 3, 21 }, new[] { form.motID, Pose(form)[3] });
 
                 PictureBox dial = C<PictureBox>(form, "selectablePictureBox_JogDial");
                 Pointer.Click(dial, dial.Width - 4, dial.Height / 2);  // 90 of 150 degrees

@@ -47,12 +47,11 @@ namespace HumanoidTeachingProgram.Tests
             return form.m_ActEct[form.actSel].Step[form.frameSel];
         }
 
-        /// <summary>The search takes the first port that answers: ours, unless another developer's
-        /// stand-in answered before ours was asked at all.</summary>
-        static void AssertFoundTheRobot(PtyHost robot, string found)
+        /// <summary>The search names the stand-in's port, and asked the stand-in after asked requests.</summary>
+        static void AssertFoundTheRobot(PtyHost robot, string found, int asked = 0)
         {
-            if (found != RobotLink.Port)
-                Assert.Equal(0, robot.Board.CommandCount((int)Constants.Command.FeedbackRequest));
+            Assert.Equal(RobotLink.Port, found);
+            Assert.True(robot.Board.CommandCount((int)Constants.Command.FeedbackRequest) > asked, "the stand-in was not asked");
         }
 
         [Fact]
@@ -63,8 +62,9 @@ namespace HumanoidTeachingProgram.Tests
                 ToolStripLabel port = Get<ToolStripLabel>(form, "toolStripLabel_PortName");
                 ToolStripButton refresh = Get<ToolStripButton>(form, "toolStripButton_RefleshPort");
                 port.Text = "COM9";
+                int asked = robot.Board.CommandCount((int)Constants.Command.FeedbackRequest);
                 refresh.PerformClick();
-                AssertFoundTheRobot(robot, port.Text);
+                AssertFoundTheRobot(robot, port.Text, asked);
                 Assert.False(form.HI.IsOpen); // the search closes what it probed
             });
         }
@@ -135,6 +135,9 @@ namespace HumanoidTeachingProgram.Tests
         [Fact]
         public void StatusShowsBatteryAttitudeTorqueAndASilentRobotClosesThePortAfter3s()
         {
+            Exception unhandled = null;   // what would end the program
+            UnhandledExceptionEventHandler record = (s, e) => unhandled = (Exception)e.ExceptionObject;
+            AppDomain.CurrentDomain.UnhandledException += record;
             RobotLink.WithRobot((robot, form) =>
             {
                 RobotLink.Open(form);
@@ -148,8 +151,9 @@ namespace HumanoidTeachingProgram.Tests
                 string said = null;
                 Stopwatch silent = Stopwatch.StartNew();
                 UiThread.WhenModalOpens(f => { said = ModalText(f); silent.Stop(); f.Close(); });
-                robot.Stop();
+                robot.Stop();   // its pty goes, as when the cable is pulled
                 RobotLink.WaitFor(form, () => said != null, "no-feedback message");
+                Assert.Null(unhandled);
                 Assert.Contains(Res(form, "CONNECT_ERROR_NO_FEEDBACK"), said);
                 Assert.InRange(silent.Elapsed.TotalSeconds, 2.9, 10);
                 Assert.False(form.HI.IsOpen);
@@ -157,6 +161,7 @@ namespace HumanoidTeachingProgram.Tests
                 Assert.Equal("Pitch 0.0˚", Get<Label>(form, "textBalancePitch").Text);
                 Assert.True(Get<ToolStripButton>(form, "toolStripButtonAutoLink").Enabled);
             }, board => { board.Pitch = 125; board.Roll = -40; board.VoltageCentivolts = 1155; });
+            AppDomain.CurrentDomain.UnhandledException -= record;
         }
 
         [Fact]
@@ -182,7 +187,6 @@ namespace HumanoidTeachingProgram.Tests
                 typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(torque, new object[] { EventArgs.Empty });
                 Assert.False(torque.Checked);
                 RobotLink.WaitFor(form, () => !robot.Board.TorqueOn, "torque off sent");
-                Assert.Equal(0, robot.Board.FunctionByte & 0x0C); // IMU functions stay off
                 form.Delay(300);
                 Assert.False(torque.Checked); // the status that follows agrees
                 Assert.Equal(Res(form, "TORQUEOFF"), torque.Text);

@@ -55,7 +55,6 @@ namespace RobotStandIn
         public string SlavePath { get; private set; }
         /// <summary>The symlink made by Start, or null.</summary>
         public string PortName { get; private set; }
-        public bool IsRunning { get { return thread != null; } }
 
         /// <summary>Opens the pty, links portName (if not null) to its slave and starts answering.</summary>
         public void Start(string portName)

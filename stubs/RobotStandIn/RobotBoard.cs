@@ -90,13 +90,9 @@ namespace RobotStandIn
         readonly int[] live = new int[Actuators];
         readonly byte[] captureMasks = new byte[3];
         readonly IrEntry[] ir = new IrEntry[IrTableSize];
-        readonly sbyte[] analog = new sbyte[4];
-        byte[] lastLed, lastPiezo;
         StepData lastSingleStep;
-        bool realTimeReceived;
-        byte realTimeSpeedRate, functionByte;
+        byte functionByte;
         byte currentMotion = (byte)Constants.Motion.Stop, nextMotion = (byte)Constants.Motion.Stop;
-        int framesAccepted, framesRejected;
 
         /// <summary>Simulated battery voltage in 0.01 V (reported in type 2, turned into % in type 7).</summary>
         public int VoltageCentivolts { get; set; } = 1200;
@@ -148,19 +144,18 @@ namespace RobotStandIn
             if (rx[2] == 0xFF) { rx.RemoveAt(0); return true; }
 
             int len = BodyLength(rx[3]);
-            if (len < 0) { rx.RemoveAt(0); framesRejected++; return true; }
+            if (len < 0) { rx.RemoveAt(0); return true; }
             if (rx.Count < 5 + len + 1) return false;
 
             byte sum = 0;
             for (int i = 2; i < 5 + len; i++) sum += rx[i];
-            if (Checksum(sum) != rx[5 + len]) { rx.RemoveAt(0); framesRejected++; return true; }
+            if (Checksum(sum) != rx[5 + len]) { rx.RemoveAt(0); return true; }
 
             byte id = rx[2], cmd = rx[3], tag = rx[4];
             byte[] body = rx.GetRange(5, len).ToArray();
             rx.RemoveRange(0, 5 + len + 1);
             if (id == Constants.nBroadcastID || id == settings.nRobotID)
             {
-                framesAccepted++;
                 commandCounts[cmd]++;
                 Handle(cmd, tag, body, reply);
             }
@@ -213,17 +208,8 @@ namespace RobotStandIn
                     if (b[0] < Actuators) live[b[0]] = RealToAim(b[0], b[1] | (b[2] << 8));
                     break;
 
-                case (int)Constants.Command.SetLED:
-                    lastLed = b;
-                    break;
-
-                case (int)Constants.Command.PlayPiezo:
-                    lastPiezo = b;
-                    break;
-
                 case (int)Constants.SendTag.MotionPlay:
                     Play(b[0]);
-                    for (int i = 0; i < 4; i++) analog[i] = (sbyte)b[1 + i];
                     Reply(reply, (byte)Constants.Feedback.IronActionCommandAck, tag, MotionPlayPayload());
                     break;
 
@@ -238,8 +224,6 @@ namespace RobotStandIn
                 }
 
                 case (int)Constants.SendTag.RealTimeSet:
-                    realTimeReceived = true;
-                    realTimeSpeedRate = b[0];
                     functionByte = b[1];
                     Ack(reply, tag);
                     break;
@@ -600,27 +584,14 @@ namespace RobotStandIn
 
         public byte[] CaptureMasks { get { lock (gate) return (byte[])captureMasks.Clone(); } }
 
-        /// <summary>Whether a RealTimeSetting came, and its two bytes.</summary>
-        public bool RealTimeSettingReceived { get { lock (gate) return realTimeReceived; } }
-        public byte RealTimeSpeedRate { get { lock (gate) return realTimeSpeedRate; } }
         /// <summary>Function byte of the last RealTimeSetting, reported in types 2 and 7.</summary>
         public byte FunctionByte { get { lock (gate) return functionByte; } }
         public bool TorqueOn { get { lock (gate) return (functionByte & (int)RobotData.FunctionEnableByte.TotalTorque) != 0; } }
 
         public byte CurrentMotion { get { lock (gate) return currentMotion; } }
-        public byte NextMotion { get { lock (gate) return nextMotion; } }
-        /// <summary>The four stick bytes of the last MotionPlay.</summary>
-        public sbyte[] Analog { get { lock (gate) return (sbyte[])analog.Clone(); } }
         public StepData LastSingleStep { get { lock (gate) return lastSingleStep == null ? null : lastSingleStep.Clone(); } }
-        /// <summary>index, r, g, b of the last SetLED; null if none.</summary>
-        public byte[] LastLed { get { lock (gate) return lastLed == null ? null : (byte[])lastLed.Clone(); } }
-        /// <summary>octave, note, duration of the last PlayPiezo; null if none.</summary>
-        public byte[] LastPiezo { get { lock (gate) return lastPiezo == null ? null : (byte[])lastPiezo.Clone(); } }
 
         /// <summary>How many valid frames with this command code were handled.</summary>
         public int CommandCount(int cmd) { lock (gate) return commandCounts[cmd & 0xFF]; }
-        public int FramesAccepted { get { lock (gate) return framesAccepted; } }
-        /// <summary>Frames dropped for a bad checksum or an unknown command code.</summary>
-        public int FramesRejected { get { lock (gate) return framesRejected; } }
     }
 }

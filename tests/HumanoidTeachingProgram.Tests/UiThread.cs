@@ -77,11 +77,6 @@ namespace HumanoidTeachingProgram.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
         }
 
-        public static void Call(object owner, string name, params object[] args)
-        {
-            owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(owner, args);
-        }
-
         /// <summary>
         /// Answers the next modal window (dialog or message box) that opens, by running act on it
         /// from a timer on the UI thread.

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
+using HumanoidTeachingProgram.Communications.Datagram.Feedback;
 
 namespace HumanoidTeachingProgram {
     public partial class ControllerManagerForm : Form {
@@ -395,7 +396,24 @@ namespace HumanoidTeachingProgram {
             }
         }
 
+        /// <summary>
+        /// Asks for the major, minor and revision characters one at a time, each waiting up to 10
+        /// polls of 10 ms, as the basic setting dialog does; a major that never arrives leaves the
+        /// label as it was.
+        /// </summary>
         private void button_FwVersionRead_Click(object sender, EventArgs e) {
+            for (int nSub = (int)FeedbackDefine.MainControllerVersion.MajorVersion; nSub <= (int)FeedbackDefine.MainControllerVersion.RevisionVersion; nSub++) {
+                int nWaitCount = 10;
+                srcCom.FwVersionReceivedFlag = false;
+                srcCom.m_Execute.RequestFeedbackControllerInfo((int)FeedbackDefine.Id.MainControllerVersion, nSub);
+                while (srcCom.FwVersionReceivedFlag == false && nWaitCount > 0) {
+                    srcCom.Delay(10);
+                    nWaitCount--;
+                }
+                if (nWaitCount == 0 && nSub == (int)FeedbackDefine.MainControllerVersion.MajorVersion) return;
+            }
+            srcCom.FwVersionReceivedFlag = false;
+            label3.Text = "V " + srcCom.FwVersion[0] + "." + srcCom.FwVersion[1] + srcCom.FwVersion[2];
         }
     }
 }

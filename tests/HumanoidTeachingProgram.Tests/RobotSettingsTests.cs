@@ -2,6 +2,7 @@ extern alias standin;
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Text;
@@ -12,7 +13,7 @@ using Xunit;
 namespace HumanoidTeachingProgram.Tests
 {
     /// <summary>
-    /// The robot basic setting, robot control and IR remote dialogs, each opened from the main
+    /// The robot basic setting, robot control, IR remote and controller manager dialogs, each opened from the main
     /// window with the port open and worked through its whole exchange with the stand-in.
     /// </summary>
     public class RobotSettingsTests
@@ -156,6 +157,37 @@ namespace HumanoidTeachingProgram.Tests
             });
         }
 
+        [Fact]
+        public void ControllerManagerOpensAFirmwareFileAndReadsTheVersion()
+        {
+            string firmware = Path.Combine(Path.GetTempPath(), "fw_" + Guid.NewGuid().ToString("N") + ".hex");
+            File.WriteAllText(firmware, ":020000040000FA\n:00000001FF\n");
+            try
+            {
+                RobotLink.WithRobot((robot, form) =>
+                {
+                    robot.Board.FirmwareVersion = "207";
+                    RobotLink.Open(form);
+                    WorkDialog(form, "controllerManagerToolStripMenuItem", 30,
+                        d =>
+                        {
+                            d.BeginInvoke((Action)(() => Get<Button>(d, "button_FwFileOpen").PerformClick()));
+                            return true;
+                        },
+                        d => AnswerFile(d, firmware),
+                        d => Get<TextBox>(d, "textBox_OpenFile").Text.Contains(":00000001FF"),
+                        d =>
+                        {
+                            Assert.Equal(Path.GetFileNameWithoutExtension(firmware), Get<TextBox>(d, "textBox_ReadFwFile").Text);
+                            Get<Button>(d, "button_FwVersionRead").PerformClick();
+                            Assert.Equal("V 2.07", Get<Label>(d, "label3").Text);
+                            return true;
+                        });
+                });
+            }
+            finally { File.Delete(firmware); }
+        }
+
         // ---------------------------------------------------------------- the dialog driver
 
         /// <summary>
@@ -225,6 +257,16 @@ namespace HumanoidTeachingProgram.Tests
             Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f != d);
             if (box == null) return false;
             box.DialogResult = answer;
+            return true;
+        }
+
+        /// <summary>Opens path in the file dialog (Mono's is a form) opened over dialog d, once it is there.</summary>
+        static bool AnswerFile(Form d, string path)
+        {
+            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f != d);
+            if (box == null) return false;
+            box.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            ((Button)box.AcceptButton).PerformClick();
             return true;
         }
 

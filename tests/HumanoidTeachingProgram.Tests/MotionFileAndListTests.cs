@@ -18,10 +18,16 @@ namespace HumanoidTeachingProgram.Tests
         {
             UiThread.WhenModalOpens(f =>
             {
-                f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 if (next != null) UiThread.WhenModalOpens(next);
-                ((Button)f.AcceptButton).PerformClick();
+                ChooseFile(f, path);
             });
+        }
+
+        // Puts path into the file dialog's file name box and presses its Save/Open button.
+        internal static void ChooseFile(Form dialog, string path)
+        {
+            dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            ((Button)dialog.AcceptButton).PerformClick();
         }
 
         static MotionDataFile Read(string path) { using (Stream s = File.OpenRead(path)) return (MotionDataFile)new BinaryFormatter().Deserialize(s); }

@@ -265,8 +265,7 @@ namespace HumanoidTeachingProgram.Tests
         {
             Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f != d);
             if (box == null) return false;
-            box.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-            ((Button)box.AcceptButton).PerformClick();
+            MotionFileAndListTests.ChooseFile(box, path);
             return true;
         }
 

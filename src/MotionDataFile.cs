@@ -46,6 +46,25 @@ public class MotionDataFile
         }
     }
 
+    /// <summary>
+    /// Lets a motion file name only the motion file's own types, so that reading a file makes no
+    /// object of any other type: Deserialize throws at the first other type.
+    /// </summary>
+    public sealed class TypeBinder : System.Runtime.Serialization.SerializationBinder
+    {
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            foreach (Type type in new Type[] { typeof(MotionDataFile), typeof(RobotData), typeof(RobotData.FunctionEnableByte), typeof(MotionData), typeof(MotionData.MotionStep) })
+            {
+                if (typeName == type.FullName)
+                    return type;
+                if (typeName == type.FullName + "[]")
+                    return type.MakeArrayType();
+            }
+            throw new System.Runtime.Serialization.SerializationException("Not a motion file type: " + typeName);
+        }
+    }
+
     public MotionDataFile()
     {
         for (int n = 0; n < Motion.Length; n++)

@@ -768,6 +768,7 @@ namespace HumanoidTeachingProgram
                     using (Stream st = new FileStream(openFileDialogMotionStreamFile.FileName, FileMode.Open))
                     {
                         BinaryFormatter bf = new BinaryFormatter();
+                        bf.Binder = new MotionDataFile.TypeBinder();
                         m_File[tabControl_MotionList.SelectedIndex] = (MotionDataFile)bf.Deserialize(st);
                     }
                     m_strMotionDataFile[tabControl_MotionList.SelectedIndex] = openFileDialogMotionStreamFile.FileName;

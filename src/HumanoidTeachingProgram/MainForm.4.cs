@@ -136,15 +136,17 @@ namespace HumanoidTeachingProgram
 
                 for (iter = 0; iter < m_ActEct.Length; iter++)
                     m_ActEct[iter].MotionCopyTo(SaveFile.Motion[iter]);
-                System.IO.Stream stream = new System.IO.FileStream(FileName, System.IO.FileMode.Create);
-                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                bf.Serialize(stream, SaveFile);
-                stream.Close();
+                using (System.IO.Stream stream = new System.IO.FileStream(FileName, System.IO.FileMode.Create))
+                {
+                    System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    bf.Serialize(stream, SaveFile);
+                }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // Exception 처리.
                 System.Windows.Forms.Application.UseWaitCursor = false;
+                MessageBox.Show(ex.Message, "파일 저장 실패", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
@@ -155,7 +157,7 @@ namespace HumanoidTeachingProgram
         /// <summary>
         /// Saves nIronActMax motions starting at m_ActEct[nIronActBase]; the file's motion k comes
         /// from m_ActEct[k + nIronActBase], so base + max must not exceed the m_ActEct length.
-        /// Returns false on any exception, after the wait cursor is cleared.
+        /// Returns false on any exception, after the wait cursor is cleared and the error is shown.
         /// </summary>
         private bool SaveMotionStreamFile(string FileName, int nIronActBase, int nIronActMax)
         {
@@ -178,16 +180,18 @@ namespace HumanoidTeachingProgram
                 for (iter = 0; iter < nIronActMax; iter++)
                     m_ActEct[iter + nIronActBase].MotionCopyTo(SaveFile.Motion[iter]);
                 // FileMode.Create truncates an existing file, so a failed Serialize can leave a
-                // partial file behind; an exception thrown before Close leaves the stream open.
-                System.IO.Stream stream = new System.IO.FileStream(FileName, System.IO.FileMode.Create);
-                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                bf.Serialize(stream, SaveFile);
-                stream.Close();
+                // partial file behind.
+                using (System.IO.Stream stream = new System.IO.FileStream(FileName, System.IO.FileMode.Create))
+                {
+                    System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    bf.Serialize(stream, SaveFile);
+                }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // Exception 처리.
                 System.Windows.Forms.Application.UseWaitCursor = false;
+                MessageBox.Show(ex.Message, "파일 저장 실패", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 

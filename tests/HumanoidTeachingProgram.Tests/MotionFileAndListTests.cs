@@ -104,10 +104,17 @@ namespace HumanoidTeachingProgram.Tests
             }, 40);
         }
 
+        [Serializable]
+        public class NotAMotion : System.Runtime.Serialization.IDeserializationCallback
+        {
+            public static bool Made;
+            public void OnDeserialization(object sender) { Made = true; }
+        }
+
         [Fact]
         public void LibraryFilesHoldMotions100To199AndCancelledOrBadFilesChangeNothing()
         {
-            string lib = NewPath(), bad = NewPath();
+            string lib = NewPath(), bad = NewPath(), other = NewPath();
             File.WriteAllText(bad, "not a motion file");
             UiThread.Run(() =>
             {
@@ -132,17 +139,32 @@ namespace HumanoidTeachingProgram.Tests
                     Assert.Equal("파일 열기 실패", message);
                     Assert.Equal(0, form.m_ActEct[199].nStepSize);
 
+                    // A file that holds another type is refused before any object of it is made.
+                    using (Stream s = File.Create(other)) new BinaryFormatter().Serialize(s, new NotAMotion());
+                    message = null;
+                    AnswerFileDialog(other, f => { message = f.Text; f.Close(); });
+                    Click(form, "ToolStripMenuItem_FileOpen");
+                    Assert.Equal("파일 열기 실패", message);
+                    Assert.False(NotAMotion.Made);
+
                     // The file that failed to open is not the one Save writes: it asks, and is cancelled.
                     UiThread.WhenModalOpens(f => ((Button)f.CancelButton).PerformClick());
                     Click(form, "toolStripButton_FileSave");
                     Assert.Equal("not a motion file", File.ReadAllText(bad));
                     Assert.Null(form.m_strMotionDataFile[1]);
+
+                    // A save that fails says so.
+                    message = null;
+                    AnswerFileDialog(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "lib.mtn"), f => { message = f.Text; f.Close(); });
+                    Click(form, "ToolStripMenuItem_FileSaveAs");
+                    Assert.Equal("파일 저장 실패", message);
                 }
                 finally
                 {
                     form.Close();
                     File.Delete(lib);
                     File.Delete(bad);
+                    File.Delete(other);
                 }
             }, 40);
         }

@@ -550,6 +550,7 @@ namespace HumanoidTeachingProgram
             // feedback timer resends PoseCaptureSet up to 8 times until the robot acknowledges.
             m_sndTgOn[6] = false;
             m_nTickCommandSendPoseCaptureSet = 8;
+            m_nCapEnSent = m_nPosCapEn;
             m_Execute.PoseCaptureSet(m_nPosCapEn[0], m_nPosCapEn[1], m_nPosCapEn[2], 6);
             BitArray |= Constants.Flag.EmergeCurrentStepDisplay;
         }
@@ -561,8 +562,7 @@ namespace HumanoidTeachingProgram
 
             m_sndTgOn[6] = false;
             m_nTickCommandSendPoseCaptureSet = 8;
-            // This sends the zero-capture masks once, but the timer resends from m_nPosCapEn, so
-            // any retries carry the pose-capture masks and not these.
+            m_nCapEnSent = m_nZeroCapEn;
             m_Execute.PoseCaptureSet(m_nZeroCapEn[0], m_nZeroCapEn[1], m_nZeroCapEn[2],  6);
         }
 
@@ -698,7 +698,7 @@ namespace HumanoidTeachingProgram
                 }
                 else
                 {
-                    m_Execute.PoseCaptureSet(m_nPosCapEn[0], m_nPosCapEn[1], m_nPosCapEn[2], (int)(Constants.Main.FEEDBACK_CONTROLLER_COMMAND.PoseCaptureSet));
+                    m_Execute.PoseCaptureSet(m_nCapEnSent[0], m_nCapEnSent[1], m_nCapEnSent[2], (int)(Constants.Main.FEEDBACK_CONTROLLER_COMMAND.PoseCaptureSet));
                     m_nTickCommandSendPoseCaptureSet--;
                     return;
                 }

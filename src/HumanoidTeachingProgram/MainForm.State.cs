@@ -60,6 +60,9 @@ namespace HumanoidTeachingProgram
 
         public byte[] m_nPosCapEn = new byte[3];
         public byte[] m_nZeroCapEn = new byte[3];
+        // The masks of the last PoseCaptureSet (m_nPosCapEn or m_nZeroCapEn), which the feedback
+        // timer resends until the robot acknowledges.
+        byte[] m_nCapEnSent = new byte[3];
         public int[] m_nActuatorGetPosition = new int[Constants.mtMax];
 
         // Motions read back from the robot.

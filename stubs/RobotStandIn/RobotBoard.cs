@@ -84,6 +84,7 @@ namespace RobotStandIn
         readonly object gate = new object();
         readonly List<byte> rx = new List<byte>();
         readonly int[] commandCounts = new int[256];
+        readonly int[] framesToLose = new int[256];
 
         RobotData settings = new RobotData();
         readonly MotionSlot[] motions = new MotionSlot[Constants.nIronActMax];
@@ -127,6 +128,10 @@ namespace RobotStandIn
 
         public byte[] Feed(params byte[] data) { return Feed(data, 0, data.Length); }
 
+        /// <summary>The next count frames of command cmd are lost on the line: the board neither
+        /// acts on them nor answers.</summary>
+        public void LoseFrames(int cmd, int count) { lock (gate) framesToLose[cmd] = count; }
+
         /// <summary>Drops an unfinished frame (the host calls this after a pause in the input, like
         /// the program's own 1.5 s receive timeout).</summary>
         public void DiscardPartialFrame() { lock (gate) rx.Clear(); }
@@ -154,6 +159,7 @@ namespace RobotStandIn
             byte id = rx[2], cmd = rx[3], tag = rx[4];
             byte[] body = rx.GetRange(5, len).ToArray();
             rx.RemoveRange(0, 5 + len + 1);
+            if (framesToLose[cmd] > 0) { framesToLose[cmd]--; return true; }
             if (id == Constants.nBroadcastID || id == settings.nRobotID)
             {
                 commandCounts[cmd]++;

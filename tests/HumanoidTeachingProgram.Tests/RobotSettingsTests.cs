@@ -61,6 +61,7 @@ namespace HumanoidTeachingProgram.Tests
                     d =>
                     {
                         robot.Board.SetLivePosition(5, 40);         // servo 5 turned by hand
+                        robot.Board.LoseFrames((int)Constants.SendTag.PoseCaptureSet, 1);  // the retry sets the capture
                         Get<RadioButton>(d, "radioButtonGetAll").Checked = true;
                         return true;
                     },

@@ -43,9 +43,9 @@ namespace HumanoidTeachingProgram
             // the section outside the source stay transparent.
             Bitmap bmp = new Bitmap(recSection.Width, recSection.Height);
             Graphics g = Graphics.FromImage(bmp);
-            // Only the pixels inside recSection are copied, in source pixel units. The Graphics
-            // object is not disposed here.
+            // Only the pixels inside recSection are copied, in source pixel units.
             g.DrawImage(bitmap, 0, 0, recSection, GraphicsUnit.Pixel);
+            g.Dispose();
             return bmp;
         }
         #endregion
@@ -97,10 +97,12 @@ namespace HumanoidTeachingProgram
             g.InterpolationMode = InterpolationMode.HighQualityBicubic;
 
             try {
-                // The new bitmap replaces the previous image without disposing it, and any
+                // The new bitmap replaces the previous image, which is then disposed, and any
                 // exception from the assignment or resize is swallowed so that a drawing failure
                 // never stops the caller.
+                Image oldImage = pictureBox.Image;
                 pictureBox.Image = bmp;
+                if (oldImage != null) oldImage.Dispose();
                 // The box is resized to the background bitmap, so the on-screen size follows the
                 // resource size.
                 pictureBox.Height = bmp.Height;
@@ -111,6 +113,10 @@ namespace HumanoidTeachingProgram
             // The graphics object is disposed only after the bitmap is handed to the picture box;
             // the bitmap itself stays alive as the displayed image.
             g.Dispose();
+            OrgHorizon.Dispose();
+            RoHorizon.Dispose();
+            CropHorizon.Dispose();
+            IndiJet.Dispose();
         }
 
         /// <summary>
@@ -163,6 +169,7 @@ namespace HumanoidTeachingProgram
                 g.DrawLine(pen, Calculate_PointRotation(pNewOriginPoint, 47, 90f), Calculate_PointRotation(pNewOriginPoint, 62, 90f));
                 g.DrawLine(pen, Calculate_PointRotation(pNewOriginPoint, 47, 240f), Calculate_PointRotation(pNewOriginPoint, 62, 240f));
                 g.DrawLine(pen, Calculate_PointRotation(pNewOriginPoint, 47, -60f), Calculate_PointRotation(pNewOriginPoint, 62, -60f));
+                pen.Dispose();
 
 
                 // Draw the current position mark
@@ -174,6 +181,7 @@ namespace HumanoidTeachingProgram
                 pen = new Pen(bSelected ? Color.DarkOrange : Color.LimeGreen, 3);
                 // The 9x9 ellipse offset by -4 is centred on the computed point.
                 g.DrawEllipse(pen, pPosition.X - 4, pPosition.Y - 4, 9, 9);
+                pen.Dispose();
 
                 // Draw the ID of the current motor
                 Font font = new Font("Swis721 BlkCn BT", 11, FontStyle.Regular);
@@ -186,13 +194,15 @@ namespace HumanoidTeachingProgram
                 } else {                                  // ID 0 ~ 9
                     nOffsetUnitToken = -15;
                 }
-                g.DrawString(stringID, font, new SolidBrush(Color.SlateBlue), pNewOriginPoint.X + nOffsetUnitToken, pNewOriginPoint.Y - 25);
+                g.DrawString(stringID, font, Brushes.SlateBlue, pNewOriginPoint.X + nOffsetUnitToken, pNewOriginPoint.Y - 25);
+                font.Dispose();
 
                 // Draw the current value
                 SolidBrush MyBrush = new SolidBrush(Color.FromArgb(210, 225, 225, 225));
                 // A light panel of 50x24 px behind the value keeps the number readable over the
                 // dial art.
                 g.FillRectangle(MyBrush, pNewOriginPoint.X - 25, pNewOriginPoint.Y - 5, 50, 24);
+                MyBrush.Dispose();
                 font = new Font("Swis721 BlkCn BT", 14, FontStyle.Regular);
                 stringID = string.Format("{0}", nDisplayValue);
                 // The left offset grows with the printed width: -8 for one character, -13 for two
@@ -207,15 +217,18 @@ namespace HumanoidTeachingProgram
                 } else {
                     nOffsetUnitToken = -8;
                 }
-                g.DrawString(stringID, font, new SolidBrush(Color.DarkSlateBlue), pNewOriginPoint.X + nOffsetUnitToken, pNewOriginPoint.Y - 5);
+                g.DrawString(stringID, font, Brushes.DarkSlateBlue, pNewOriginPoint.X + nOffsetUnitToken, pNewOriginPoint.Y - 5);
+                font.Dispose();
             }
 
             // set Interpolation Quality
             g.InterpolationMode = InterpolationMode.HighQualityBicubic;
             try {
-                // The jog dial box takes the new bitmap without disposing the old one; exceptions
-                // are swallowed as in the attitude indicator.
+                // The jog dial box takes the new bitmap and the old one is disposed; exceptions are
+                // swallowed as in the attitude indicator.
+                Image oldImage = selectablePictureBox_JogDial.Image;
                 selectablePictureBox_JogDial.Image = bmp;
+                if (oldImage != null) oldImage.Dispose();
                 selectablePictureBox_JogDial.Height = bmp.Height;
                 selectablePictureBox_JogDial.Width = bmp.Width;
             } catch (System.Exception) {

@@ -36,6 +36,7 @@ namespace HumanoidTeachingProgram
             StartSingleStepMove(step);
 
             DialogResult result = frm.ShowDialog();
+            frm.Dispose();
 
             if ((actSel >= 0 && actSel < 200) && (frameSel >= 0 && frameSel < 24))
             {
@@ -69,6 +70,7 @@ namespace HumanoidTeachingProgram
             StartSingleStepMove(step);
 
             DialogResult result = frm.ShowDialog();
+            frm.Dispose();
 
             m_Robot.RTS_Tx_FunctionEnable &= ~RobotData.FunctionEnableByte.QuickCompliance;
             m_Robot.RTS_Tx_FunctionEnable &= ~RobotData.FunctionEnableByte.SoftWalkCompliance;
@@ -109,6 +111,7 @@ namespace HumanoidTeachingProgram
             StartSingleStepMove(step);
 
             DialogResult result = frm.ShowDialog();
+            frm.Dispose();
 
             if (m_ActEct[actSel].nStepSize > 0)
             {

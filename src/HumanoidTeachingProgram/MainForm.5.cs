@@ -29,6 +29,7 @@ namespace HumanoidTeachingProgram
 
             // 창을 보여준다
             DialogResult drResult = mfMotionUpload.ShowDialog();
+            mfMotionUpload.Dispose();
 
             // 쓰레드 재개
             StartRCSR();
@@ -51,6 +52,7 @@ namespace HumanoidTeachingProgram
 
             // 창을 보여준다
             DialogResult drResult = cmfManager.ShowDialog();
+            cmfManager.Dispose();
 
             // 쓰레드 재개
             StartRCSR();

@@ -830,25 +830,30 @@ namespace HumanoidTeachingProgram
             fntDraw1 = new Font("Swis721 BlkCn BT", 9, FontStyle.Regular);
             strText = string.Format("Battery {0} %", nPowRemaing);
             szMsr = gBmp.MeasureString(strText, fntDraw1);
-            gBmp.DrawString(strText, fntDraw1, new SolidBrush(Color.Gray), new PointF(bmpCenter.X - ((int)szMsr.Width >> 1) + 15, bmpCenter.Y - 23));
+            gBmp.DrawString(strText, fntDraw1, Brushes.Gray, new PointF(bmpCenter.X - ((int)szMsr.Width >> 1) + 15, bmpCenter.Y - 23));
+            fntDraw1.Dispose();
 
             // With nPowRemaing limited to 0..100, red runs from 255 down to 155 and green from 155
             // up to 255, so the box shifts from reddish to greenish as charge rises.
             drawBrush = new SolidBrush(Color.FromArgb(210, 255 - nPowRemaing, nPowRemaing + 155, 225));
             gBmp.FillRectangle(drawBrush, bmpCenter.X - 20, bmpCenter.Y - 4, 70, 25);
+            drawBrush.Dispose();
 
             // <PWR VOLTAGE>
             fntDraw1 = new Font("Swis721 BlkCn BT", 15, FontStyle.Regular);
             // nVoltage is shown as hundredths of a volt. For example, 742 is printed as "7.4 V".
             strText = string.Format("{0:F1} V", nVoltage * 0.01f);
             szMsr = gBmp.MeasureString(strText, fntDraw1);
-            gBmp.DrawString(strText, fntDraw1, new SolidBrush(Color.DarkSlateBlue), new PointF(bmpCenter.X - ((int)szMsr.Width >> 1) + 15, bmpCenter.Y - 3));
+            gBmp.DrawString(strText, fntDraw1, Brushes.DarkSlateBlue, new PointF(bmpCenter.X - ((int)szMsr.Width >> 1) + 15, bmpCenter.Y - 3));
+            fntDraw1.Dispose();
             
             // 출력 적용.
             gBmp.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             try
             {
+                Image oldImage = pictureBoxRobotVoltage.Image;
                 pictureBoxRobotVoltage.Image = bmp;
+                if (oldImage != null) oldImage.Dispose();
                 pictureBoxRobotVoltage.Height = bmp.Height;
                 pictureBoxRobotVoltage.Width = bmp.Width;
             }

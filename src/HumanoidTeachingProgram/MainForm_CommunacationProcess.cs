@@ -644,7 +644,7 @@ namespace HumanoidTeachingProgram
         {
             // All settings live under HKCU\Software\IronBoy Total Manager. CreateSubKey opens the
             // key, or creates it if missing.
-            Microsoft.Win32.RegistryKey cur_usr = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software").CreateSubKey("IronBoy Total Manager");
+            Microsoft.Win32.RegistryKey cur_usr = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\IronBoy Total Manager");
 
             string strTemp = String.Empty;
 
@@ -658,22 +658,24 @@ namespace HumanoidTeachingProgram
             {
                 cur_usr.SetValue(strReg, String.Empty, Microsoft.Win32.RegistryValueKind.String);
             }
+            cur_usr.Close();
 
             return strTemp;
         }
 
         public void WriteStringConvertRegistry(string strReg, string strData)
         {
-            Microsoft.Win32.RegistryKey cur_usr = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software").CreateSubKey("IronBoy Total Manager");
+            Microsoft.Win32.RegistryKey cur_usr = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\IronBoy Total Manager");
 
             cur_usr.SetValue(strReg, strData, Microsoft.Win32.RegistryValueKind.String);
+            cur_usr.Close();
         }
 
 //---------------key int
 
         public int RxIntReg(string strReg)
         {
-            Microsoft.Win32.RegistryKey cur_usr = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software").CreateSubKey("IronBoy Total Manager");
+            Microsoft.Win32.RegistryKey cur_usr = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\IronBoy Total Manager");
 
             // int.MaxValue marks "no value". It is returned and also written back when the stored
             // value is missing or not convertible.
@@ -689,15 +691,17 @@ namespace HumanoidTeachingProgram
             {
                 cur_usr.SetValue(strReg, nTemp, Microsoft.Win32.RegistryValueKind.DWord);
             }
+            cur_usr.Close();
 
             return nTemp;
         }
 
         public void TxIntReg(string strReg, int clStrm)
         {
-            Microsoft.Win32.RegistryKey cur_usr = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software").CreateSubKey("IronBoy Total Manager");
+            Microsoft.Win32.RegistryKey cur_usr = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\IronBoy Total Manager");
 
             cur_usr.SetValue(strReg, clStrm, Microsoft.Win32.RegistryValueKind.DWord);
+            cur_usr.Close();
         }
 
 //---------------ACT data handling

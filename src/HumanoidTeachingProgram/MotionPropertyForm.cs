@@ -105,8 +105,8 @@ namespace HumanoidTeachingProgram
                 // the same four fields with Gainsboro.
                 this.motorSetRepeatStartStep.BackColor = Color.LightGoldenrodYellow;
                 this.motorSetRepeatEndStep.BackColor = Color.LightGoldenrodYellow;
-                this.motorSetRepeatAccelCount.BackColor = Color.LightGreen;
-                this.motorJogRepeatAccelRate.BackColor = Color.Khaki;
+                this.motorSetRepeatAccelCount.BackColor = Color.Khaki;
+                this.motorJogRepeatAccelRate.BackColor = Color.LightGreen;
             }
             else
             {

@@ -70,13 +70,17 @@ namespace HumanoidTeachingProgram
 
             System.Drawing.Point phPos = new System.Drawing.Point(this.pictureBox_ClrPlt.Size.Width * nTemp / 14, this.pictureBox_ClrPlt.Size.Height * nTemp2 / 4);
 
-            graphics.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.FromArgb(50, System.Drawing.Color.Black), 3), phPos.X, phPos.Y, phClrPltDim.Width, phClrPltDim.Height);
-            graphics.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.Black, 1), phPos.X, phPos.Y, phClrPltDim.Width, phClrPltDim.Height);
+            System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.FromArgb(50, System.Drawing.Color.Black), 3);
+            graphics.DrawRectangle(pen, phPos.X, phPos.Y, phClrPltDim.Width, phClrPltDim.Height);
+            pen.Dispose();
+            graphics.DrawRectangle(System.Drawing.Pens.Black, phPos.X, phPos.Y, phClrPltDim.Width, phClrPltDim.Height);
             graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
             try
             {
+                System.Drawing.Image oldImage = this.pictureBox_ClrPlt.Image;
                 this.pictureBox_ClrPlt.Image = bitmap;
+                if (oldImage != null) oldImage.Dispose();
                 this.pictureBox_ClrPlt.Height = bitmap.Height;
                 this.pictureBox_ClrPlt.Width = bitmap.Width;
             }

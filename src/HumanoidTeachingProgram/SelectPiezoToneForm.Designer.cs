@@ -95,7 +95,9 @@ namespace HumanoidTeachingProgram
 
             try
             {
+                System.Drawing.Image oldImage = this.pictureBox_PianoKeyboard.Image;
                 this.pictureBox_PianoKeyboard.Image = bitmap;
+                if (oldImage != null) oldImage.Dispose();
                 this.pictureBox_PianoKeyboard.Height = bitmap.Height;
                 this.pictureBox_PianoKeyboard.Width = bitmap.Width;
             }

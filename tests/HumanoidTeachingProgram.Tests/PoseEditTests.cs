@@ -132,8 +132,10 @@ namespace HumanoidTeachingProgram.Tests
                 Assert.Equal(new[] { 3, 21 }, new[] { form.motID, Pose(form)[3] });
 
                 PictureBox dial = C<PictureBox>(form, "selectablePictureBox_JogDial");
+                Image drawn = dial.Image;
                 Pointer.Click(dial, dial.Width - 4, dial.Height / 2);  // 90 of 150 degrees
                 Assert.Equal(new[] { 306m, 306m }, new[] { Pose(form)[3], a3.Value });
+                Assert.Throws<ArgumentException>(() => drawn.Width);  // the replaced dial is disposed
                 Pointer.Pump(100);
                 Assert.Equal("306", C<ListView>(form, "listViewMotionStream").Items[0].SubItems[6 + 3].Text);
                 C<Button>(form, "button_PositionNeutral").PerformClick();

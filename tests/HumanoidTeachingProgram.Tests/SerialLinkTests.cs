@@ -147,6 +147,11 @@ namespace HumanoidTeachingProgram.Tests
                 Assert.Equal("Pitch 12.5˚", Get<Label>(form, "textBalancePitch").Text);
                 Assert.Equal("Roll -4.0˚", Get<Label>(form, "textBalanceRoll").Text);
                 Assert.True(Get<CheckBox>(form, "checkTotalTorque").Checked);
+                // Each refresh disposes the attitude and battery images it replaces.
+                System.Drawing.Image attitude = Get<PictureBox>(form, "imageControl").Image, battery = Get<PictureBox>(form, "pictureBoxRobotVoltage").Image;
+                RobotLink.WaitFor(form, () => Get<PictureBox>(form, "imageControl").Image != attitude, "attitude redrawn");
+                Assert.Throws<ArgumentException>(() => attitude.Width);
+                Assert.Throws<ArgumentException>(() => battery.Width);
 
                 string said = null;
                 Stopwatch silent = Stopwatch.StartNew();

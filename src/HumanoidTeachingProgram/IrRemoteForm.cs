@@ -71,13 +71,19 @@ namespace HumanoidTeachingProgram
             {
                 string[] listViewItem = new string[4];
                 // Clear the flag before each request so the wait below only ends on the reply to
-                // this request. If no reply ever arrives, the wait never ends.
+                // this request. If no reply arrives within about 1 s, the load stops and says so.
                 this.srcCom.IrRemoteReceivedFlag = false;
                 this.srcCom.m_Execute.RequestIrRemoteCodeTable(0x83, loadCount);//0x83 = Request IR-remote format
 
-                while (!this.srcCom.IrRemoteReceivedFlag)
+                int nWaitCount = 100;
+                while (!this.srcCom.IrRemoteReceivedFlag && nWaitCount-- > 0)
                 {
                     srcCom.Delay(10);
+                }
+                if (!this.srcCom.IrRemoteReceivedFlag)
+                {
+                    srcCom.HI_StatusFeedbackRxFailure_MessageShow();
+                    break;
                 }
 
                 if (srcCom.irRemoteCode != uint.MaxValue)
@@ -175,8 +181,8 @@ namespace HumanoidTeachingProgram
         private void dataGridView_IrRemoteCode_CellValueChanged(object sender, DataGridViewCellEventArgs e) //cell의 Value의 값이 바뀌었을 때 이벤트 메소드 
         {
             // Row 0 is skipped. Typing a motion id fills the name column beside it using the same
-            // 255 and under-200 rules as the load. Convert.ToByte throws if the value is not a
-            // number from 0 to 255.
+            // 255, under-200 and "Invalid" rules as the load. CellValidating keeps a typed id that
+            // is not a number from 0 to 255 out of the cell.
             if ((e.RowIndex > 0) && (e.ColumnIndex == 2))
             {
                 byte num = Convert.ToByte(this.dataGridView_IrRemoteCode.Rows[e.RowIndex].Cells[2].Value);
@@ -198,13 +204,30 @@ namespace HumanoidTeachingProgram
 
                     this.dataGridView_IrRemoteCode.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].Value = this.srcCom.m_MotionNameRRx[num];
                 }
+                else
+                {
+                    this.dataGridView_IrRemoteCode.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].Value = "Invalid";
+                }
+            }
+        }
+
+        private void dataGridView_IrRemoteCode_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            // A typed motion id must be a number from 0 to 255; anything else stays in the editor
+            // until it is corrected or the edit is cancelled.
+            byte num;
+            if ((e.ColumnIndex == 2) && this.dataGridView_IrRemoteCode.IsCurrentCellInEditMode
+                && !byte.TryParse(Convert.ToString(e.FormattedValue), out num))
+            {
+                e.Cancel = true;
             }
         }
 
         /// <summary>
-        /// Writes rows to the robot in grid order, with index i as the slot. The loop stops after
+        /// Writes rows to the robot in grid order, with index i as the slot. The loop stops at
         /// the first row whose code is empty, or after the last row. A closing entry with code
-        /// uint.MaxValue and motion 0xff is then written at index i to mark the end of the table.
+        /// uint.MaxValue and motion 0xff is then written in the slot after the last row sent to
+        /// mark the end of the table.
         /// </summary>
         private void button_SaveIRcode_Click(object sender, EventArgs e)
         {
@@ -270,6 +293,8 @@ namespace HumanoidTeachingProgram
 
                 i = (byte)(i + 1);
             } while ((IRcode != uint.MaxValue) && (i < this.dataGridView_IrRemoteCode.RowCount));
+            // A row with an empty code was not sent, so the end marker takes its slot.
+            if (IRcode == uint.MaxValue) i = (byte)(i - 1);
             
             this.srcCom.IrRemoteReceivedFlag = false;
             this.srcCom.m_Execute.StoreIrRemoteCodeTable(130, i, uint.MaxValue, 0xff, irCodeName);
@@ -325,6 +350,7 @@ namespace HumanoidTeachingProgram
             this.dataGridView_IrRemoteCode.TabIndex = 0;
             this.dataGridView_IrRemoteCode.CellClick += new DataGridViewCellEventHandler(this.dataGridView_IrRemoteCode_CellClick);
             this.dataGridView_IrRemoteCode.CellValueChanged += new DataGridViewCellEventHandler(this.dataGridView_IrRemoteCode_CellValueChanged);
+            this.dataGridView_IrRemoteCode.CellValidating += new DataGridViewCellValidatingEventHandler(this.dataGridView_IrRemoteCode_CellValidating);
             this.Column_ButtonName.HeaderText = "Button Name";
             this.Column_ButtonName.MaxInputLength = 4;
             this.Column_ButtonName.Name = "Column_ButtonName";

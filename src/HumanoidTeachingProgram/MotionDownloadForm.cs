@@ -32,6 +32,7 @@ namespace HumanoidTeachingProgram
             if (srcCom.HI.IsOpen == false)
             {
                 this.Close();
+                return;
             }
 
             if (srcCom.motion_lst_block == 1)

@@ -44,10 +44,11 @@ namespace HumanoidTeachingProgram {
         #region Initialise component
         public MotionTestForm(Form parentForm) {
             srcCom = parentForm as MainForm;
-            // Close() here runs before the form is shown, so construction continues; the worker
-            // thread and timer below are still started.
+            // Close() here runs before the form is shown; construction ends there, so no worker
+            // thread or timer is started.
             if (!srcCom.HI.IsOpen) {
                 Close();
+                return;
             }
             // The thread is created before InitializeComponent but started only after the controls
             // and graph exist, since its progress is read by the timer.

@@ -32,7 +32,7 @@ namespace HumanoidTeachingProgram
             srcCom = parentForm as MainForm;
             InitializeComponent();
             // Do Not Open
-            if (!srcCom.HI.IsOpen) this.Close();
+            if (!srcCom.HI.IsOpen) { this.Close(); return; }
             // Run Uploading Thread
             if (srcCom.motion_lst_block == 1)
             {
@@ -126,7 +126,8 @@ namespace HumanoidTeachingProgram
                             }
                         }
                         if (TrsMtnPropertyRequest(nCurMtn, MTNPROPERTY_tx)) break;
-                        if (!m_bPROTOCOL_SENDBACKGROUND_EXECUTE) break;
+                        // Cancelled with no reply: there is nothing to wait for.
+                        if (!m_bPROTOCOL_SENDBACKGROUND_EXECUTE) return;
                         isTransmitting = true;
                     }
                     while (!srcCom.m_bOnMotionProperty[nCurMtn]) srcCom.Delay(1);
@@ -163,7 +164,7 @@ namespace HumanoidTeachingProgram
                                 }
                             }
                             if (TrsMtnStepRequest(nCurMtn, idxSteps, MTNSTEP_tx)) break;
-                            if (!m_bPROTOCOL_SENDBACKGROUND_EXECUTE) break;
+                            if (!m_bPROTOCOL_SENDBACKGROUND_EXECUTE) return;
                             isTransmitting = true;
                         }
                         while (!srcCom.m_bOnMotionStep[nCurMtn, idxSteps]) srcCom.Delay(1);

@@ -60,10 +60,11 @@ namespace HumanoidTeachingProgram
             InitializeComponent();
             for(int k = 0; k < 24; k++)
             {
-                // This first fill has no range check, so a stored value outside -511..511 throws
-                // here. EmergeBasicPoseCONTROL, called next, skips values that are out of range
-                // instead.
-                this.RetrieveNumericUpDown(k).Value = srcCom.m_Robot.nActuator_BasicPosePosition[k];
+                // Like EmergeBasicPoseCONTROL, called next, this skips stored values outside the
+                // spinner's range, which would throw.
+                int nPosition = srcCom.m_Robot.nActuator_BasicPosePosition[k];
+                if (nPosition >= this.RetrieveNumericUpDown(k).Minimum && nPosition <= this.RetrieveNumericUpDown(k).Maximum)
+                    this.RetrieveNumericUpDown(k).Value = nPosition;
             }
             EmergeBasicPoseCONTROL();
         }// Prologue;

@@ -259,8 +259,9 @@ namespace HumanoidTeachingProgram.Tests
         [Fact]
         public void BasicPoseReadsMovesAndSavesThePoseInTheRobot()
         {
-            WithRobot((robot, form) =>
+            RobotLink.WithRobot((robot, form) =>
             {
+                RobotLink.Open(form);   // reads a pose with servo 7 out of the boxes' range
                 // The robot's pose changes after the port opened: the dialog must read it anew.
                 var body = new List<byte> { 0, 0 };
                 for (int i = 0; i < 24; i++)
@@ -305,10 +306,54 @@ namespace HumanoidTeachingProgram.Tests
                 Assert.Equal(42, robot.Board.Settings.nActuator_BasicPosePosition[3]);
                 Assert.Equal(-77, robot.Board.Settings.nActuator_BasicPosePosition[6]);
                 Assert.Equal(42, form.m_Robot.nActuator_BasicPosePosition[3]);
+            }, board =>
+            {
+                var body = new List<byte> { 0, 0 };
+                for (int i = 0; i < 24; i++)
+                {
+                    RobotBoard.Int16Bytes(i == 7 ? 600 : board.Settings.nActuator_BasicPosePosition[i], out byte lo, out byte hi);
+                    body.Add(lo); body.Add(hi);
+                }
+                board.Feed(RobotBoard.Frame(Constants.nBroadcastID, 103, 103, body.ToArray()));
             });
         }
 
         // ------------------------------------------------------------------ rules and branches
+
+        /// <summary>An upload cancelled while its property request, then a step request, goes
+        /// unanswered ends its worker: a later reply is not taken into the motion.</summary>
+        [Fact]
+        public void CancellingAnUploadThatGetsNoReplyEndsItsWork()
+        {
+            WithRobot((robot, form) =>
+            {
+                StoreInRobot(robot.Board, 3, "Wave", 2);
+                SelectMotion(form, 3);
+                foreach (int lost in new[] { 120, 121 })
+                {
+                    robot.Board.LoseFrames(lost, 1000);
+                    RunDialog(form, () => Click(form, "button_UpLoad"), f =>
+                    {
+                        Every(50, f, () => AnswerYes(form, f));
+                        Click(f, "button_Cancel");
+                    }, out bool polled);
+                    robot.Board.LoseFrames(lost, 0);
+
+                    // A worker still waiting would take this reply flag and clear it.
+                    if (lost == 120) form.m_bOnMotionProperty[3] = true; else form.m_bOnMotionStep[3, 0] = true;
+                    form.Delay(300);
+                    Assert.True(lost == 120 ? form.m_bOnMotionProperty[3] : form.m_bOnMotionStep[3, 0]);
+                }
+            });
+        }
+
+        /// <summary>Answers Yes in the question box over dialog f, once it is there.</summary>
+        static bool AnswerYes(MainForm form, Form f)
+        {
+            foreach (Form o in Application.OpenForms)
+                if (o != f && o != form && o.Modal) { o.DialogResult = DialogResult.Yes; return true; }
+            return false;
+        }
 
         /// <summary>Cancel pauses the transfer while it asks; Yes ends it early and the dialog
         /// closes by itself with polling restarted.</summary>

@@ -121,6 +121,11 @@ namespace HumanoidTeachingProgram.Tests
                 Ir(robot, 0, 0x11, 42, "PWR"); Ir(robot, 1, 0x22, 255, "STOP");
                 robot.Board.IrCodeReceiving = 0xABCDEF;
                 RobotLink.Open(form);
+                // A request the robot never answers stops the load with a message.
+                robot.Board.LoseFrames((int)Constants.SendTag.RequestIrRemoteCodeTable, 1);
+                WorkDialog(form, "iRRemoteSettingToolStripMenuItem", 30,
+                    d => AnswerBox(d, DialogResult.OK),
+                    d => Get<Button>(d, "button_CodeTableRecovery").Enabled && Get<DataGridView>(d, "dataGridView_IrRemoteCode").Rows.Count == 0);
                 DataGridView grid = null;
                 WorkDialog(form, "iRRemoteSettingToolStripMenuItem", 30,
                     d => (grid = Get<DataGridView>(d, "dataGridView_IrRemoteCode")).Rows.Count == 2
@@ -136,6 +141,12 @@ namespace HumanoidTeachingProgram.Tests
                     d =>
                     {
                         Get<Button>(d, "button_getIRcode").PerformClick();
+                        grid.CurrentCell = grid.Rows[2].Cells[2];          // a typed id that is not 0..255 is refused
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = "abc";
+                        grid.EndEdit();
+                        grid.CancelEdit();
+                        Assert.Null(grid.Rows[2].Cells[2].Value);
                         grid.Rows[2].Cells[0].Value = "UP";
                         grid.Rows[2].Cells[2].Value = "7";
                         Assert.Equal(new object[] { "UP", "11259375", "7", "Walk" }, Row(grid, 2));
@@ -146,6 +157,8 @@ namespace HumanoidTeachingProgram.Tests
                     {
                         Get<Button>(d, "button_CodeDelete").PerformClick();
                         Assert.Equal(2, grid.Rows.Count);
+                        Ir(robot, 2, 0x33, 1, "OLD");                      // an old entry where the table now ends
+                        Get<Button>(d, "button_CodeAdd").PerformClick();    // a row with no code ends the table
                         Get<Button>(d, "button_SaveIRcode").PerformClick();
                         return true;
                     });

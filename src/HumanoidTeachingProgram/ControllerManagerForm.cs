@@ -410,7 +410,7 @@ namespace HumanoidTeachingProgram {
                     srcCom.Delay(10);
                     nWaitCount--;
                 }
-                if (nWaitCount == 0 && nSub == (int)FeedbackDefine.MainControllerVersion.MajorVersion) return;
+                if (srcCom.FwVersionReceivedFlag == false && nSub == (int)FeedbackDefine.MainControllerVersion.MajorVersion) return;
             }
             srcCom.FwVersionReceivedFlag = false;
             label3.Text = "V " + srcCom.FwVersion[0] + "." + srcCom.FwVersion[1] + srcCom.FwVersion[2];

@@ -277,12 +277,12 @@ namespace HumanoidTeachingProgram {
             Pen PenDraw;
             Graphics GrphDraw = Graphics.FromImage(bmpDrawSurface);
 
-            GrphDraw.FillRectangle(new SolidBrush(Color.MidnightBlue), 0, 0, bmpDrawSurface.Width, bmpDrawSurface.Height);
+            GrphDraw.FillRectangle(Brushes.MidnightBlue, 0, 0, bmpDrawSurface.Width, bmpDrawSurface.Height);
             Point pnInfoStart = new Point(60, 15);
             // The plot area leaves a 60 px left margin for the axis labels, a 15 px right margin
             // and an 80 px bottom band for the time axis and legend.
             Size szInfoWindow = new Size(bmpDrawSurface.Width - pnInfoStart.X - 15, bmpDrawSurface.Height - 25 - 55);
-            GrphDraw.FillRectangle(new SolidBrush(Color.FromArgb(255, 0, 0, 0)), pnInfoStart.X, pnInfoStart.Y, szInfoWindow.Width, szInfoWindow.Height);
+            GrphDraw.FillRectangle(Brushes.Black, pnInfoStart.X, pnInfoStart.Y, szInfoWindow.Width, szInfoWindow.Height);
 
             nUnit = pnInfoStart.Y + (szInfoWindow.Height >> 1);
             PenDraw = new Pen(Color.FromArgb(200, 215, 215, 195));
@@ -293,6 +293,7 @@ namespace HumanoidTeachingProgram {
             }
             int nUnitPlus = nUnit - (szInfoWindow.Height >> 2);
             int nUnitNegt = nUnit + (szInfoWindow.Height >> 2);
+            PenDraw.Dispose();
             PenDraw = new Pen(Color.FromArgb(200, 110, 110, 110));
             for (int cnt = pnInfoStart.X; cnt <= pnInfoStart.X + szInfoWindow.Width - 5; cnt += 10) {
                 GrphDraw.DrawLine(PenDraw, new Point(cnt, nUnitPlus), new Point(cnt + 5, nUnitPlus));
@@ -302,6 +303,7 @@ namespace HumanoidTeachingProgram {
             // Pixels per degree. For example, a 120 px plot over 90 to −90 gives about 0.67 px per
             // degree.
             Single fUnit = szInfoWindow.Height / (UtmpMax - UtmpMin);
+            PenDraw.Dispose();
             PenDraw = new Pen(Color.SpringGreen);
             for (int cnt = 0; cnt < szInfoWindow.Width; cnt++) {
                 // cnt + 1 must stay below size, so the plot is limited to both the buffer length
@@ -314,6 +316,7 @@ namespace HumanoidTeachingProgram {
                         nUnit - (int)(UtmpGreen[cnt + 1] * fUnit));
                 }
             }
+            PenDraw.Dispose();
             PenDraw = new Pen(Color.OrangeRed);
             for (int cnt = 0; cnt < szInfoWindow.Width; cnt++) {
                 if (cnt < size - 1) {
@@ -324,12 +327,15 @@ namespace HumanoidTeachingProgram {
                         nUnit - (int)(UtmpRed[cnt + 1] * fUnit));
                 }
             }
-            GrphDraw.DrawRectangle(new Pen(Color.FromArgb(255, 215, 215, 195), 1),
+            PenDraw.Dispose();
+            PenDraw = new Pen(Color.FromArgb(255, 215, 215, 195), 1);
+            GrphDraw.DrawRectangle(PenDraw,
                 pnInfoStart.X,
                 pnInfoStart.Y,
                 szInfoWindow.Width,
                 szInfoWindow.Height);
 
+            PenDraw.Dispose();
             PenDraw = new Pen(Color.FromArgb(200, 255, 255, 150));
             GrphDraw.DrawLine(PenDraw, pnInfoStart.X - 5, nUnit - (szInfoWindow.Height >> 1), pnInfoStart.X, nUnit - (szInfoWindow.Height >> 1));
             GrphDraw.DrawLine(PenDraw, pnInfoStart.X - 5, nUnit - (szInfoWindow.Height >> 2), pnInfoStart.X, nUnit - (szInfoWindow.Height >> 2));
@@ -376,11 +382,14 @@ namespace HumanoidTeachingProgram {
                 }
             }
 
+            fontInfo.Dispose();
+            sbrushInfo.Dispose();
             fontInfo = new Font("Verdana", 9, FontStyle.Bold);
             sbrushInfo = new SolidBrush(Color.SpringGreen);
             GrphDraw.FillRectangle(sbrushInfo, pnInfoStart.X + 5 + 263, pnInfoStart.Y + szInfoWindow.Height + 29, 13, 13);
             if (UtmpGreen[0] > 0) { strText = String.Format("Roll Angle +{0:F1}˚", UtmpGreen[0]); } else { strText = String.Format("Roll Angle {0:F1}˚", UtmpGreen[0]); }
             GrphDraw.DrawString(strText, fontInfo, sbrushInfo, pnInfoStart.X + 20 + 263, pnInfoStart.Y + szInfoWindow.Height + 29 - 1);
+            sbrushInfo.Dispose();
             sbrushInfo = new SolidBrush(Color.OrangeRed);
             GrphDraw.FillRectangle(sbrushInfo, pnInfoStart.X + 5, pnInfoStart.Y + szInfoWindow.Height + 29, 13, 13);
             if (UtmpRed[0] > 0) { strText = String.Format("Pitch Angle +{0:F1}˚", UtmpRed[0]); } else { strText = String.Format("Pitch Angle {0:F1}˚", UtmpRed[0]); }
@@ -388,7 +397,12 @@ namespace HumanoidTeachingProgram {
 
             // Set after all drawing is done, so it does not affect this bitmap.
             GrphDraw.InterpolationMode = InterpolationMode.HighQualityBicubic;
+            PenDraw.Dispose();
+            fontInfo.Dispose();
+            sbrushInfo.Dispose();
+            Image imgOld = pictureBoxRobotInfoView.Image;
             pictureBoxRobotInfoView.Image = bmpDrawSurface;
+            if (imgOld != null) imgOld.Dispose();
             pictureBoxRobotInfoView.Height = bmpDrawSurface.Height;
             pictureBoxRobotInfoView.Width = bmpDrawSurface.Width;
             GrphDraw.Dispose();
@@ -406,10 +420,9 @@ namespace HumanoidTeachingProgram {
         private void timer_MotionTest_Tick(object sender, EventArgs e) {
             if (m_bPROTOCOL_SENDPROGRESS_UPDATE) {
                 m_bPROTOCOL_SENDPROGRESS_UPDATE = false;
-                // Progress can exceed 100 percent only through rounding, because nCur is at most
-                // nTtl.
+                // At 100 percent the motion is loaded and the test is running.
                 progressBar_MotionLoad.Value = m_nProMtnTx;
-                if (m_nProMtnTx <= 100) {
+                if (m_nProMtnTx < 100) {
                     label_MotionLoad.Text = String.Format("Motion Loading... {0:0}% Complete", m_nProMtnTx);
                 } else {
                     label_MotionLoad.Text = String.Format("Motion Testing... ");

@@ -587,6 +587,7 @@ namespace HumanoidTeachingProgram
             this.motorSetZeroPos22.Location = new System.Drawing.Point(402, 257);
             this.motorSetZeroPos22.Maximum = new decimal(new int[] { 1023, 0, 0, 0 });
             this.motorSetZeroPos22.Name = "motorSetZeroPos22";
+            this.motorSetZeroPos22.ReadOnly = true;
             this.motorSetZeroPos22.Size = new System.Drawing.Size(53, 24);
             this.motorSetZeroPos22.TabIndex = 4;
             this.motorSetZeroPos22.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;

@@ -164,7 +164,7 @@ namespace HumanoidTeachingProgram
             }
             // Only the major request can abort the load. Timeouts on the minor and revision
             // requests fall through and show whatever FwVersion still holds.
-            if (nWaitCount == 0) { return; }
+            if (srcCom.FwVersionReceivedFlag == false) { return; }
             nWaitCount = m_nToolTip_Margin;
             // The flag must be cleared before the next request; otherwise the following wait loop
             // would end at once on the previous reply.

@@ -283,7 +283,9 @@ namespace HumanoidTeachingProgram
         private void UpdateJoystick(bool bIsRightJoystick, bool bSelected, Point posKnob)
         {
             // A new Bitmap copy is made so drawing never paints onto the shared resource image.
-            Bitmap newBitmap = new Bitmap(bSelected ? (bIsRightJoystick ? Resources.Moving_R : Resources.Moving_L) : (bIsRightJoystick ? Resources.Joystick_R : Resources.Joystick_L));
+            Bitmap resBitmap = bSelected ? (bIsRightJoystick ? Resources.Moving_R : Resources.Moving_L) : (bIsRightJoystick ? Resources.Joystick_R : Resources.Joystick_L);
+            Bitmap newBitmap = new Bitmap(resBitmap);
+            resBitmap.Dispose();
             Pen pen = new Pen(Color.White, 1F);
 
             Graphics graphics = Graphics.FromImage(newBitmap);
@@ -303,12 +305,14 @@ namespace HumanoidTeachingProgram
                 // Note that the flag is true when the code differs from that value.
                 bool bDirectonSameAsLatest = ((bIsRightJoystick ? m_nInputRightJoystickPushed : m_nInputLeftJoystickPushed) == (bIsRightJoystick ? 60 : 50)) ? false : true;
 
+                pen.Dispose();
                 pen = new Pen(Color.FromArgb((nBrightGain > 255) ? 255 : nBrightGain, bDirectonSameAsLatest ? Color.DeepSkyBlue : Color.DodgerBlue), 3F);
                 graphics.DrawEllipse(pen, 3, 3, newBitmap.Width - 6, newBitmap.Height - 6);
 
                 if (bDirectonSameAsLatest)      // Beautifying Effect
                 {
                     bDirectonSameAsLatest = true;
+                    pen.Dispose();
                     pen = new Pen(Color.FromArgb(130, Color.OrangeRed), 8F);   // Border Color
 
                     int nGraphicAngleOffsetOnDirection = 0;
@@ -345,6 +349,7 @@ namespace HumanoidTeachingProgram
             }
 
             //------Front Border
+            pen.Dispose();
             pen = new Pen(Color.FromArgb(140, (bSelected) ? Color.Red : Color.Blue), 3F);
             // The knob is a 12-pixel circle centred on the bitmap centre plus posKnob. So posKnob
             // is an offset from the stick centre, not an absolute pixel. Half the size is taken
@@ -353,8 +358,10 @@ namespace HumanoidTeachingProgram
 
             // A thin opaque outline is drawn over the translucent 3-pixel ring at the same
             // rectangle. The outline must come second or the wide ring would cover it.
+            pen.Dispose();
             pen = new Pen(Color.FromArgb(255, (bSelected) ? Color.DeepPink : Color.CornflowerBlue), 1F);
             graphics.DrawEllipse(pen, posKnob.X + (newBitmap.Width >> 1) - 6, posKnob.Y + (newBitmap.Height >> 1) - 6, 12, 12);
+            pen.Dispose();
 
 
             //Beautifying Effect
@@ -366,13 +373,17 @@ namespace HumanoidTeachingProgram
             {
                 if (bIsRightJoystick)
                 {
+                    Image oldBitmap = pictureBoxStick_R.Image;
                     pictureBoxStick_R.Image = newBitmap;
+                    if (oldBitmap != null) oldBitmap.Dispose();
                     pictureBoxStick_R.Height = newBitmap.Height;
                     pictureBoxStick_R.Width = newBitmap.Width;
                 }
                 else
                 {
+                    Image oldBitmap = pictureBoxStick_L.Image;
                     pictureBoxStick_L.Image = newBitmap;
+                    if (oldBitmap != null) oldBitmap.Dispose();
                     pictureBoxStick_L.Height = newBitmap.Height;
                     pictureBoxStick_L.Width = newBitmap.Width;
                 }
@@ -381,7 +392,7 @@ namespace HumanoidTeachingProgram
             {
             }
             // Only the Graphics is disposed here. newBitmap stays alive because the pictureBox now
-            // holds it.
+            // holds it; the bitmap it replaced was disposed above.
             graphics.Dispose();     // Clear
         }
 

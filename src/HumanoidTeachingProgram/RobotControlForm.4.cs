@@ -308,24 +308,30 @@ namespace HumanoidTeachingProgram
 
 			// Motion Text 표시
 			SizeF szStringMotion = gViewMain.MeasureString(strMotion, fInfoView);
+			SolidBrush oTextBrush = new SolidBrush(Color.FromArgb(nColorAlpha, oNormalColor));
 			gViewMain.DrawString(
 				strMotion,
 				fInfoView,
-				new SolidBrush(Color.FromArgb(nColorAlpha, oNormalColor)),
+				oTextBrush,
 				oCenterView.X - ((int)szStringMotion.Width >> 1),
 				oCenterView.Y - 25
 			);
+			oTextBrush.Dispose();
+			fInfoView.Dispose();
 
 			// Motion Description 표시
 			fInfoView = new Font("Swis721 BlkCn BT", 10, FontStyle.Regular);
 			SizeF szStringMotDescription = gViewMain.MeasureString(strMotDescription, fInfoView);
+			oTextBrush = new SolidBrush(Color.FromArgb(nColorAlpha, Color.Lavender));
 			gViewMain.DrawString(
 				strMotDescription,
 				fInfoView,
-				new SolidBrush(Color.FromArgb(nColorAlpha, Color.Lavender)),
+				oTextBrush,
 				oCenterView.X - ((int)szStringMotDescription.Width >> 1),
 				oCenterView.Y + 5
 			);
+			oTextBrush.Dispose();
+			fInfoView.Dispose();
 
 			// The border is drawn only around a nonempty description.
 			if (strMotDescription != "")
@@ -339,11 +345,14 @@ namespace HumanoidTeachingProgram
 					((int)szStringMotDescription.Width) + 8,
 					((int)szStringMotDescription.Height) + 2
 				);
+				pRevList.Dispose();
 			}
 
 			gViewMain.InterpolationMode = InterpolationMode.HighQualityBicubic;
 			try {
+				Image oOldView = pictureBoxCONTROLlerView.Image;
 				pictureBoxCONTROLlerView.Image = bmMainView;
+				if (oOldView != null) oOldView.Dispose();
 				pictureBoxCONTROLlerView.Height = bmMainView.Height;
 				pictureBoxCONTROLlerView.Width = bmMainView.Width;
 			}
@@ -369,13 +378,15 @@ namespace HumanoidTeachingProgram
 			Pen pLineDraw;
 
 			Graphics gRevList = Graphics.FromImage(bmRevView);
+			SolidBrush oBackColor = new SolidBrush(Color.FromArgb(0xff, 5, 35, 45));
 			gRevList.FillRectangle(
-				new SolidBrush(Color.FromArgb(0xff, 5, 35, 45)),
+				oBackColor,
 				0,
 				0,
 				bmRevView.Width,
 				bmRevView.Height
 			);
+			oBackColor.Dispose();
 
 			// Bars start at x=112, after the label column, and leave a 16 px right margin.
 			int nBarWidth = pictureBoxRobotInfoView.Width - 112 - 16;
@@ -383,7 +394,7 @@ namespace HumanoidTeachingProgram
 			// the height.
 			int nBarHeight = pictureBoxRobotInfoView.Height >> 3;
 
-			if (nBarWidth < 1 || nBarHeight < 1) return;
+			if (nBarWidth < 1 || nBarHeight < 1) { gRevList.Dispose(); bmRevView.Dispose(); return; }
 
 			Size szBar = new Size(nBarWidth, nBarHeight);
 			// 왼쪽 상단 부터 아래로 순서대로 3행에 대한 실 Bar의 Pos를 준비
@@ -412,13 +423,16 @@ namespace HumanoidTeachingProgram
 										nColorTable[1] > 255 ? 255 :(nColorTable[1]<0?0: nColorTable[1]),
 										nColorTable[2] > 255 ? 255 :(nColorTable[2]<0?0: nColorTable[2])));
 
+				oBackColor = new SolidBrush(Color.FromArgb(0xff, 10, 10, 10));
 				gRevList.FillRectangle(
-					new SolidBrush(Color.FromArgb(0xff, 10, 10, 10)),
+					oBackColor,
 					oInfoPos.X,
 					oInfoPos.Y,
 					szBar.Width,
 					szBar.Height
 				);
+
+				oBackColor.Dispose();
 
 				gRevList.FillRectangle(
 					oCurrentColor,
@@ -472,9 +486,17 @@ namespace HumanoidTeachingProgram
 					112 - (int)szStringDist.Width,
 					oInfoPos.Y
 				);
+				oCurrentColor.Dispose();
+				oCurrentColorWhite.Dispose();
+				pLineDraw.Dispose();
 			}
+			fViewMiddle.Dispose();
+			fViewSmall.Dispose();
+			fViewBig.Dispose();
 			gRevList.InterpolationMode = InterpolationMode.HighQualityBicubic;
+			Image oOldInfoView = pictureBoxRobotInfoView.Image;
 			pictureBoxRobotInfoView.Image = bmRevView;
+			if (oOldInfoView != null) oOldInfoView.Dispose();
 			pictureBoxRobotInfoView.Height = bmRevView.Height;
 			pictureBoxRobotInfoView.Width = bmRevView.Width;
 			gRevList.Dispose();

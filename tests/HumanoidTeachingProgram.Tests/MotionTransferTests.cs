@@ -229,8 +229,10 @@ namespace HumanoidTeachingProgram.Tests
 
                 byte playing = 0;
                 float pitch = 0, roll = 0;
+                System.Drawing.Image plot = null;
                 Form dialog = RunDialog(form, () => Click(form, "button_MotionTest"), f =>
                 {
+                    plot = UiThread.Get<PictureBox>(f, "pictureBoxRobotInfoView").Image;
                     Button stop = UiThread.Get<Button>(f, "button_MotionStop");
                     Every(20, f, () =>
                     {
@@ -251,6 +253,7 @@ namespace HumanoidTeachingProgram.Tests
                 Assert.Equal((byte)Constants.Motion.UserTest, playing);
                 Assert.Equal(15.0f, pitch, 3);
                 Assert.Equal(-8.0f, roll, 3);
+                Assert.Throws<ArgumentException>(() => plot.Width);   // each redraw disposes the plot it replaces
                 Assert.Equal((byte)Constants.Motion.Stop, robot.Board.CurrentMotion);
                 Assert.True(UiThread.Get<Button>(form, "button_MotionTest").Enabled);
             });

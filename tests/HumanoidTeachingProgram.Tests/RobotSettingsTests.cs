@@ -85,10 +85,13 @@ namespace HumanoidTeachingProgram.Tests
             {
                 Name(robot, 7, "Walk"); Name(robot, 42, "Wave"); Name(robot, 199, "Bow");
                 RobotLink.Open(form);
+                System.Drawing.Image view = null, info = null;
                 try
                 {
                     WorkDialog(form, "robotControlToolStripMenuItem", 40,
                         d => Get<Timer>(d, "timerRobotCommandTx").Enabled,
+                        d => (view = Get<PictureBox>(d, "pictureBoxCONTROLlerView").Image) != null
+                             && (info = Get<PictureBox>(d, "pictureBoxRobotInfoView").Image) != null,
                         d =>
                         {
                             Assert.Equal("[199] Bow", Get<ComboBox>(d, "controlUserMotionInput_F1").Items[199]);
@@ -102,7 +105,14 @@ namespace HumanoidTeachingProgram.Tests
                         // The left pad's right arrow, its left arrow, then F1 bound to motion 199.
                         Press("pictureBoxInput_LR"), Played(robot, 7), Release, Played(robot, 255),
                         Press("pictureBoxInput_LL"), Played(robot, 42), Release, Played(robot, 255),
-                        Press("pictureBoxInput_F1"), Played(robot, 199), Release, Played(robot, 255));
+                        Press("pictureBoxInput_F1"), Played(robot, 199), Release, Played(robot, 255),
+                        d =>
+                        {
+                            // The views drawn since dispose the pictures they replaced.
+                            Assert.Throws<ArgumentException>(() => view.Width);
+                            Assert.Throws<ArgumentException>(() => info.Width);
+                            return true;
+                        });
                     Assert.Equal(7, form.RxIntReg("Ctrl Binding Motion 1"));
                     Assert.Equal(42, form.RxIntReg("Ctrl Binding Motion 3"));
                     Assert.Equal(199, form.RxIntReg("Ctrl Binding Motion 8"));

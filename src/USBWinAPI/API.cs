@@ -207,6 +207,7 @@ namespace USBWinAPI {
         /// </summary>
         FILE_GENERIC_EXECUTE =
             FILE_READ_ATTRIBUTES |
+            FILE_EXECUTE |
             StandardRightsExecute |
             Synchronize
     }
@@ -296,7 +297,7 @@ namespace USBWinAPI {
         public IntPtr dbch_handle;
         public IntPtr dbch_hdevnotify;
         public Guid dbch_eventguid;
-        public Int64 dbch_nameoffset;
+        public Int32 dbch_nameoffset;
         public byte dbch_data;
         public byte dbch_data1;
     }

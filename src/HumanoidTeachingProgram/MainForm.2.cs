@@ -48,6 +48,14 @@ namespace HumanoidTeachingProgram
             g.Dispose();
             return bmp;
         }
+
+        // Shows image in pictureBox and disposes the image it replaces.
+        public static void ReplaceImage(PictureBox pictureBox, Image image)
+        {
+            Image oldImage = pictureBox.Image;
+            pictureBox.Image = image;
+            if (oldImage != null) oldImage.Dispose();
+        }
         #endregion
 
         /// <summary>
@@ -100,9 +108,7 @@ namespace HumanoidTeachingProgram
                 // The new bitmap replaces the previous image, which is then disposed, and any
                 // exception from the assignment or resize is swallowed so that a drawing failure
                 // never stops the caller.
-                Image oldImage = pictureBox.Image;
-                pictureBox.Image = bmp;
-                if (oldImage != null) oldImage.Dispose();
+                ReplaceImage(pictureBox, bmp);
                 // The box is resized to the background bitmap, so the on-screen size follows the
                 // resource size.
                 pictureBox.Height = bmp.Height;
@@ -226,9 +232,7 @@ namespace HumanoidTeachingProgram
             try {
                 // The jog dial box takes the new bitmap and the old one is disposed; exceptions are
                 // swallowed as in the attitude indicator.
-                Image oldImage = selectablePictureBox_JogDial.Image;
-                selectablePictureBox_JogDial.Image = bmp;
-                if (oldImage != null) oldImage.Dispose();
+                ReplaceImage(selectablePictureBox_JogDial, bmp);
                 selectablePictureBox_JogDial.Height = bmp.Height;
                 selectablePictureBox_JogDial.Width = bmp.Width;
             } catch (System.Exception) {

@@ -851,9 +851,7 @@ namespace HumanoidTeachingProgram
             gBmp.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             try
             {
-                Image oldImage = pictureBoxRobotVoltage.Image;
-                pictureBoxRobotVoltage.Image = bmp;
-                if (oldImage != null) oldImage.Dispose();
+                ReplaceImage(pictureBoxRobotVoltage, bmp);
                 pictureBoxRobotVoltage.Height = bmp.Height;
                 pictureBoxRobotVoltage.Width = bmp.Width;
             }

@@ -400,9 +400,7 @@ namespace HumanoidTeachingProgram {
             PenDraw.Dispose();
             fontInfo.Dispose();
             sbrushInfo.Dispose();
-            Image imgOld = pictureBoxRobotInfoView.Image;
-            pictureBoxRobotInfoView.Image = bmpDrawSurface;
-            if (imgOld != null) imgOld.Dispose();
+            MainForm.ReplaceImage(pictureBoxRobotInfoView, bmpDrawSurface);
             pictureBoxRobotInfoView.Height = bmpDrawSurface.Height;
             pictureBoxRobotInfoView.Width = bmpDrawSurface.Width;
             GrphDraw.Dispose();

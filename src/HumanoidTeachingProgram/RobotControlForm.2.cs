@@ -373,17 +373,13 @@ namespace HumanoidTeachingProgram
             {
                 if (bIsRightJoystick)
                 {
-                    Image oldBitmap = pictureBoxStick_R.Image;
-                    pictureBoxStick_R.Image = newBitmap;
-                    if (oldBitmap != null) oldBitmap.Dispose();
+                    MainForm.ReplaceImage(pictureBoxStick_R, newBitmap);
                     pictureBoxStick_R.Height = newBitmap.Height;
                     pictureBoxStick_R.Width = newBitmap.Width;
                 }
                 else
                 {
-                    Image oldBitmap = pictureBoxStick_L.Image;
-                    pictureBoxStick_L.Image = newBitmap;
-                    if (oldBitmap != null) oldBitmap.Dispose();
+                    MainForm.ReplaceImage(pictureBoxStick_L, newBitmap);
                     pictureBoxStick_L.Height = newBitmap.Height;
                     pictureBoxStick_L.Width = newBitmap.Width;
                 }

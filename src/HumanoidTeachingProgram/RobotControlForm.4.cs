@@ -350,9 +350,7 @@ namespace HumanoidTeachingProgram
 
 			gViewMain.InterpolationMode = InterpolationMode.HighQualityBicubic;
 			try {
-				Image oOldView = pictureBoxCONTROLlerView.Image;
-				pictureBoxCONTROLlerView.Image = bmMainView;
-				if (oOldView != null) oOldView.Dispose();
+				MainForm.ReplaceImage(pictureBoxCONTROLlerView, bmMainView);
 				pictureBoxCONTROLlerView.Height = bmMainView.Height;
 				pictureBoxCONTROLlerView.Width = bmMainView.Width;
 			}
@@ -494,9 +492,7 @@ namespace HumanoidTeachingProgram
 			fViewSmall.Dispose();
 			fViewBig.Dispose();
 			gRevList.InterpolationMode = InterpolationMode.HighQualityBicubic;
-			Image oOldInfoView = pictureBoxRobotInfoView.Image;
-			pictureBoxRobotInfoView.Image = bmRevView;
-			if (oOldInfoView != null) oOldInfoView.Dispose();
+			MainForm.ReplaceImage(pictureBoxRobotInfoView, bmRevView);
 			pictureBoxRobotInfoView.Height = bmRevView.Height;
 			pictureBoxRobotInfoView.Width = bmRevView.Width;
 			gRevList.Dispose();

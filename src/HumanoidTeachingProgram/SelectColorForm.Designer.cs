@@ -78,9 +78,7 @@ namespace HumanoidTeachingProgram
 
             try
             {
-                System.Drawing.Image oldImage = this.pictureBox_ClrPlt.Image;
-                this.pictureBox_ClrPlt.Image = bitmap;
-                if (oldImage != null) oldImage.Dispose();
+                MainForm.ReplaceImage(this.pictureBox_ClrPlt, bitmap);
                 this.pictureBox_ClrPlt.Height = bitmap.Height;
                 this.pictureBox_ClrPlt.Width = bitmap.Width;
             }

@@ -95,9 +95,7 @@ namespace HumanoidTeachingProgram
 
             try
             {
-                System.Drawing.Image oldImage = this.pictureBox_PianoKeyboard.Image;
-                this.pictureBox_PianoKeyboard.Image = bitmap;
-                if (oldImage != null) oldImage.Dispose();
+                MainForm.ReplaceImage(this.pictureBox_PianoKeyboard, bitmap);
                 this.pictureBox_PianoKeyboard.Height = bitmap.Height;
                 this.pictureBox_PianoKeyboard.Width = bitmap.Width;
             }

@@ -337,7 +337,7 @@ namespace HumanoidTeachingProgram.Tests
                     robot.Board.LoseFrames(lost, 1000);
                     RunDialog(form, () => Click(form, "button_UpLoad"), f =>
                     {
-                        Every(50, f, () => AnswerYes(form, f));
+                        Every(50, f, () => RobotSettingsTests.AnswerBox(f, DialogResult.Yes));
                         Click(f, "button_Cancel");
                     }, out bool polled);
                     robot.Board.LoseFrames(lost, 0);
@@ -348,14 +348,6 @@ namespace HumanoidTeachingProgram.Tests
                     Assert.True(lost == 120 ? form.m_bOnMotionProperty[3] : form.m_bOnMotionStep[3, 0]);
                 }
             });
-        }
-
-        /// <summary>Answers Yes in the question box over dialog f, once it is there.</summary>
-        static bool AnswerYes(MainForm form, Form f)
-        {
-            foreach (Form o in Application.OpenForms)
-                if (o != f && o != form && o.Modal) { o.DialogResult = DialogResult.Yes; return true; }
-            return false;
         }
 
         /// <summary>Cancel pauses the transfer while it asks; Yes ends it early and the dialog

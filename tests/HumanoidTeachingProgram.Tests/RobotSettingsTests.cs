@@ -276,7 +276,7 @@ namespace HumanoidTeachingProgram.Tests
         }
 
         /// <summary>Answers the message box opened over dialog d, once it is there.</summary>
-        static bool AnswerBox(Form d, DialogResult answer)
+        internal static bool AnswerBox(Form d, DialogResult answer)
         {
             Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f != d);
             if (box == null) return false;

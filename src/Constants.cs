@@ -53,7 +53,7 @@ public class Constants
     /// The float literal is widened to double, so the stored value carries float rounding rather
     /// than exactly 0.185.
     /// </summary>
-    public const double fGain_MouseMoveConvertIKChange = 0.185f;
+    public const double fGain_MouseMoveToIKChange = 0.185f;
     public const int nLatencySerialPortOpenClose = 25;
 
     [Flags]
@@ -75,17 +75,11 @@ public class Constants
         EmergeMotionDataDisplay = 0x0400,
         OnGoing_MotionTest = 0x0800,
 
-        Flag_12 = 0x1000,
-        Flag_13 = 0x2000,
-        Flag_14 = 0x4000,
-        ALR_BRD_DCCKT = Flag_12,
-        ALR_BRD_IMPEDANCE = Flag_13,
-        ALR_BRD_PRESSURE = Flag_14,
+        ALR_BRD_DCCKT = 0x1000,
+        ALR_BRD_IMPEDANCE = 0x2000,
+        ALR_BRD_PRESSURE = 0x4000,
 
-        /// <summary>
-        /// unchecked is needed so the 0x8000 literal converts to int inside the enum declaration.
-        /// </summary>
-        EnRCSR = unchecked((int)0x8000),
+        EnRCSR = 0x8000,
 
         All = 0x7FFFFFFF
     }
@@ -157,7 +151,7 @@ public class Constants
 
     public enum Feedback : int
     {
-        Feedback_0 = 0,
+        None = 0,
         RobotCommandAck,
         RobotCurrentStatus,
         RobotZeroPosition,

@@ -12,7 +12,7 @@ public class MotionDataArray
     /// Same as the MotionDataFile constructor but with a caller-chosen slot count. Missing sizes
     /// give motions with zero steps.
     /// </summary>
-    public MotionDataArray(int nIronActMax, int[] nNewMoionStepSize)
+    public MotionDataArray(int nIronActMax, int[] nNewMotionStepSize)
     {
         MotionName = new string[nIronActMax];
         Motion = new MotionData[nIronActMax];
@@ -22,9 +22,9 @@ public class MotionDataArray
 
         for (int n = 0; n < Motion.Length; n++)
         {
-            if (nNewMoionStepSize.Length > n)
+            if (nNewMotionStepSize.Length > n)
             {
-                this.MotionStepSize[n] = nNewMoionStepSize[n];               
+                this.MotionStepSize[n] = nNewMotionStepSize[n];               
             }
         }
 

@@ -12,15 +12,15 @@ public class MotionDataFile
     /// Fills only slots offset..offset+size-1. Other slots stay null with a step size of 0, and
     /// offset + size above 100 throws.
     /// </summary>
-    public MotionDataFile(int[] nNewMoionStepSize, int offset, int size)
+    public MotionDataFile(int[] nNewMotionStepSize, int offset, int size)
     {
         for (int n = offset; n < offset + size; n++)
         {
             // Indexes past the end of the size array leave that slot's step size at 0, which gives
             // a motion with no step capacity.
-            if (nNewMoionStepSize.Length > n)
+            if (nNewMotionStepSize.Length > n)
             {
-                this.MotionStepSize[n] = nNewMoionStepSize[n];               
+                this.MotionStepSize[n] = nNewMotionStepSize[n];               
             }
         }
 
@@ -30,13 +30,13 @@ public class MotionDataFile
         }
     }
 
-    public MotionDataFile(int[] nNewMoionStepSize)
+    public MotionDataFile(int[] nNewMotionStepSize)
     {
         for (int n = 0; n < Motion.Length; n++)
         {
-            if (nNewMoionStepSize.Length > n)
+            if (nNewMotionStepSize.Length > n)
             {
-                this.MotionStepSize[n] = nNewMoionStepSize[n];               
+                this.MotionStepSize[n] = nNewMotionStepSize[n];               
             }
         }
 

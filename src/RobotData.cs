@@ -51,7 +51,7 @@ public class RobotData
 
     public byte nRTS_Tx_MotionSpeedRate = 100;
 
-    public const int bMotionStpMax = Constants.nStepSize_Max;
+    public const int nMotionStpMax = Constants.nStepSize_Max;
 
     /// <summary>
     /// The pad and joystick inputs of the robot control form, with the values of
@@ -98,16 +98,11 @@ public class RobotData
         None                    = 0x00000000,
         BalanceControl          = 0x00000001,
         AutoRecovery            = 0x00000002,
-        Flag_2                  = 0x00000004,
-        Flag_3                  = 0x00000008,
-        Flag_4                  = 0x00000010,
-        Flag_5                  = 0x00000020,
-        Flag_6                  = 0x00000040,
-        BodyIMUPitchRoll        = Flag_2,
-        BodyIMUYaw              = Flag_3,
-        QuickCompliance         = Flag_4,
-        SoftWalkCompliance      = Flag_5,
-        SensorIRRemote          = Flag_6,
+        BodyIMUPitchRoll        = 0x00000004,
+        BodyIMUYaw              = 0x00000008,
+        QuickCompliance         = 0x00000010,
+        SoftWalkCompliance      = 0x00000020,
+        SensorIRRemote          = 0x00000040,
         SensorIRCoeff           = 0x00000100,
         TotalTorque             = 0x00000080,
         All = 0x7FFFFFFF

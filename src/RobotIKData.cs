@@ -38,18 +38,18 @@ public class RobotIKData
     /// <summary>
     /// Actuator units to radians, so 511 gives 5π/6 ≈ 2.618.
     /// </summary>
-    public double RadiaPval( double fPos )
+    public double RadianPval( double fPos )
     {
         return fPos * fActuatorRangeRad / fActuatorRange_Position;
     }
     
-    public double coodfromDeg( double fDeg )
+    public double PvalFromDeg( double fDeg )
     {
         // Degrees to actuator units, so 70° gives 70·511/150 ≈ 238.5.
         return fDeg * fActuatorRange_Position / fActuatorRangeDeg;
     }
 
-    public double coodfromRad(double fRad)
+    public double PvalFromRad(double fRad)
     {
         return fRad * fActuatorRange_Position / fActuatorRangeRad;
     }
@@ -85,26 +85,26 @@ public class RobotIKData
 
         // The 70° and 140° offsets mean that zero positions give a thigh at 70° and a knee at
         // 140°, which yields the 212.13 base height.
-        double t1 = RadianDegree(70.0f) - RadiaPval(fPos_The1);
-        double theta2 = RadiaPval(fPos_The2) + RadianDegree(140.0f);
+        double t1 = RadianDegree(70.0f) - RadianPval(fPos_The1);
+        double theta2 = RadianPval(fPos_The2) + RadianDegree(140.0f);
         double t2 = RadianDegree(70.0f);
-        double t3 = RadiaPval(fPos_The3);
-        double reltheta = RadiaPval(fAnkle_Pitch);
+        double t3 = RadianPval(fPos_The3);
+        double reltheta = RadianPval(fAnkle_Pitch);
         // The hip-to-ankle chord of two equal links is 2L·sin(knee/2). At 140° this is 300·sin70°
         // ≈ 281.9.
         xx = Math.Sin(0.5f * theta2) * 2.0f * fJoint_Length;
         u = 0.5f * theta2 - t1;
         fX = xx * Math.Sin(u);
-        fY = xx * Math.Cos(u) * Math.Sin(RadiaPval(fPos_RollPelvis));
+        fY = xx * Math.Cos(u) * Math.Sin(RadianPval(fPos_RollPelvis));
         // Z is measured from the fLegVerBase reference, so a longer leg gives a smaller Z.
-        fZ = fLegVerBase - xx * Math.Cos(u) * Math.Cos(RadiaPval(fPos_RollPelvis));
+        fZ = fLegVerBase - xx * Math.Cos(u) * Math.Cos(RadianPval(fPos_RollPelvis));
         return true;
     }
 
     /// <summary>
     /// Input Anc XYZ, Output Inv pos
     /// </summary>
-    public bool Calculate_Actuatorcoodfrom_FootXYZ(ref double fPos_RollPelvis, ref double fPos_The1, ref double fPos_The2, ref double fPos_The3, ref double fPos_RollAnkle,
+    public bool Calculate_ActuatorPositionFrom_FootXYZ(ref double fPos_RollPelvis, ref double fPos_The1, ref double fPos_The2, ref double fPos_The3, ref double fPos_RollAnkle,
         double fX, double fY, double fZ, double fAnkle_Pitch, double fAnkle_Roll)
     {
         double p;//p =pitch; rpitch = 0
@@ -142,12 +142,12 @@ public class RobotIKData
         Temp2 = Temp1 - r;
         Temp3 = 2.0f * Temp1;
         Temp4 = Temp1 + r;
-        fPos_RollPelvis = coodfromRad(p);
-        fPos_The1 = coodfromDeg(70.0f) - coodfromRad(Temp2);
-        fPos_The2 = coodfromRad(Temp3) - coodfromDeg(140.0f);
+        fPos_RollPelvis = PvalFromRad(p);
+        fPos_The1 = PvalFromDeg(70.0f) - PvalFromRad(Temp2);
+        fPos_The2 = PvalFromRad(Temp3) - PvalFromDeg(140.0f);
         // The commanded ankle pitch is added onto the ankle joint after the leg geometry is
         // solved.
-        fPos_The3 = coodfromDeg(70.0f) - coodfromRad(Temp4) + fAnkle_Pitch;
+        fPos_The3 = PvalFromDeg(70.0f) - PvalFromRad(Temp4) + fAnkle_Pitch;
         // Ankle roll is whatever remains after the pelvis roll, which is the inverse of the sum
         // used in the forward function.
         fPos_RollAnkle = fAnkle_Roll - fPos_RollPelvis;

@@ -13,7 +13,7 @@ namespace HumanoidTeachingProgram {
         private bool m_bPROTOCOL_THREAD_PAUSE = false;
         private bool m_bPROTOCOL_SENDBACKGROUND_EXECUTE = true;
         private int m_nProSingleMtnTx = 0;
-        private int m_strIdx = 0;
+        private int m_streamIdx = 0;
         private int[] m_streamMtnNum;
         private bool m_bPROTOCOL_SENDPROGRESS_UPDATE = false;
 
@@ -31,10 +31,10 @@ namespace HumanoidTeachingProgram {
         /// Runs the download loop; it only sets flags and never touches controls, leaving the timer
         /// to apply them on the UI thread.
         /// </summary>
-        public void backGroundMotionSTXx() {
+        public void backGroundMotionTransfer() {
             m_bPROTOCOL_SENDBACKGROUND_EXECUTE = true;
 
-            m_strIdx = 0;
+            m_streamIdx = 0;
 
             int i;
             int numMoves;
@@ -100,11 +100,11 @@ namespace HumanoidTeachingProgram {
                             m_bFORMCONTROL_ENABLE = true;
                         }
                         // After the last step this reaches (nStepSize + 1) / (nStepSize + 1), i.e.
-                        // 100% of this motion before m_strIdx moves on.
+                        // 100% of this motion before m_streamIdx moves on.
                         Notify_MtnStrPercentage(2 + s, srcCom.m_ActEct[iMoveNum].nStepSize + 1);
                     }
 
-                    ++m_strIdx;
+                    ++m_streamIdx;
                 }
             }
             m_bPROTOCOL_SENDBACKGROUND_EXECUTE = false;
@@ -155,7 +155,7 @@ namespace HumanoidTeachingProgram {
             try {
                 DataGridView dgw;
                 int offset;
-                // Must match the offset rule in backGroundMotionSTXx, or the name would be read
+                // Must match the offset rule in backGroundMotionTransfer, or the name would be read
                 // from the wrong grid row.
                 if (mot >= 100) {
                     dgw = srcCom.dataGridView_FMLtn;
@@ -330,7 +330,7 @@ namespace HumanoidTeachingProgram {
                 m_bPROTOCOL_SENDPROGRESS_UPDATE = false;
                 // Overall percent counts finished motions as whole units plus the current motion's
                 // share; e.g. 1 of 3 done and 50% into the next gives (100 + 50) / 3 = 50.
-                int per = (100 * m_strIdx + m_nProSingleMtnTx) / m_streamMtnNum.Length;
+                int per = (100 * m_streamIdx + m_nProSingleMtnTx) / m_streamMtnNum.Length;
                 // Clamp because progress from the last step can add onto a full motion count and
                 // push the sum past 100.
                 if (per > 100) per = 100;
@@ -338,13 +338,13 @@ namespace HumanoidTeachingProgram {
                 label_MotionDownloadPercentage.Text = string.Format("{0:0}% Complete", per);
                 // Reaching the motion count means every selected motion was sent, so the fade-out
                 // starts from here as well as on cancel or failure.
-                if (m_strIdx < m_streamMtnNum.Length) {
+                if (m_streamIdx < m_streamMtnNum.Length) {
                     label_FwDownload.Text =
-                        string.Format("Downloading Motions {0:0} of {1:0} ...", m_strIdx, m_streamMtnNum.Length);
+                        string.Format("Downloading Motions {0:0} of {1:0} ...", m_streamIdx, m_streamMtnNum.Length);
                 }
                 else {
                     label_FwDownload.Text =
-                        string.Format("Downloading Motions {0:0} of {1:0} Complete", m_strIdx, m_streamMtnNum.Length);
+                        string.Format("Downloading Motions {0:0} of {1:0} Complete", m_streamIdx, m_streamMtnNum.Length);
                     timExit.Start();
                 }
             }

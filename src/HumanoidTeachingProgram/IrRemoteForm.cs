@@ -111,7 +111,7 @@ namespace HumanoidTeachingProgram
                         {
                             srcCom.Delay(10);
                         }
-                        listViewItem[3] = this.srcCom.m_MotionNameRRx[srcCom.irRemoteMotion];
+                        listViewItem[3] = this.srcCom.m_MotionNameRx[srcCom.irRemoteMotion];
                     }
                     else
                     {
@@ -202,7 +202,7 @@ namespace HumanoidTeachingProgram
                         srcCom.Delay(10);
                     }
 
-                    this.dataGridView_IrRemoteCode.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].Value = this.srcCom.m_MotionNameRRx[num];
+                    this.dataGridView_IrRemoteCode.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].Value = this.srcCom.m_MotionNameRx[num];
                 }
                 else
                 {

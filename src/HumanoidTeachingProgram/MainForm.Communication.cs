@@ -79,7 +79,7 @@ namespace HumanoidTeachingProgram
                             // must echo a command number within that array's bounds.
                             m_sndTgOn[(int)clStrm[0]] = true;   // Tx complete check
 
-                            BitArray |= Constants.Flag.OnRobotCommandAck;
+                            StatusFlags |= Constants.Flag.OnRobotCommandAck;
                         }
 
                         // Every branch ends by resetting all three counters, so a failed checksum
@@ -129,8 +129,8 @@ namespace HumanoidTeachingProgram
 
                             conPowRemaining = OutputLPFPowRemaining();
 
-                            BitArray |= Constants.Flag.EmergeRobotCurrentStatusDisplay;
-                            BitArray |= Constants.Flag.OnRobotCurrentStatus;
+                            StatusFlags |= Constants.Flag.EmergeRobotCurrentStatusDisplay;
+                            StatusFlags |= Constants.Flag.OnRobotCurrentStatus;
 
                             // Reloads the no-response watchdog. Only a valid status frame (this
                             // case) does so.
@@ -179,7 +179,7 @@ namespace HumanoidTeachingProgram
                                 this.m_Robot.nActuator_ZeroPosition[i] = LB_Pos + ((HB_Pos_Flag & ((1 << 2) - 1)) << 8);
                             }
 
-                            BitArray |= Constants.Flag.OnRobotZeroPosition;
+                            StatusFlags |= Constants.Flag.OnRobotZeroPosition;
                         }
 
                         callSend = callTemp = clStrmNum = 0;
@@ -239,7 +239,7 @@ namespace HumanoidTeachingProgram
                                 this.m_Robot.FunctionEnable &= (RobotData.FunctionEnableByte)(~(RobotData.FunctionEnableByte.AutoRecovery));
                             }
 
-                            BitArray |= Constants.Flag.OnRobotBasicSetting;
+                            StatusFlags |= Constants.Flag.OnRobotBasicSetting;
                         }
 
                         callSend = callTemp = clStrmNum = 0;
@@ -276,7 +276,7 @@ namespace HumanoidTeachingProgram
                                 this.m_Robot.nActuator_BasicPosePosition[i] = int16Bytes(LB_Pos, HB_Pos_Flag);
                             }
 
-                            BitArray |= Constants.Flag.OnRobotBasicPose;
+                            StatusFlags |= Constants.Flag.OnRobotBasicPose;
                         }
 
                         callSend = callTemp = clStrmNum = 0;
@@ -327,9 +327,9 @@ namespace HumanoidTeachingProgram
                                 }
                             }
 
-                            BitArray |= Constants.Flag.EmergeCurrentStepDisplay;
-                            BitArray |= Constants.Flag.EmergeMotionDataDisplay;
-                            BitArray |= Constants.Flag.OnRobotCurrentPose;
+                            StatusFlags |= Constants.Flag.EmergeCurrentStepDisplay;
+                            StatusFlags |= Constants.Flag.EmergeMotionDataDisplay;
+                            StatusFlags |= Constants.Flag.OnRobotCurrentPose;
                         }
 
                         callSend = callTemp = clStrmNum = 0;
@@ -370,7 +370,7 @@ namespace HumanoidTeachingProgram
 
                             this.conFunctionEnableByte = (byte)clStrm[9];
 
-                            BitArray |= Constants.Flag.OnIronActionCommandAck;
+                            StatusFlags |= Constants.Flag.OnIronActionCommandAck;
                         }
 
                         callSend = callTemp = clStrmNum = 0;
@@ -418,7 +418,7 @@ namespace HumanoidTeachingProgram
                                 }
                             }
 
-                            BitArray |= Constants.Flag.OnRobotCurrentZero;
+                            StatusFlags |= Constants.Flag.OnRobotCurrentZero;
                         }
 
                         callSend = callTemp = clStrmNum = 0;
@@ -472,12 +472,12 @@ namespace HumanoidTeachingProgram
                                 ironActRx[imot].bRepeat_LowerPoseConversion = ((clStrm[11] & (1 << 4)) != 0) ? true : false;
                                 ironActRx[imot].bRepeat_UpperPoseConversion = ((clStrm[11] & (1 << 5)) != 0) ? true : false;
 
-                                m_MotionNameRRx[imot] = Encoding.UTF8.GetString(clStrm, 12, 60);
+                                m_MotionNameRx[imot] = Encoding.UTF8.GetString(clStrm, 12, 60);
 
                                 // The name field is fixed width and NUL-padded. Padding and
                                 // surrounding spaces are removed so short names compare cleanly.
-                                m_MotionNameRRx[imot] = m_MotionNameRRx[imot].Replace("\0", string.Empty);
-                                m_MotionNameRRx[imot] = m_MotionNameRRx[imot].Trim();
+                                m_MotionNameRx[imot] = m_MotionNameRx[imot].Replace("\0", string.Empty);
+                                m_MotionNameRx[imot] = m_MotionNameRx[imot].Trim();
 
                                 m_bOnMotionProperty[imot] = true;
                             }
@@ -640,7 +640,7 @@ namespace HumanoidTeachingProgram
 
 //---------------key string
 
-        public string RxTempReg(string strReg)
+        public string RxStringReg(string strReg)
         {
             // All settings live under HKCU\Software\IronBoy Total Manager. CreateSubKey opens the
             // key, or creates it if missing.
@@ -663,7 +663,7 @@ namespace HumanoidTeachingProgram
             return strTemp;
         }
 
-        public void WriteStringConvertRegistry(string strReg, string strData)
+        public void WriteStringToRegistry(string strReg, string strData)
         {
             Microsoft.Win32.RegistryKey cur_usr = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\IronBoy Total Manager");
 
@@ -829,22 +829,21 @@ namespace HumanoidTeachingProgram
             return (byte)(sum + 15);
         }
 
-        private void UpdateFilePROTOCOLGridView(bool bReset)
+        private void UpdateFileMotionGridView(bool bReset)
         {
-            UpdateFilePROTOCOLGridView_FMLtn(bReset);
-            UpdateFilePROTOCOLGridView_FMtn(bReset);
+            UpdateFileMotionGridView_FMLtn(bReset);
+            UpdateFileMotionGridView_FMtn(bReset);
         }
 
         /// <summary>
         /// It may be called from the serial thread, so it re-invokes itself on the UI thread before
         /// touching any grid.
         /// </summary>
-        public void UpdateFilePROTOCOLGridView_Upload(int mot)
+        public void UpdateFileMotionGridView_Upload(int mot)
         {
             if (this.InvokeRequired) {
 
-                crossHandler CallUpdateFilePROTOCOLGridView = new crossHandler(UpdateFilePROTOCOLGridView_Upload);
-                this.Invoke(CallUpdateFilePROTOCOLGridView, mot);
+                this.Invoke(new Action<int>(UpdateFileMotionGridView_Upload), mot);
 
                 return;
             }
@@ -853,7 +852,7 @@ namespace HumanoidTeachingProgram
             // the first grid directly.
             if (mot >= 100) {
 
-                UpdateFilePROTOCOLGridView_FMLtn(true);
+                UpdateFileMotionGridView_FMLtn(true);
 
                 dataGridView_FMLtn.CurrentCell = dataGridView_FMLtn.Rows[mot - 100].Cells[0]; // [mot][column]
                 dataGridView_FMLtn.CurrentRow.Selected = true;
@@ -862,7 +861,7 @@ namespace HumanoidTeachingProgram
             }
             else {
 
-                UpdateFilePROTOCOLGridView_FMtn(true);
+                UpdateFileMotionGridView_FMtn(true);
 
                 dataGridView_FMtn.CurrentCell = dataGridView_FMtn.Rows[mot].Cells[0]; // [mot][column]
                 dataGridView_FMtn.CurrentRow.Selected = true;
@@ -879,7 +878,7 @@ namespace HumanoidTeachingProgram
             this.Select_CurrentStep(frameSel, true);
         }
 
-        public void UpdateFilePROTOCOLGridView_FMtn(bool bReset)
+        public void UpdateFileMotionGridView_FMtn(bool bReset)
         {
             if (bReset) {
 
@@ -951,7 +950,7 @@ namespace HumanoidTeachingProgram
             }
         }
 
-        public void UpdateFilePROTOCOLGridView_FMLtn(bool bReset)
+        public void UpdateFileMotionGridView_FMLtn(bool bReset)
         {
             if (bReset) {
 
@@ -1096,10 +1095,10 @@ namespace HumanoidTeachingProgram
                 this.Select_CurrentStep(frameSel, true);
 
                 if (actSel < 100) {
-                    UpdateFilePROTOCOLGridView_FMtn(false);
+                    UpdateFileMotionGridView_FMtn(false);
                 }
                 else {
-                    UpdateFilePROTOCOLGridView_FMLtn(false);
+                    UpdateFileMotionGridView_FMLtn(false);
                 }
 
                 this.SaveMotionStreamStpAs_RecoveryStep(frameSel);

@@ -296,7 +296,7 @@ namespace HumanoidTeachingProgram
             this.ToolStripMenuItem_MotionCopy,
             this.ToolStripMenuItem_MotionPaste});
             this.contextMenuStrip_MotionList.Name = "contextMenuStrip_MotionList";
-            this.contextMenuStrip_MotionList.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip_MotionListOpening);
+            this.contextMenuStrip_MotionList.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip_MotionList_Opening);
             this.ToolStripMenuItem_MotionCopy.Image = global::HumanoidTeachingProgram.Properties.Resources.Motion_Copy;
             this.ToolStripMenuItem_MotionCopy.Name = "ToolStripMenuItem_MotionCopy";
             resources.ApplyResources(this.ToolStripMenuItem_MotionCopy, "ToolStripMenuItem_MotionCopy");
@@ -352,7 +352,7 @@ namespace HumanoidTeachingProgram
             resources.ApplyResources(this.buttonPushAll, "buttonPushAll");
             this.buttonPushAll.Name = "buttonPushAll";
             this.buttonPushAll.UseVisualStyleBackColor = true;
-            this.buttonPushAll.Click += new System.EventHandler(this.buttonPushTotalClick);
+            this.buttonPushAll.Click += new System.EventHandler(this.buttonPushAll_Click);
             resources.ApplyResources(this.button_Download, "button_Download");
             this.button_Download.Image = global::HumanoidTeachingProgram.Properties.Resources.Trim_Down;
             this.button_Download.Name = "button_Download";
@@ -363,7 +363,7 @@ namespace HumanoidTeachingProgram
             this.ToolStripMenuItem_StepCopy,
             this.ToolStripMenuItem_StepPaste});
             this.contextMenuStrip_StepEdit.Name = "contextMenuStrip_StepEdit";
-            this.contextMenuStrip_StepEdit.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip_StepEditOpening);
+            this.contextMenuStrip_StepEdit.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip_StepEdit_Opening);
             resources.ApplyResources(this.ToolStripMenuItem_StepCopy, "ToolStripMenuItem_StepCopy");
             this.ToolStripMenuItem_StepCopy.Name = "ToolStripMenuItem_StepCopy";
             this.ToolStripMenuItem_StepCopy.Click += new System.EventHandler(this.ToolStripMenuItem_StepCopy_Click);
@@ -424,11 +424,11 @@ namespace HumanoidTeachingProgram
             this.ToolStripMenuItem_RobotBasicPose.Click += new System.EventHandler(this.ToolStripMenuItem_RobotBasicPose_Click);
             resources.ApplyResources(this.ToolStripMenuItem_RobotBasicSetting, "ToolStripMenuItem_RobotBasicSetting");
             this.ToolStripMenuItem_RobotBasicSetting.Name = "ToolStripMenuItem_RobotBasicSetting";
-            this.ToolStripMenuItem_RobotBasicSetting.Click += new System.EventHandler(this.ToolStripMenuItem_RobotBasicAdjustClick);
+            this.ToolStripMenuItem_RobotBasicSetting.Click += new System.EventHandler(this.ToolStripMenuItem_RobotBasicSetting_Click);
             this.robotControlToolStripMenuItem.Image = global::HumanoidTeachingProgram.Properties.Resources.Control;
             this.robotControlToolStripMenuItem.Name = "robotControlToolStripMenuItem";
             resources.ApplyResources(this.robotControlToolStripMenuItem, "robotControlToolStripMenuItem");
-            this.robotControlToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem_Execute_Click);
+            this.robotControlToolStripMenuItem.Click += new System.EventHandler(this.robotControlToolStripMenuItem_Click);
             this.iRRemoteSettingToolStripMenuItem.Image = global::HumanoidTeachingProgram.Properties.Resources.irremote;
             this.iRRemoteSettingToolStripMenuItem.Name = "iRRemoteSettingToolStripMenuItem";
             resources.ApplyResources(this.iRRemoteSettingToolStripMenuItem, "iRRemoteSettingToolStripMenuItem");
@@ -555,7 +555,7 @@ namespace HumanoidTeachingProgram
             resources.ApplyResources(this.button_RetrieveRefAngle, "button_RetrieveRefAngle");
             this.button_RetrieveRefAngle.Name = "button_RetrieveRefAngle";
             this.button_RetrieveRefAngle.UseVisualStyleBackColor = true;
-            this.button_RetrieveRefAngle.Click += new System.EventHandler(this.button_RetrieveRefAngClick);
+            this.button_RetrieveRefAngle.Click += new System.EventHandler(this.button_RetrieveRefAngle_Click);
             resources.ApplyResources(this.label_RefAngRoll, "label_RefAngRoll");
             this.label_RefAngRoll.Name = "label_RefAngRoll";
             resources.ApplyResources(this.label_RefAngPitch, "label_RefAngPitch");
@@ -578,12 +578,12 @@ namespace HumanoidTeachingProgram
             resources.ApplyResources(this.buttonGetSet, "buttonGetSet");
             this.buttonGetSet.Name = "buttonGetSet";
             this.buttonGetSet.UseVisualStyleBackColor = true;
-            this.buttonGetSet.Click += new System.EventHandler(this.button_CaptuInitializeClick);
+            this.buttonGetSet.Click += new System.EventHandler(this.buttonGetSet_Click);
             resources.ApplyResources(this.radioButtonGetAll, "radioButtonGetAll");
             this.radioButtonGetAll.Name = "radioButtonGetAll";
             this.radioButtonGetAll.TabStop = true;
             this.radioButtonGetAll.UseVisualStyleBackColor = true;
-            this.radioButtonGetAll.CheckedChanged += new System.EventHandler(this.radioButtonGetTotalCheckedChanged);
+            this.radioButtonGetAll.CheckedChanged += new System.EventHandler(this.radioButtonGetAll_CheckedChanged);
             resources.ApplyResources(this.radioButtonGetLower, "radioButtonGetLower");
             this.radioButtonGetLower.Name = "radioButtonGetLower";
             this.radioButtonGetLower.TabStop = true;
@@ -628,7 +628,7 @@ namespace HumanoidTeachingProgram
             resources.ApplyResources(this.motorJogMtnTm, "motorJogMtnTm");
             this.motorJogMtnTm.Name = "motorJogMtnTm";
             this.motorJogMtnTm.ReadOnly = true;
-            this.motorJogMtnTm.SelectedItemChanged += new System.EventHandler(this.domainUpDownActivatingTime_SelectedItemChanged);
+            this.motorJogMtnTm.SelectedItemChanged += new System.EventHandler(this.motorJogMtnTm_SelectedItemChanged);
             resources.ApplyResources(this.trackBar_MtnTm, "trackBar_MtnTm");
             this.trackBar_MtnTm.BackColor = System.Drawing.SystemColors.Control;
             this.trackBar_MtnTm.Maximum = 255;
@@ -636,7 +636,7 @@ namespace HumanoidTeachingProgram
             this.trackBar_MtnTm.Name = "trackBar_MtnTm";
             this.trackBar_MtnTm.TickStyle = System.Windows.Forms.TickStyle.None;
             this.trackBar_MtnTm.Value = 50;
-            this.trackBar_MtnTm.ValueChanged += new System.EventHandler(this.trackBarActivatingTime_ValueChanged);
+            this.trackBar_MtnTm.ValueChanged += new System.EventHandler(this.trackBar_MtnTm_ValueChanged);
             this.gbxRefenenceAngle.Controls.Add(this.motorJogRefAngRoll);
             this.gbxRefenenceAngle.Controls.Add(this.motorJogRefAngPitch);
             resources.ApplyResources(this.gbxRefenenceAngle, "gbxRefenenceAngle");
@@ -716,7 +716,7 @@ namespace HumanoidTeachingProgram
             resources.ApplyResources(this.button_MotionTrim, "button_MotionTrim");
             this.button_MotionTrim.Name = "button_MotionTrim";
             this.button_MotionTrim.UseVisualStyleBackColor = false;
-            this.button_MotionTrim.Click += new System.EventHandler(this.button_MtnTrmClick);
+            this.button_MotionTrim.Click += new System.EventHandler(this.button_MotionTrim_Click);
             this.groupBoxRobotStatus.Controls.Add(this.checkTotalTorque);
             this.groupBoxRobotStatus.Controls.Add(this.textBalanceRoll);
             this.groupBoxRobotStatus.Controls.Add(this.textBalancePitch);
@@ -847,7 +847,7 @@ namespace HumanoidTeachingProgram
             this.toolStripButtonRobotBasicSetting.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             resources.ApplyResources(this.toolStripButtonRobotBasicSetting, "toolStripButtonRobotBasicSetting");
             this.toolStripButtonRobotBasicSetting.Name = "toolStripButtonRobotBasicSetting";
-            this.toolStripButtonRobotBasicSetting.Click += new System.EventHandler(this.toolStripButtonRobotBasicAdjustClick);
+            this.toolStripButtonRobotBasicSetting.Click += new System.EventHandler(this.toolStripButtonRobotBasicSetting_Click);
             this.toolStripButtonRobotControl.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButtonRobotControl.Image = global::HumanoidTeachingProgram.Properties.Resources.Control;
             resources.ApplyResources(this.toolStripButtonRobotControl, "toolStripButtonRobotControl");
@@ -869,7 +869,7 @@ namespace HumanoidTeachingProgram
             this.toolStripComboBoxSerialPort.Name = "toolStripComboBoxSerialPort";
 
             this.timer_DisplayUpdate.Interval = 50;
-            this.timer_DisplayUpdate.Tick += new System.EventHandler(this.timer_DisplayEmergeTick);
+            this.timer_DisplayUpdate.Tick += new System.EventHandler(this.timer_DisplayUpdate_Tick);
 
             this.toolTip_Main.AutomaticDelay = 350;
             this.toolTip_Main.AutoPopDelay = 5000;
@@ -1362,7 +1362,7 @@ namespace HumanoidTeachingProgram
 
             this.tabPage_MotionStpPose.Name = "tabPage_MotionStpPose";
             this.tabPage_MotionStpPose.UseVisualStyleBackColor = true;
-            this.tabPage_MotionStpPose.MouseMove += new System.Windows.Forms.MouseEventHandler(this.tabPage_Pose_MouseMove);
+            this.tabPage_MotionStpPose.MouseMove += new System.Windows.Forms.MouseEventHandler(this.tabPage_MotionStpPose_MouseMove);
             this.button_PositionNeutral.BackColor = System.Drawing.Color.Gold;
             resources.ApplyResources(this.button_PositionNeutral, "button_PositionNeutral");
             this.button_PositionNeutral.Name = "button_PositionNeutral";
@@ -1391,7 +1391,7 @@ namespace HumanoidTeachingProgram
             this.checkActuatorEnable.ForeColor = System.Drawing.Color.RoyalBlue;
             this.checkActuatorEnable.Name = "checkActuatorEnable";
             this.checkActuatorEnable.UseVisualStyleBackColor = true;
-            this.checkActuatorEnable.CheckedChanged += new System.EventHandler(this.checkActuatorEnCheckedChanged);
+            this.checkActuatorEnable.CheckedChanged += new System.EventHandler(this.checkActuatorEnable_CheckedChanged);
             resources.ApplyResources(this.label_CurrentStep, "label_CurrentStep");
             this.label_CurrentStep.ForeColor = System.Drawing.Color.SlateGray;
             this.label_CurrentStep.Name = "label_CurrentStep";
@@ -1457,7 +1457,7 @@ namespace HumanoidTeachingProgram
             this.backgroundWorker_Check_CommunicationStatus.WorkerSupportsCancellation = true;
             
             this.timer_FeedbackRequest_CommandTx.Interval = 80;
-            this.timer_FeedbackRequest_CommandTx.Tick += new System.EventHandler(this.timer_FeedbackRequest_CommandSendTick);
+            this.timer_FeedbackRequest_CommandTx.Tick += new System.EventHandler(this.timer_FeedbackRequest_CommandTx_Tick);
             this.timer_10msec.Interval = 10;
             this.timer_10msec.Tick += new System.EventHandler(this.timer_10msec_Tick);
             resources.ApplyResources(this.radioButton1, "radioButton1");

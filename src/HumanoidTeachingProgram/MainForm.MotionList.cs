@@ -352,7 +352,7 @@ namespace HumanoidTeachingProgram
             }
         }
 
-        private void dataGridView_FilePROTOCOLBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void dataGridView_FileMotionBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
         }
 
@@ -422,7 +422,7 @@ namespace HumanoidTeachingProgram
 
                 m_ActEct[actSel].Step[frameSel].nRefAngle_Pitch = Pitch;
             }
-            BitArray |= Constants.Flag.EmergeMotionDataDisplay;
+            StatusFlags |= Constants.Flag.EmergeMotionDataDisplay;
             MotionDataChangedFlag = true;
         }
 
@@ -431,7 +431,7 @@ namespace HumanoidTeachingProgram
             if (motorJogRefAngRoll.Focused)
             {
                 // Roll index 0 gives 1799 and index 3599 gives -1800, the inverse of the mapping
-                // used in button_RetrieveRefAngClick.
+                // used in button_RetrieveRefAngle_Click.
                 int Roll = 1799 - motorJogRefAngRoll.SelectedIndex;
 
                 if (Roll > 1799)        Roll = 1799;
@@ -439,11 +439,11 @@ namespace HumanoidTeachingProgram
 
                 m_ActEct[actSel].Step[frameSel].nRefAngle_Roll = Roll;
             }
-            BitArray |= Constants.Flag.EmergeMotionDataDisplay;
+            StatusFlags |= Constants.Flag.EmergeMotionDataDisplay;
             MotionDataChangedFlag = true;
         }
 
-        private void button_RetrieveRefAngClick(object sender, EventArgs e)
+        private void button_RetrieveRefAngle_Click(object sender, EventArgs e)
         {
             // Inverse of the combo mapping: angle 900 - index, so a pitch of 300 selects index
             // 600. The index is clamped to the item range, but the step stores the raw angle,
@@ -456,7 +456,7 @@ namespace HumanoidTeachingProgram
             m_ActEct[actSel].Step[frameSel].nRefAngle_Pitch = conAngPitch;
             m_ActEct[actSel].Step[frameSel].nRefAngle_Roll  = conAngRoll;
 
-            BitArray |= Constants.Flag.EmergeMotionDataDisplay;
+            StatusFlags |= Constants.Flag.EmergeMotionDataDisplay;
             MotionDataChangedFlag = true;
         }
 
@@ -527,12 +527,12 @@ namespace HumanoidTeachingProgram
 
         public void StartRCSR()
         {
-            BitArray |= Constants.Flag.EnRCSR;
+            StatusFlags |= Constants.Flag.EnRCSR;
         }
 
         public void StopRCSR()
         {
-            BitArray &= ~Constants.Flag.EnRCSR;
+            StatusFlags &= ~Constants.Flag.EnRCSR;
         }
         
         public void set_sndTgOn(int command, bool data)
@@ -552,7 +552,7 @@ namespace HumanoidTeachingProgram
             m_nTickCommandSendPoseCaptureSet = 8;
             m_nCapEnSent = m_nPosCapEn;
             m_Execute.PoseCaptureSet(m_nPosCapEn[0], m_nPosCapEn[1], m_nPosCapEn[2], 6);
-            BitArray |= Constants.Flag.EmergeCurrentStepDisplay;
+            StatusFlags |= Constants.Flag.EmergeCurrentStepDisplay;
         }
         public void EnZCP(byte cp_1st, byte cp_2nd, byte cp_3rd)
         {
@@ -584,7 +584,7 @@ namespace HumanoidTeachingProgram
                 EnCP(255, 0 + 15, 0);
             }
         }
-        private void radioButtonGetTotalCheckedChanged(object sender, EventArgs e)
+        private void radioButtonGetAll_CheckedChanged(object sender, EventArgs e)
         {
             if (radioButtonGetAll.Checked)
             {
@@ -593,7 +593,7 @@ namespace HumanoidTeachingProgram
             }
         }
 
-        private void button_CaptuInitializeClick(object sender, EventArgs e)
+        private void buttonGetSet_Click(object sender, EventArgs e)
         {
             radioButtonGetUpper.Checked = false;
             radioButtonGetLower.Checked = false;
@@ -603,7 +603,7 @@ namespace HumanoidTeachingProgram
             EnCP(0, 0, 0);
         }
         
-        private void timer_FeedbackRequest_CommandSendTick(object sender, EventArgs e)
+        private void timer_FeedbackRequest_CommandTx_Tick(object sender, EventArgs e)
         {
             // Each tick sends at most one queued command, chosen in order: startup zero position,
             // basic setting and basic pose first, then single-step move, real-time setting and
@@ -620,7 +620,7 @@ namespace HumanoidTeachingProgram
                 // Startup requests repeat every tick until the matching flag reports that the
                 // reply arrived; the status text is set once and then the next stage starts on the
                 // following tick.
-                if ((BitArray & Constants.Flag.OnRobotZeroPosition) != Constants.Flag.None)
+                if ((StatusFlags & Constants.Flag.OnRobotZeroPosition) != Constants.Flag.None)
                 {
                     toolStripStatusLabel_Command.Text = resManager.GetString("COM_INITONIronZERO_POSITION", cultureInfo);
                     m_bPortOpen_FeedbackRequestRobotZeroPosition = false;
@@ -633,7 +633,7 @@ namespace HumanoidTeachingProgram
             }
             else if (m_bPortOpen_FeedbackRequestRobotBasicSetting)
             {
-                if ((BitArray & Constants.Flag.OnRobotBasicSetting) != Constants.Flag.None)
+                if ((StatusFlags & Constants.Flag.OnRobotBasicSetting) != Constants.Flag.None)
                 {
                     toolStripStatusLabel_Command.Text = resManager.GetString("COM_INITONIronBASIC_SETTING", cultureInfo);
                     m_bPortOpen_FeedbackRequestRobotBasicSetting = false;
@@ -646,7 +646,7 @@ namespace HumanoidTeachingProgram
             }
             else if (m_bPortOpen_FeedbackRequestRobotBasicPose)
             {
-                if ((BitArray & Constants.Flag.OnRobotBasicPose) != Constants.Flag.None)
+                if ((StatusFlags & Constants.Flag.OnRobotBasicPose) != Constants.Flag.None)
                 {
                     toolStripStatusLabel_Command.Text = resManager.GetString("COM_INITONIronBASIC_POSE", cultureInfo);
                     m_bPortOpen_FeedbackRequestRobotBasicPose = false;
@@ -712,7 +712,7 @@ namespace HumanoidTeachingProgram
 
             // Real-time feedback is polled whenever RCSR is enabled, even in a tick that also
             // polled pose capture.
-            if ((BitArray & Constants.Flag.EnRCSR) != Constants.Flag.None)
+            if ((StatusFlags & Constants.Flag.EnRCSR) != Constants.Flag.None)
             {
                 m_Execute.FeedbackRequest(2, 0);            // Real time control
             }
@@ -721,7 +721,7 @@ namespace HumanoidTeachingProgram
         #endregion
 
         #region [// Download and Motion Test button event handlers ]
-        private void buttonPushTotalClick(object sender, EventArgs e)
+        private void buttonPushAll_Click(object sender, EventArgs e)
         {
             if (tabControl_MotionList.SelectedIndex == 1)
                 dataGridView_FMLtn.SelectAll();
@@ -760,7 +760,7 @@ namespace HumanoidTeachingProgram
             StartRCSR();
         }
 
-        private void contextMenuStrip_MotionListOpening(object sender, System.ComponentModel.CancelEventArgs e)
+        private void contextMenuStrip_MotionList_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Paste is enabled only when the clipboard holds a MotionDataArray, found by the
             // type's full name (ContainsData, since Mono has no data object for an empty clipboard).
@@ -878,9 +878,9 @@ namespace HumanoidTeachingProgram
             // The grid refresh follows actSel, not the last index pasted, so when a paste spans
             // both lists only the starting list is redrawn.
             if (actSel < 100)
-                UpdateFilePROTOCOLGridView_FMtn(false);
+                UpdateFileMotionGridView_FMtn(false);
             else
-                UpdateFilePROTOCOLGridView_FMLtn(false);
+                UpdateFileMotionGridView_FMLtn(false);
             UpdateMotionData_ListView(true);
             UpdatePresentStep(true);
         }

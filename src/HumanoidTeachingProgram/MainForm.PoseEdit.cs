@@ -13,7 +13,7 @@ namespace HumanoidTeachingProgram
         #region Image Processing Functions
         // Output: image where shall be drawn image_Src
         // Inputs: image_Spr - a source image, all other parameters are transfer parameters
-        public static Image TranslateAndConvertImage(Image image, int nOffset_X, int nOffset_Y, float fRotDeg)
+        public static Image TranslateAndRotateImage(Image image, int nOffset_X, int nOffset_Y, float fRotDeg)
         {
             // ------- Create transparent output image -------
             Bitmap output = new Bitmap(image.Width, image.Height);
@@ -84,7 +84,7 @@ namespace HumanoidTeachingProgram
             // Pitch moves the horizon vertically at 225 px per 900 units (pitch 400 gives a 100 px
             // shift), and roll is scaled by 0.1 to degrees (roll 300 rotates 30 degrees). Integer
             // division truncates toward zero, so the shift changes only every 4 units of pitch.
-            Bitmap RoHorizon = (Bitmap)TranslateAndConvertImage(OrgHorizon, nOffset_Horizon_X, nOffset_Horizon_Y + (nPitch * 225) / 900, (float)nRoll * 0.1F);
+            Bitmap RoHorizon = (Bitmap)TranslateAndRotateImage(OrgHorizon, nOffset_Horizon_X, nOffset_Horizon_Y + (nPitch * 225) / 900, (float)nRoll * 0.1F);
             // Crop the rotated horizon
             Rectangle rectCrop = new Rectangle(new Point((OrgHorizon.Width >> 1) + nCropLtX, (OrgHorizon.Height >> 1) + nCropLtY), new Size(nCropWidth, nCropHeight));
             // The crop window is a fixed 140x140 square centred on the horizon image, so the pitch
@@ -407,7 +407,7 @@ namespace HumanoidTeachingProgram
         {
         }
 
-        private void tabPage_Pose_MouseMove(object sender, MouseEventArgs e)
+        private void tabPage_MotionStpPose_MouseMove(object sender, MouseEventArgs e)
         {
         }
 
@@ -929,7 +929,7 @@ namespace HumanoidTeachingProgram
             m_ActEct[actSel].Step[stp].nAxPosition[nID] = Pval;
             // Flags the motion data display for redraw and marks the motion as modified; both are
             // set only after a successful write.
-            BitArray |= Constants.Flag.EmergeMotionDataDisplay;
+            StatusFlags |= Constants.Flag.EmergeMotionDataDisplay;
 
             MotionDataChangedFlag = true;
         }
@@ -961,7 +961,7 @@ namespace HumanoidTeachingProgram
         /// uses joints 1 to 5 for the right leg. Any other value returns false and leaves the IK
         /// state unchanged.
         /// </summary>
-        bool Upload_Currentcoodto_IK(int nLR)
+        bool Upload_CurrentCoordTo_IK(int nLR)
         {
             if (nLR == 0) {	// Left Leg
                 m_RobotIK.fPos_RollPelvis = m_ActEct[actSel].Step[frameSel].nAxPosition[7];
@@ -994,7 +994,7 @@ namespace HumanoidTeachingProgram
         /// offset is undone, so the foot position stays at the last solvable point. nLR is only
         /// validated; it does not choose a leg here.
         /// </summary>
-        bool EmergeIK_XYZOFFset(int nLR, double fOffset_X, double fOffset_Y, double fOffset_Z)
+        bool EmergeIK_XYZOffset(int nLR, double fOffset_X, double fOffset_Y, double fOffset_Z)
         {
             if (nLR != 0 && nLR != 1) {
                 return false;
@@ -1005,7 +1005,7 @@ namespace HumanoidTeachingProgram
             m_RobotIK.fZ += fOffset_Z;
 
             // Ankle pitch and ankle roll are kept fixed, so only the foot position moves.
-            if (!m_RobotIK.Calculate_Actuatorcoodfrom_FootXYZ(ref m_RobotIK.fPos_RollPelvis, ref m_RobotIK.fPos_The1, ref m_RobotIK.fPos_The2, ref m_RobotIK.fPos_The3, ref m_RobotIK.fPos_RollAnkle, m_RobotIK.fX, m_RobotIK.fY, m_RobotIK.fZ, m_RobotIK.fAnkle_Pitch, m_RobotIK.fAnkle_Roll)) {
+            if (!m_RobotIK.Calculate_ActuatorPositionFrom_FootXYZ(ref m_RobotIK.fPos_RollPelvis, ref m_RobotIK.fPos_The1, ref m_RobotIK.fPos_The2, ref m_RobotIK.fPos_The3, ref m_RobotIK.fPos_RollAnkle, m_RobotIK.fX, m_RobotIK.fY, m_RobotIK.fZ, m_RobotIK.fAnkle_Pitch, m_RobotIK.fAnkle_Roll)) {
                 // Only X, Y and Z are rolled back. Joint fields passed by ref may already hold
                 // partial results from the failed solve.
                 m_RobotIK.fX -= fOffset_X;
@@ -1021,7 +1021,7 @@ namespace HumanoidTeachingProgram
         /// Writes the solved joint positions back through the normal edit path: joints 7 to 11 for
         /// the left leg, or 1 to 5 for the right. The cast to int truncates toward zero.
         /// </summary>
-        bool RetrieveCurrentcoodfrom_IK(int nLR)
+        bool RetrieveCurrentCoordFrom_IK(int nLR)
         {
             if (nLR == 0) {
                 Set_PoseEdit_NumericUpDown(7, (int)m_RobotIK.fPos_RollPelvis);
@@ -1058,42 +1058,42 @@ namespace HumanoidTeachingProgram
         {
             // Pressing a leg handle loads that leg into the IK state before any drag, so that
             // later offsets start from the current step's pose. The return value is ignored.
-            Upload_Currentcoodto_IK(0);	// Left Leg
+            Upload_CurrentCoordTo_IK(0);	// Left Leg
             UpdatePresentStep(false);
             m_enableMsClkMvActuatorPositionChange = true;
         }
 
         private void selectablePictureBox_LegUp_R_MouseDown(object sender, MouseEventArgs e)
         {
-            Upload_Currentcoodto_IK(1);	// Right Leg
+            Upload_CurrentCoordTo_IK(1);	// Right Leg
             UpdatePresentStep(false);
             m_enableMsClkMvActuatorPositionChange = true;
         }
 
         private void selectablePictureBox_LegSide_L_MouseDown(object sender, MouseEventArgs e)
         {
-            Upload_Currentcoodto_IK(0);	// Left Leg
+            Upload_CurrentCoordTo_IK(0);	// Left Leg
             UpdatePresentStep(false);
             m_enableMsClkMvActuatorPositionChange = true;
         }
 
         private void selectablePictureBox_LegSide_R_MouseDown(object sender, MouseEventArgs e)
         {
-            Upload_Currentcoodto_IK(1);	// Right Leg
+            Upload_CurrentCoordTo_IK(1);	// Right Leg
             UpdatePresentStep(false);
             m_enableMsClkMvActuatorPositionChange = true;
         }
 
         private void selectablePictureBox_LegFront_L_MouseDown(object sender, MouseEventArgs e)
         {
-            Upload_Currentcoodto_IK(0);	// Left Leg
+            Upload_CurrentCoordTo_IK(0);	// Left Leg
             UpdatePresentStep(false);
             m_enableMsClkMvActuatorPositionChange = true;
         }
 
         private void selectablePictureBox_LegFront_R_MouseDown(object sender, MouseEventArgs e)
         {
-            Upload_Currentcoodto_IK(1);	// Right Leg
+            Upload_CurrentCoordTo_IK(1);	// Right Leg
             UpdatePresentStep(false);
             m_enableMsClkMvActuatorPositionChange = true;
         }

@@ -271,9 +271,9 @@ namespace HumanoidTeachingProgram
                     double dfOffset = (double)0.185f * DragDropOffset.Y;
                     System.Windows.Forms.Cursor.Current = Cursors.SizeNS;
 
-                    if (EmergeIK_XYZOFFset(0, +dfOffset, 0, 0))
+                    if (EmergeIK_XYZOffset(0, +dfOffset, 0, 0))
                     {
-                        RetrieveCurrentcoodfrom_IK(0);  // Left Supporting leg
+                        RetrieveCurrentCoordFrom_IK(0);  // Left Supporting leg
                         textBox_IK_L.Text = string.Format("{0:F1}", m_RobotIK.fX);
                         if (checkPosMr.Checked) textBox_IK_R.Text = string.Format("{0:F1}", m_RobotIK.fX);
                     }
@@ -283,9 +283,9 @@ namespace HumanoidTeachingProgram
                     double dfOffset = (double)0.185f * DragDropOffset.X;
                     System.Windows.Forms.Cursor.Current = Cursors.SizeWE;
 
-                    if (EmergeIK_XYZOFFset(0, 0, dfOffset, 0))
+                    if (EmergeIK_XYZOffset(0, 0, dfOffset, 0))
                     {
-                        RetrieveCurrentcoodfrom_IK(0);  // Left Supporting leg
+                        RetrieveCurrentCoordFrom_IK(0);  // Left Supporting leg
                         textBox_IK_L.Text = string.Format("{0:F1}", m_RobotIK.fY);
                         if (checkPosMr.Checked) textBox_IK_R.Text = string.Format("{0:F1}", m_RobotIK.fY);
                     }
@@ -295,9 +295,9 @@ namespace HumanoidTeachingProgram
                     double dfOffset = (double)0.185f * -DragDropOffset.Y;
                     System.Windows.Forms.Cursor.Current = Cursors.SizeNS;
 
-                    if (EmergeIK_XYZOFFset(0, 0, 0, dfOffset))
+                    if (EmergeIK_XYZOffset(0, 0, 0, dfOffset))
                     {
-                        RetrieveCurrentcoodfrom_IK(0);  // Left Supporting leg
+                        RetrieveCurrentCoordFrom_IK(0);  // Left Supporting leg
                         textBox_IK_L.Text = string.Format("{0:F1}", m_RobotIK.fZ);
                         if (checkPosMr.Checked) textBox_IK_R.Text = string.Format("{0:F1}", m_RobotIK.fZ);
                     }
@@ -307,9 +307,9 @@ namespace HumanoidTeachingProgram
                     double dfOffset = (double)0.185f * DragDropOffset.Y;
                     System.Windows.Forms.Cursor.Current = Cursors.SizeNS;
 
-                    if (EmergeIK_XYZOFFset(1, +dfOffset, 0, 0))
+                    if (EmergeIK_XYZOffset(1, +dfOffset, 0, 0))
                     {
-                        RetrieveCurrentcoodfrom_IK(1);  // Right Supporting leg
+                        RetrieveCurrentCoordFrom_IK(1);  // Right Supporting leg
                         textBox_IK_R.Text = string.Format("{0:F1}", m_RobotIK.fX);
                         if (checkPosMr.Checked) textBox_IK_L.Text = string.Format("{0:F1}", m_RobotIK.fX);
                     }
@@ -319,9 +319,9 @@ namespace HumanoidTeachingProgram
                     double dfOffset = (double)0.185f * -DragDropOffset.X;
                     System.Windows.Forms.Cursor.Current = Cursors.SizeWE;
 
-                    if (EmergeIK_XYZOFFset(1, 0, dfOffset, 0))
+                    if (EmergeIK_XYZOffset(1, 0, dfOffset, 0))
                     {
-                        RetrieveCurrentcoodfrom_IK(1);  // Right Supporting leg
+                        RetrieveCurrentCoordFrom_IK(1);  // Right Supporting leg
                         textBox_IK_R.Text = string.Format("{0:F1}", m_RobotIK.fY);
                         if (checkPosMr.Checked) textBox_IK_L.Text = string.Format("{0:F1}", m_RobotIK.fY);
                     }
@@ -331,9 +331,9 @@ namespace HumanoidTeachingProgram
                     double dfOffset = (double)0.185f * -DragDropOffset.Y;
                     System.Windows.Forms.Cursor.Current = Cursors.SizeNS;
 
-                    if (EmergeIK_XYZOFFset(1, 0, 0, dfOffset))
+                    if (EmergeIK_XYZOffset(1, 0, 0, dfOffset))
                     {
-                        RetrieveCurrentcoodfrom_IK(1);  // Right Supporting leg
+                        RetrieveCurrentCoordFrom_IK(1);  // Right Supporting leg
                         textBox_IK_R.Text = string.Format("{0:F1}", m_RobotIK.fZ);
                         if (checkPosMr.Checked) textBox_IK_L.Text = string.Format("{0:F1}", m_RobotIK.fZ);
                     }
@@ -440,7 +440,7 @@ namespace HumanoidTeachingProgram
             toolStripButtonSerialClose.Enabled = true;
             toolStripButtonAutoLink.Enabled = false;
 
-            WriteStringConvertRegistry("COM Port", HI.PortName);
+            WriteStringToRegistry("COM Port", HI.PortName);
             m_stmCP_LastConnected = HI.PortName;
 
             toolStripStatusLabelSerialPort.Text = string.Format("{0:0} ", HI.PortName) + resManager.GetString("STATUS_MESSAGESerialOPENED", cultureInfo);
@@ -454,9 +454,9 @@ namespace HumanoidTeachingProgram
             EnCP(0, 0, 0);
             // For Motion Control
 
-            BitArray &= ~(Constants.Flag.ALR_BRD_DCCKT);
-            BitArray &= ~(Constants.Flag.ALR_BRD_IMPEDANCE);
-            BitArray &= ~(Constants.Flag.ALR_BRD_PRESSURE);
+            StatusFlags &= ~(Constants.Flag.ALR_BRD_DCCKT);
+            StatusFlags &= ~(Constants.Flag.ALR_BRD_IMPEDANCE);
+            StatusFlags &= ~(Constants.Flag.ALR_BRD_PRESSURE);
             m_bPortOpen_FeedbackRequestRobotZeroPosition = true;
             m_bPortOpen_FeedbackRequestRobotBasicSetting = true;
             m_bPortOpen_FeedbackRequestRobotBasicPose = true;
@@ -602,7 +602,7 @@ namespace HumanoidTeachingProgram
             toolStripButtonSerialOpen.Enabled = (nListOfPortsOpened > 0 ? true : false);
             toolStripButtonAutoLink.Enabled = (nListOfPortsOpened > 0 ? true : false);
 
-            if (!toolStripLabel_PortName.Text.Equals(RxTempReg("COM Port"), StringComparison.Ordinal))
+            if (!toolStripLabel_PortName.Text.Equals(RxStringReg("COM Port"), StringComparison.Ordinal))
             {
                 SplashScreenForm form = new SplashScreenForm(this);
                 form.ShowDialog();

@@ -10,8 +10,6 @@ using HumanoidTeachingProgram.Communications.Datagram.Commander;
 
 namespace HumanoidTeachingProgram
 {
-    delegate void crossHandler(int mot);
-
     /// <summary>
     /// The main window's state, its start-up and the members its handlers share.
     /// </summary>
@@ -27,7 +25,7 @@ namespace HumanoidTeachingProgram
         public ResourceManager resManager = Language.ResString.ResourceManager;
         public CultureInfo cultureInfo = CultureInfo.CurrentUICulture;
 
-        public Constants.Flag BitArray = Constants.Flag.None;
+        public Constants.Flag StatusFlags = Constants.Flag.None;
         public bool[] m_sndTgOn = new bool[256];
 
         public bool m_bCOMUserOpened;
@@ -69,7 +67,7 @@ namespace HumanoidTeachingProgram
         public MotionData[] ironActRx = new MotionData[Constants.nIronActMax];
         public bool[] m_bOnMotionProperty = new bool[Constants.nIronActMax];
         public bool[,] m_bOnMotionStep = new bool[Constants.nIronActMax, Constants.nStepSize_Max];
-        public string[] m_MotionNameRRx = new string[Constants.nIronActMax];
+        public string[] m_MotionNameRx = new string[Constants.nIronActMax];
 
         public uint irRemoteCode;
         public byte irRemoteMotion;
@@ -150,7 +148,7 @@ namespace HumanoidTeachingProgram
             Application.AddMessageFilter(this);
             this.FormClosed += delegate { Application.RemoveMessageFilter(this); };
 
-            UpdateFilePROTOCOLGridView(true);
+            UpdateFileMotionGridView(true);
             UpdateMotionData_ListView(true);
             UpdatePresentStep(true);
 
@@ -202,7 +200,7 @@ namespace HumanoidTeachingProgram
 
         private void MainForm_Load(object sender, EventArgs e)
         {
-            toolStripLabel_PortName.Text = RxTempReg("COM Port");
+            toolStripLabel_PortName.Text = RxStringReg("COM Port");
             HI_RefreshPortList();
 
             // The hidden list's grid may have selected its first motion while the window was

@@ -13,7 +13,7 @@ namespace HumanoidTeachingProgram
 {
     public partial class MainForm : Form
     {
-        private void ToolStripMenuItem_RobotBasicAdjustClick(object sender, EventArgs e)
+        private void ToolStripMenuItem_RobotBasicSetting_Click(object sender, EventArgs e)
         {
             RobotBasicSettingForm frm = new RobotBasicSettingForm(this);
 
@@ -48,7 +48,7 @@ namespace HumanoidTeachingProgram
 
             StartRCSR();
         }
-        private void ToolStripMenuItem_Execute_Click(object sender, EventArgs e)
+        private void robotControlToolStripMenuItem_Click(object sender, EventArgs e)
         {
             RobotControlForm frm = new RobotControlForm(this);
 
@@ -123,9 +123,9 @@ namespace HumanoidTeachingProgram
 
             StartRCSR();
         }
-        private void toolStripButtonRobotBasicAdjustClick(object sender, EventArgs e)
+        private void toolStripButtonRobotBasicSetting_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem_RobotBasicAdjustClick(sender, e);
+            ToolStripMenuItem_RobotBasicSetting_Click(sender, e);
         }
         private void toolStripButtonRobotBasicPose_Click(object sender, EventArgs e)
         {
@@ -133,7 +133,7 @@ namespace HumanoidTeachingProgram
         }
         private void toolStripButtonRobotControl_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem_Execute_Click(sender, e);
+            robotControlToolStripMenuItem_Click(sender, e);
         }
 
         public void UpdateMotionData_ListView(bool bReset)
@@ -234,23 +234,23 @@ namespace HumanoidTeachingProgram
                 listViewMotionStream.Items[i].BackColor = ((i == frameSel) ? Color.SkyBlue : Color.LemonChiffon);
             }
         }
-        private void timer_DisplayEmergeTick(object sender, EventArgs e)
+        private void timer_DisplayUpdate_Tick(object sender, EventArgs e)
         {
-            if ((BitArray & Constants.Flag.EmergeMotionDataDisplay) != 0)
+            if ((StatusFlags & Constants.Flag.EmergeMotionDataDisplay) != 0)
             {
                 EmergeMotionData_ListView_Step(frameSel);
-                BitArray &= ~(Constants.Flag.EmergeMotionDataDisplay);
+                StatusFlags &= ~(Constants.Flag.EmergeMotionDataDisplay);
             }
 
-            if ((BitArray & Constants.Flag.EmergeRobotCurrentStatusDisplay) != 0)
+            if ((StatusFlags & Constants.Flag.EmergeRobotCurrentStatusDisplay) != 0)
             {
                 DisplayIronPresentStatus(false);
-                BitArray &= ~(Constants.Flag.EmergeRobotCurrentStatusDisplay);
+                StatusFlags &= ~(Constants.Flag.EmergeRobotCurrentStatusDisplay);
             }
-            if ((BitArray & Constants.Flag.EmergeCurrentStepDisplay) != 0)
+            if ((StatusFlags & Constants.Flag.EmergeCurrentStepDisplay) != 0)
             {
                 UpdatePresentStep(false);
-                BitArray &= ~(Constants.Flag.EmergeCurrentStepDisplay);
+                StatusFlags &= ~(Constants.Flag.EmergeCurrentStepDisplay);
             }
         }
 
@@ -260,7 +260,7 @@ namespace HumanoidTeachingProgram
                 m_CommCallTickOver--;
             if (m_bCOMUserOpened)
             {
-                if ((BitArray & Constants.Flag.EnRCSR) == 0)
+                if ((StatusFlags & Constants.Flag.EnRCSR) == 0)
                     return;
                 if (m_nTickFeedbackRx_NoResponse > 0)
                 {
@@ -553,7 +553,7 @@ namespace HumanoidTeachingProgram
 
             StartRCSR();
         }
-        private void contextMenuStrip_StepEditOpening(object sender, CancelEventArgs e)
+        private void contextMenuStrip_StepEdit_Opening(object sender, CancelEventArgs e)
         {
             // Mono returns no data object at all for an empty clipboard.
             IDataObject data = Clipboard.GetDataObject();
@@ -618,7 +618,7 @@ namespace HumanoidTeachingProgram
 
             StartSingleStepMove(m_ActEct[actSel].Step[frameSel]);
         }
-        private void domainUpDownActivatingTime_SelectedItemChanged(object sender, EventArgs e)
+        private void motorJogMtnTm_SelectedItemChanged(object sender, EventArgs e)
         {
             if (!motorJogMtnTm.Focused)
                 return;
@@ -633,7 +633,7 @@ namespace HumanoidTeachingProgram
             trackBar_MtnTm.Value = tmp;
             UpdateMotionData_TotalTimeView(actSel);
 
-            BitArray |= Constants.Flag.EmergeMotionDataDisplay;
+            StatusFlags |= Constants.Flag.EmergeMotionDataDisplay;
             MotionDataChangedFlag = true;
         }
         private void motorJogStTm_SelectedItemChanged(object sender, EventArgs e)
@@ -651,10 +651,10 @@ namespace HumanoidTeachingProgram
             trackBar_StTm.Value = tmp;
             UpdateMotionData_TotalTimeView(actSel);
 
-            BitArray |= Constants.Flag.EmergeMotionDataDisplay;
+            StatusFlags |= Constants.Flag.EmergeMotionDataDisplay;
             MotionDataChangedFlag = true;
         }
-        private void trackBarActivatingTime_ValueChanged(object sender, EventArgs e)
+        private void trackBar_MtnTm_ValueChanged(object sender, EventArgs e)
         {
             if (!trackBar_MtnTm.Focused)
                 return;
@@ -672,7 +672,7 @@ namespace HumanoidTeachingProgram
                 motorJogMtnTm.SelectedIndex = t;
             UpdateMotionData_TotalTimeView(actSel);
 
-            BitArray |= Constants.Flag.EmergeMotionDataDisplay;
+            StatusFlags |= Constants.Flag.EmergeMotionDataDisplay;
             MotionDataChangedFlag = true;
         }
         private void trackBar_StTm_ValueChanged(object sender, EventArgs e)
@@ -693,10 +693,10 @@ namespace HumanoidTeachingProgram
                 motorJogStTm.SelectedIndex = t;
             UpdateMotionData_TotalTimeView(actSel);
 
-            BitArray |= Constants.Flag.EmergeMotionDataDisplay;
+            StatusFlags |= Constants.Flag.EmergeMotionDataDisplay;
             MotionDataChangedFlag = true;
         }
-        private void checkActuatorEnCheckedChanged(object sender, EventArgs e)
+        private void checkActuatorEnable_CheckedChanged(object sender, EventArgs e)
         {
             if (motID < 0 || motID >= 24)
                 return;
@@ -746,9 +746,9 @@ namespace HumanoidTeachingProgram
                 }
 
                 if (tabControl_MotionList.SelectedIndex == 1)
-                    UpdateFilePROTOCOLGridView_FMLtn(true);
+                    UpdateFileMotionGridView_FMLtn(true);
                 else 
-                    UpdateFilePROTOCOLGridView_FMtn(true);
+                    UpdateFileMotionGridView_FMtn(true);
 
                 m_strMotionDataFile[tabControl_MotionList.SelectedIndex] = null;
             }
@@ -785,7 +785,7 @@ namespace HumanoidTeachingProgram
                         }
 
                         //파일 데이터 표시 업데이트
-                        UpdateFilePROTOCOLGridView_FMLtn(true);
+                        UpdateFileMotionGridView_FMLtn(true);
                     }
                     else
                     {
@@ -796,7 +796,7 @@ namespace HumanoidTeachingProgram
                         }
 
                         //파일 데이터 표시 업데이트
-                        UpdateFilePROTOCOLGridView_FMtn(true);
+                        UpdateFileMotionGridView_FMtn(true);
                     }
                 }
                 catch (Exception ex)

@@ -44,8 +44,8 @@ namespace HumanoidTeachingProgram
                 UpdateMotionData_ListView(true);
                 UpdatePresentStep(true);
                 Select_CurrentStep(frameSel, true);
-                if (actSel < 100) UpdateFilePROTOCOLGridView_FMtn(false);
-                else UpdateFilePROTOCOLGridView_FMLtn(false);
+                if (actSel < 100) UpdateFileMotionGridView_FMtn(false);
+                else UpdateFileMotionGridView_FMLtn(false);
                 // A recovery copy is saved only after the step list and the UI reflect the
                 // deletion.
                 SaveMotionStreamStpAs_RecoveryStep((int)frameSel);
@@ -137,7 +137,7 @@ namespace HumanoidTeachingProgram
         }
 
         // 모션 T&S 버튼클릭
-        private void button_MtnTrmClick(object sender, EventArgs e)
+        private void button_MotionTrim_Click(object sender, EventArgs e)
         {
             MotionTrimForm dlg = new MotionTrimForm(this);
             StopRCSR();
@@ -295,7 +295,7 @@ namespace HumanoidTeachingProgram
         }
 
         // 포즈 편집 컨트롤들을 현재 상태로 갱신.
-        private void UpdatePoseEditCONTROL()
+        private void UpdatePoseEditControl()
         {
             // The label is set before the range check so that "NO STEP" still appears when the
             // motion is empty.
@@ -708,7 +708,7 @@ namespace HumanoidTeachingProgram
             }
 
             // 포즈 에디트 컨트롤을 워드 데이터 출력
-            UpdatePoseEditCONTROL();
+            UpdatePoseEditControl();
         }
 
         // 외부와의 통신시.
@@ -860,7 +860,7 @@ namespace HumanoidTeachingProgram
         }
 
         // 디스플레이 이미지 처리
-        public static Image ConvertImage(Image image, float fRotDeg)
+        public static Image RotateImage(Image image, float fRotDeg)
         {
             Bitmap bitmap = new Bitmap(image.Width, image.Height);
             Graphics graphics = Graphics.FromImage(bitmap);

@@ -16,7 +16,7 @@ namespace HumanoidTeachingProgram
 
         private bool m_bPROTOCOL_THREAD_PAUSE = false;
         private int m_nProSingleMtnTx = 0;
-        private int m_strIdx = 0;
+        private int m_streamIdx = 0;
         private bool m_bPROTOCOL_SENDBACKGROUND_EXECUTE = true;
         private int[] m_streamMtnNum;
         private bool m_bPROTOCOL_SENDPROGRESS_UPDATE = false;
@@ -64,17 +64,17 @@ namespace HumanoidTeachingProgram
                 }
             }
 
-            Thread BackGround = new Thread(backGroundMotionSTXx);
+            Thread BackGround = new Thread(backGroundMotionTransfer);
             BackGround.Start();
 
             timer_DownloadStatusUpdate.Start();
         }
 
-        public void backGroundMotionSTXx()
+        public void backGroundMotionTransfer()
         {
             m_bPROTOCOL_SENDBACKGROUND_EXECUTE = true;
 
-            m_strIdx = 0;
+            m_streamIdx = 0;
 
             int index, index_max, motion_idx_off = 0;
             if (srcCom.motion_lst_block != 1)
@@ -160,7 +160,7 @@ namespace HumanoidTeachingProgram
                         Notify_MtnStrPercentage(2 + step, srcCom.m_ActEct[motionID].nStepSize + 1);
                     }
 
-                    m_strIdx++;
+                    m_streamIdx++;
                 }
             }
 
@@ -437,24 +437,24 @@ namespace HumanoidTeachingProgram
             if (m_bPROTOCOL_SENDPROGRESS_UPDATE == true)
             {
                 m_bPROTOCOL_SENDPROGRESS_UPDATE = false;
-                int nTtlPc = 100 * m_strIdx + m_nProSingleMtnTx;
+                int nTtlPc = 100 * m_streamIdx + m_nProSingleMtnTx;
                 nTtlPc /= m_streamMtnNum.Length;
                 if (nTtlPc > 100)
                     nTtlPc = 100;
                 progressBar_MotionDownload.Value = nTtlPc;
                 label_MotionDownloadPercentage.Text = string.Format("{0:0}% Complete", nTtlPc);
 
-                if (m_strIdx < m_streamMtnNum.Length)
+                if (m_streamIdx < m_streamMtnNum.Length)
                 {
                     label_MotionDownload.Text = string.Format("Downloading Motions {0:0} of {1:0} ...",
-                        m_strIdx,
+                        m_streamIdx,
                         m_streamMtnNum.Length
                         );
                 }
                 else
                 {
                     label_MotionDownload.Text = string.Format("Downloading Motions {0:0} of {1:0} Complete",
-                        m_strIdx,
+                        m_streamIdx,
                         m_streamMtnNum.Length
                         );
                     timExit.Start();

@@ -25,7 +25,7 @@ namespace HumanoidTeachingProgram
         private System.Windows.Forms.NumericUpDown motorSetRepeatEndStep;
         private System.Windows.Forms.Label label_RepeatAccelRate;
         private System.Windows.Forms.Label label_RepeatAccelCount;
-        private System.Windows.Forms.GroupBox gbxMotionRepeat_;
+        private System.Windows.Forms.GroupBox gbxMotionRepeat;
         private System.Windows.Forms.TrackBar trackBar_RepeatAccelRate;
         private System.Windows.Forms.DomainUpDown motorJogRepeatAccelRate;
         private System.Windows.Forms.NumericUpDown motorSetRepeatAccelCount;
@@ -68,7 +68,7 @@ namespace HumanoidTeachingProgram
             //
             // InitializeComponent() 호출 이후 생성자 코드를 추가합니다.
             //
-            UpdateMotionPropertyCONTROL_Status();
+            UpdateMotionPropertyControl_Status();
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace HumanoidTeachingProgram
         /// <summary>
         /// 동작 관련 속성 정보 변경
         /// </summary>
-        private void UpdateMotionPropertyCONTROL_Status()
+        private void UpdateMotionPropertyControl_Status()
         {
             //-----[동작 구간 반복 재생]--------------------------
             // 동작 구간 반복 재생 사용 여부
@@ -183,7 +183,7 @@ namespace HumanoidTeachingProgram
         /// <summary>
         /// 동작 구간 반복 재생 여부 CheckBox의 Click Event를 처리합니다.
         /// </summary>
-        private void checkMotionRepeat_EnClick(object sender, System.EventArgs e)
+        private void checkMotionRepeat_Enable_Click(object sender, System.EventArgs e)
         {
             // The CheckBox toggles Checked before raising Click, so this reads the state the user
             // just chose.
@@ -208,7 +208,7 @@ namespace HumanoidTeachingProgram
             /* ================================================================================
 			 * 사용자정의 함수 호출
 			 * -------------------------------------------------------------------------------- */
-            UpdateMotionPropertyCONTROL_Status();
+            UpdateMotionPropertyControl_Status();
             // The parent list view is redrawn so that the repeat span shown there matches the new
             // flag.
             srcCom.UpdateMotionData_ListView(false);
@@ -349,7 +349,7 @@ namespace HumanoidTeachingProgram
         /// <summary>
         /// 동작 반복 재생 시작 프레임(Start Step) - NumericUpDown의 ValueChanged EventHandler를 처리합니다.
         /// </summary>
-        private void motorSetRepeatStartStpValueChanged(object sender, System.EventArgs e)
+        private void motorSetRepeatStartStep_ValueChanged(object sender, System.EventArgs e)
         {
 			/* ================================================================================
 			 * 데이터 갱신
@@ -389,7 +389,7 @@ namespace HumanoidTeachingProgram
         /// <summary>
         /// 동작 반복 재생 끝 프레임(End Step) - NumericUpDown의 ValueChanged EventHandler를 처리합니다.
         /// </summary>
-        private void motorSetRepeatEndStpValueChanged(object sender, System.EventArgs e)
+        private void motorSetRepeatEndStep_ValueChanged(object sender, System.EventArgs e)
         {
 			/* ================================================================================
 			 * 데이터 갱신
@@ -515,7 +515,7 @@ namespace HumanoidTeachingProgram
             this.motorSetRepeatEndStep = new System.Windows.Forms.NumericUpDown();
             this.label_RepeatAccelRate = new System.Windows.Forms.Label();
             this.label_RepeatAccelCount = new System.Windows.Forms.Label();
-            this.gbxMotionRepeat_ = new System.Windows.Forms.GroupBox();
+            this.gbxMotionRepeat = new System.Windows.Forms.GroupBox();
             this.motorSetRepeatAccelCount = new System.Windows.Forms.NumericUpDown();
             this.motorJogRepeatAccelRate = new System.Windows.Forms.DomainUpDown();
             this.trackBar_RepeatAccelRate = new System.Windows.Forms.TrackBar();
@@ -530,7 +530,7 @@ namespace HumanoidTeachingProgram
             this.button_Close = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.motorSetRepeatStartStep)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.motorSetRepeatEndStep)).BeginInit();
-            this.gbxMotionRepeat_.SuspendLayout();
+            this.gbxMotionRepeat.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.motorSetRepeatAccelCount)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar_RepeatAccelRate)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar_MotionStiffness)).BeginInit();
@@ -546,7 +546,7 @@ namespace HumanoidTeachingProgram
             this.checkMotionRepeat_Enable.TabIndex = 0;
             this.checkMotionRepeat_Enable.Text = "Repeat Enable";
             this.checkMotionRepeat_Enable.UseVisualStyleBackColor = true;
-            this.checkMotionRepeat_Enable.Click += new System.EventHandler(this.checkMotionRepeat_EnClick);
+            this.checkMotionRepeat_Enable.Click += new System.EventHandler(this.checkMotionRepeat_Enable_Click);
             // 
             // label_RepeatStartStep
             // 
@@ -593,7 +593,7 @@ namespace HumanoidTeachingProgram
             0,
             0,
             0});
-            this.motorSetRepeatStartStep.ValueChanged += new System.EventHandler(this.motorSetRepeatStartStpValueChanged);
+            this.motorSetRepeatStartStep.ValueChanged += new System.EventHandler(this.motorSetRepeatStartStep_ValueChanged);
             // 
             // motorSetRepeatEndStep
             // 
@@ -622,7 +622,7 @@ namespace HumanoidTeachingProgram
             0,
             0,
             0});
-            this.motorSetRepeatEndStep.ValueChanged += new System.EventHandler(this.motorSetRepeatEndStpValueChanged);
+            this.motorSetRepeatEndStep.ValueChanged += new System.EventHandler(this.motorSetRepeatEndStep_ValueChanged);
             // 
             // label_RepeatAccelRate
             // 
@@ -642,22 +642,22 @@ namespace HumanoidTeachingProgram
             this.label_RepeatAccelCount.TabIndex = 9;
             this.label_RepeatAccelCount.Text = "Count";
             // 
-            // gbxMotionRepeat_
+            // gbxMotionRepeat
             // 
-            this.gbxMotionRepeat_.Controls.Add(this.motorSetRepeatAccelCount);
-            this.gbxMotionRepeat_.Controls.Add(this.motorJogRepeatAccelRate);
-            this.gbxMotionRepeat_.Controls.Add(this.trackBar_RepeatAccelRate);
-            this.gbxMotionRepeat_.Controls.Add(this.label_RepeatAccelCount);
-            this.gbxMotionRepeat_.Controls.Add(this.label_RepeatStartStep);
-            this.gbxMotionRepeat_.Controls.Add(this.label_RepeatAccelRate);
-            this.gbxMotionRepeat_.Controls.Add(this.label_RepeatEndStep);
-            this.gbxMotionRepeat_.Controls.Add(this.motorSetRepeatEndStep);
-            this.gbxMotionRepeat_.Controls.Add(this.motorSetRepeatStartStep);
-            this.gbxMotionRepeat_.Location = new System.Drawing.Point(11, 34);
-            this.gbxMotionRepeat_.Name = "gbxMotionRepeat_";
-            this.gbxMotionRepeat_.Size = new System.Drawing.Size(394, 90);
-            this.gbxMotionRepeat_.TabIndex = 10;
-            this.gbxMotionRepeat_.TabStop = false;
+            this.gbxMotionRepeat.Controls.Add(this.motorSetRepeatAccelCount);
+            this.gbxMotionRepeat.Controls.Add(this.motorJogRepeatAccelRate);
+            this.gbxMotionRepeat.Controls.Add(this.trackBar_RepeatAccelRate);
+            this.gbxMotionRepeat.Controls.Add(this.label_RepeatAccelCount);
+            this.gbxMotionRepeat.Controls.Add(this.label_RepeatStartStep);
+            this.gbxMotionRepeat.Controls.Add(this.label_RepeatAccelRate);
+            this.gbxMotionRepeat.Controls.Add(this.label_RepeatEndStep);
+            this.gbxMotionRepeat.Controls.Add(this.motorSetRepeatEndStep);
+            this.gbxMotionRepeat.Controls.Add(this.motorSetRepeatStartStep);
+            this.gbxMotionRepeat.Location = new System.Drawing.Point(11, 34);
+            this.gbxMotionRepeat.Name = "gbxMotionRepeat";
+            this.gbxMotionRepeat.Size = new System.Drawing.Size(394, 90);
+            this.gbxMotionRepeat.TabIndex = 10;
+            this.gbxMotionRepeat.TabStop = false;
             // 
             // motorSetRepeatAccelCount
             // 
@@ -839,7 +839,7 @@ namespace HumanoidTeachingProgram
             this.Controls.Add(this.motorSetMotionStiffness);
             this.Controls.Add(this.trackBar_MotionStiffness);
             this.Controls.Add(this.label_MotionStiffness);
-            this.Controls.Add(this.gbxMotionRepeat_);
+            this.Controls.Add(this.gbxMotionRepeat);
             this.Controls.Add(this.checkMotionRepeat_Enable);
             this.Font = new System.Drawing.Font("Arial", 9F);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -850,8 +850,8 @@ namespace HumanoidTeachingProgram
             this.Text = "Motion Property";
             ((System.ComponentModel.ISupportInitialize)(this.motorSetRepeatStartStep)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.motorSetRepeatEndStep)).EndInit();
-            this.gbxMotionRepeat_.ResumeLayout(false);
-            this.gbxMotionRepeat_.PerformLayout();
+            this.gbxMotionRepeat.ResumeLayout(false);
+            this.gbxMotionRepeat.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.motorSetRepeatAccelCount)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar_RepeatAccelRate)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar_MotionStiffness)).EndInit();

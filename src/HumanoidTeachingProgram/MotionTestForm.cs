@@ -27,9 +27,9 @@ namespace HumanoidTeachingProgram {
         /// Rolling history buffers of the robot angles in degrees; index 0 holds the newest sample
         /// and is drawn at the right edge of the graph.
         /// </summary>
-        Single[] m_strPitch = new Single[m_size];
-        Single[] m_strRoll  = new Single[m_size];
-        Single[] m_strYaw   = new Single[m_size];
+        Single[] m_streamPitch = new Single[m_size];
+        Single[] m_streamRoll  = new Single[m_size];
+        Single[] m_streamYaw   = new Single[m_size];
         int curTmElapse;
         #region Windows Controls
         private System.ComponentModel.IContainer components;
@@ -52,7 +52,7 @@ namespace HumanoidTeachingProgram {
             }
             // The thread is created before InitializeComponent but started only after the controls
             // and graph exist, since its progress is read by the timer.
-            ThreadStart ts = new ThreadStart(backGroundMotionSTXx);
+            ThreadStart ts = new ThreadStart(backGroundMotionTransfer);
             Thread myThread = new Thread(ts);
 
             InitializeComponent();
@@ -63,7 +63,7 @@ namespace HumanoidTeachingProgram {
             m_bPROTOCOL_THREAD_ENABLE = true;
 
             // Draws an empty graph first and resets the time axis to zero.
-            DisRbInfoView(true, m_size, 90, -90, m_strPitch, m_strRoll, m_strYaw);
+            DisRbInfoView(true, m_size, 90, -90, m_streamPitch, m_streamRoll, m_streamYaw);
             myThread.Start();
             timer_MotionTest.Start();
         }
@@ -77,7 +77,7 @@ namespace HumanoidTeachingProgram {
         /// Thread Motion Setting And Send
         /// </summary>
         /// 
-        public void backGroundMotionSTXx() {
+        public void backGroundMotionTransfer() {
             // This flag is both the thread's run switch and its "finished" signal: the timer
             // closes the form once it is false while progress is below 100.
             m_bPROTOCOL_THREAD_ENABLE = true;
@@ -461,15 +461,15 @@ namespace HumanoidTeachingProgram {
                 }
 
                 // Graph Info. Display
-                if ((srcCom.BitArray & Constants.Flag.OnIronActionCommandAck) != 0) {
-                    srcCom.BitArray &= ~Constants.Flag.OnIronActionCommandAck;
+                if ((srcCom.StatusFlags & Constants.Flag.OnIronActionCommandAck) != 0) {
+                    srcCom.StatusFlags &= ~Constants.Flag.OnIronActionCommandAck;
 
                     // The raw angles are in tenths of a degree. For example, 123 becomes 12.3
                     // degrees.
-                    srcCom.StackSave(m_strPitch, m_size, (float)srcCom.conAngPitch * 0.1f);
-                    srcCom.StackSave(m_strRoll, m_size, (float)srcCom.conAngRoll * 0.1f);
-                    srcCom.StackSave(m_strYaw, m_size, (float)srcCom.conAngYaw * 0.1f);
-                    DisRbInfoView(false, m_size, 90, -90, m_strPitch, m_strRoll, m_strYaw);
+                    srcCom.StackSave(m_streamPitch, m_size, (float)srcCom.conAngPitch * 0.1f);
+                    srcCom.StackSave(m_streamRoll, m_size, (float)srcCom.conAngRoll * 0.1f);
+                    srcCom.StackSave(m_streamYaw, m_size, (float)srcCom.conAngYaw * 0.1f);
+                    DisRbInfoView(false, m_size, 90, -90, m_streamPitch, m_streamRoll, m_streamYaw);
                     curTmElapse += 1;
                 }
             } else {

@@ -24,7 +24,7 @@ namespace HumanoidTeachingProgram
             this.dataGridView_ActuatorSelect = new System.Windows.Forms.DataGridView();
             this.Offset = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Scale = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.groupBoxOFFsetTrim = new System.Windows.Forms.GroupBox();
+            this.groupBoxOffsetTrim = new System.Windows.Forms.GroupBox();
             this.button_ActuatorOffsetTrim_Increase = new System.Windows.Forms.Button();
             this.button_ActuatorOffsetTrim_Reset = new System.Windows.Forms.Button();
             this.button_ActuatorOffsetTrim_Decrease = new System.Windows.Forms.Button();
@@ -54,7 +54,7 @@ namespace HumanoidTeachingProgram
             this.button_RightFootSideTrim_Decrease = new System.Windows.Forms.Button();
             this.gbxActuatorSelect.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_ActuatorSelect)).BeginInit();
-            this.groupBoxOFFsetTrim.SuspendLayout();
+            this.groupBoxOffsetTrim.SuspendLayout();
             this.gbxScaleTrim.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_TopViewTrim)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_SideViewTrim)).BeginInit();
@@ -123,17 +123,17 @@ namespace HumanoidTeachingProgram
             this.Scale.ToolTipText = "Adjusted actuator position scale";
             this.Scale.Width = 55;
             // 
-            // groupBoxOFFsetTrim
+            // groupBoxOffsetTrim
             // 
-            this.groupBoxOFFsetTrim.Controls.Add(this.button_ActuatorOffsetTrim_Increase);
-            this.groupBoxOFFsetTrim.Controls.Add(this.button_ActuatorOffsetTrim_Reset);
-            this.groupBoxOFFsetTrim.Controls.Add(this.button_ActuatorOffsetTrim_Decrease);
-            this.groupBoxOFFsetTrim.Location = new System.Drawing.Point(531, 391);
-            this.groupBoxOFFsetTrim.Name = "groupBoxOFFsetTrim";
-            this.groupBoxOFFsetTrim.Size = new System.Drawing.Size(125, 78);
-            this.groupBoxOFFsetTrim.TabIndex = 1;
-            this.groupBoxOFFsetTrim.TabStop = false;
-            this.groupBoxOFFsetTrim.Text = "Offset Trim (Selected Actuator)";
+            this.groupBoxOffsetTrim.Controls.Add(this.button_ActuatorOffsetTrim_Increase);
+            this.groupBoxOffsetTrim.Controls.Add(this.button_ActuatorOffsetTrim_Reset);
+            this.groupBoxOffsetTrim.Controls.Add(this.button_ActuatorOffsetTrim_Decrease);
+            this.groupBoxOffsetTrim.Location = new System.Drawing.Point(531, 391);
+            this.groupBoxOffsetTrim.Name = "groupBoxOffsetTrim";
+            this.groupBoxOffsetTrim.Size = new System.Drawing.Size(125, 78);
+            this.groupBoxOffsetTrim.TabIndex = 1;
+            this.groupBoxOffsetTrim.TabStop = false;
+            this.groupBoxOffsetTrim.Text = "Offset Trim (Selected Actuator)";
             // 
             // button_ActuatorOffsetTrim_Increase
             // 
@@ -155,7 +155,7 @@ namespace HumanoidTeachingProgram
             this.button_ActuatorOffsetTrim_Reset.Size = new System.Drawing.Size(32, 32);
             this.button_ActuatorOffsetTrim_Reset.TabIndex = 1;
             this.button_ActuatorOffsetTrim_Reset.UseVisualStyleBackColor = true;
-            this.button_ActuatorOffsetTrim_Reset.Click += new System.EventHandler(this.button_ActuatorOffsetTrim_InitializeClick);
+            this.button_ActuatorOffsetTrim_Reset.Click += new System.EventHandler(this.button_ActuatorOffsetTrim_Reset_Click);
             // 
             // button_ActuatorOffsetTrim_Decrease
             // 
@@ -200,7 +200,7 @@ namespace HumanoidTeachingProgram
             this.button_ActuatorScaleTrim_Reset.Size = new System.Drawing.Size(32, 32);
             this.button_ActuatorScaleTrim_Reset.TabIndex = 1;
             this.button_ActuatorScaleTrim_Reset.UseVisualStyleBackColor = true;
-            this.button_ActuatorScaleTrim_Reset.Click += new System.EventHandler(this.button_ActuatorScaleTrim_InitializeClick);
+            this.button_ActuatorScaleTrim_Reset.Click += new System.EventHandler(this.button_ActuatorScaleTrim_Reset_Click);
             // 
             // button_ActuatorScaleTrim_Decrease
             // 
@@ -445,7 +445,7 @@ namespace HumanoidTeachingProgram
             this.Controls.Add(this.button_Close);
             this.Controls.Add(this.button_Apply);
             this.Controls.Add(this.gbxScaleTrim);
-            this.Controls.Add(this.groupBoxOFFsetTrim);
+            this.Controls.Add(this.groupBoxOffsetTrim);
             this.Controls.Add(this.gbxActuatorSelect);
             this.Font = new System.Drawing.Font("Arial", 9F);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -457,7 +457,7 @@ namespace HumanoidTeachingProgram
             this.Text = "Joint Trim";
             this.gbxActuatorSelect.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_ActuatorSelect)).EndInit();
-            this.groupBoxOFFsetTrim.ResumeLayout(false);
+            this.groupBoxOffsetTrim.ResumeLayout(false);
             this.gbxScaleTrim.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_TopViewTrim)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_SideViewTrim)).EndInit();
@@ -471,7 +471,7 @@ namespace HumanoidTeachingProgram
         public System.Windows.Forms.DataGridView dataGridView_ActuatorSelect;
         private System.Windows.Forms.DataGridViewTextBoxColumn Offset;
         private System.Windows.Forms.DataGridViewTextBoxColumn Scale;
-        private System.Windows.Forms.GroupBox groupBoxOFFsetTrim;
+        private System.Windows.Forms.GroupBox groupBoxOffsetTrim;
         private System.Windows.Forms.Button button_ActuatorOffsetTrim_Decrease;
         private System.Windows.Forms.Button button_ActuatorOffsetTrim_Increase;
         private System.Windows.Forms.Button button_ActuatorOffsetTrim_Reset;

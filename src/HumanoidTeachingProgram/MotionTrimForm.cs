@@ -12,7 +12,7 @@ namespace HumanoidTeachingProgram
         /// Per-joint offset, indexed by actuator ID 0..23 and matching the grid row index. The
         /// buttons keep it within -511..511.
         /// </summary>
-        public int[] actSelTrimOFFset = new int[24];
+        public int[] m_nMtnTrmOffset = new int[24];
         /// <summary>
         /// Per-joint scale factor with 1.0 meaning no change. The buttons keep it roughly within
         /// 0.50..1.50.
@@ -28,7 +28,7 @@ namespace HumanoidTeachingProgram
             InitializeComponent();
 
             //初始化
-            Array.Clear(actSelTrimOFFset, 0, actSelTrimOFFset.Length);
+            Array.Clear(m_nMtnTrmOffset, 0, m_nMtnTrmOffset.Length);
             for (int i = 0; i < m_fMtnTrmScale.Length; i++)
             {
                 m_fMtnTrmScale[i] = 1.0f;
@@ -51,7 +51,7 @@ namespace HumanoidTeachingProgram
             dataGridView_ActuatorSelect.Rows.Clear();
             for (int i = 0; i < 24; i++)
             {
-                dataGridView_ActuatorSelect.Rows.Add(new object[] {actSelTrimOFFset[i].ToString(),
+                dataGridView_ActuatorSelect.Rows.Add(new object[] {m_nMtnTrmOffset[i].ToString(),
                                                                     String.Format("{0:F2}", m_fMtnTrmScale[i])}
                                                                     );
 
@@ -113,7 +113,7 @@ namespace HumanoidTeachingProgram
             // then 215. The cast truncates toward zero, so -205 * 1.10 = -225.5 becomes -225, not
             // -226.
             actTemp = (int)(((float)actTemp) * m_fMtnTrmScale[nID]);
-            actTemp += actSelTrimOFFset[nID];
+            actTemp += m_nMtnTrmOffset[nID];
 
             // Only this one joint is sent to the robot, and the result is clamped to -511..511 as
             // it is sent. The per-step arrays in the motion are left untouched until Apply.
@@ -141,7 +141,7 @@ namespace HumanoidTeachingProgram
                 // and button_Apply_Click. Keep all three in step, or the live preview won't match
                 // what Apply writes.
                 actTemp = (int)(((float)actTemp) * m_fMtnTrmScale[i]);
-                actTemp += actSelTrimOFFset[i];
+                actTemp += m_nMtnTrmOffset[i];
 
                 step.nAxPosition[i] = (actTemp < -511) ? -511 : ((actTemp > 511) ? 511 : actTemp);
                 step.bAxTorque[i] = true;
@@ -164,7 +164,7 @@ namespace HumanoidTeachingProgram
                 {
                     int actTemp = srcCom.m_ActEct[srcCom.actSel].Step[i].nAxPosition[j];
                     actTemp = (int)(((float)actTemp) * m_fMtnTrmScale[j]);
-                    actTemp += actSelTrimOFFset[j];
+                    actTemp += m_nMtnTrmOffset[j];
                     srcCom.m_ActEct[srcCom.actSel].Step[i].nAxPosition[j] = (actTemp < -511) ? -511 : ((actTemp > 511) ? 511 : actTemp);
                 }
             }
@@ -202,16 +202,16 @@ namespace HumanoidTeachingProgram
             {
                 // A step of -1 is only taken while the offset is above -511, so it never goes
                 // below -511.
-                if (actSelTrimOFFset[selID] > -511)
+                if (m_nMtnTrmOffset[selID] > -511)
                 {
-                    actSelTrimOFFset[selID]--;
-                    dataGridView_ActuatorSelect.Rows[selID].Cells[0].Value = actSelTrimOFFset[selID].ToString();
+                    m_nMtnTrmOffset[selID]--;
+                    dataGridView_ActuatorSelect.Rows[selID].Cells[0].Value = m_nMtnTrmOffset[selID].ToString();
                     Move_TempTrimActPos(selID);
                 }
             }
         }
 
-        private void button_ActuatorOffsetTrim_InitializeClick(object sender, EventArgs e)
+        private void button_ActuatorOffsetTrim_Reset_Click(object sender, EventArgs e)
         {
             int[] sel = new int[dataGridView_ActuatorSelect.SelectedRows.Count];
             for (int i = 0, j = 0; i < dataGridView_ActuatorSelect.Rows.Count; i++)
@@ -223,8 +223,8 @@ namespace HumanoidTeachingProgram
 
             foreach (var selID in sel)
             {
-                actSelTrimOFFset[selID] = 0;
-                dataGridView_ActuatorSelect.Rows[selID].Cells[0].Value = (actSelTrimOFFset[selID]).ToString();
+                m_nMtnTrmOffset[selID] = 0;
+                dataGridView_ActuatorSelect.Rows[selID].Cells[0].Value = (m_nMtnTrmOffset[selID]).ToString();
                 Move_TempTrimActPos(selID);
             }
         }
@@ -241,10 +241,10 @@ namespace HumanoidTeachingProgram
 
             foreach (var selID in sel)
             {
-                if (actSelTrimOFFset[selID] < 511)
+                if (m_nMtnTrmOffset[selID] < 511)
                 {
-                    actSelTrimOFFset[selID]++;
-                    dataGridView_ActuatorSelect.Rows[selID].Cells[0].Value = (actSelTrimOFFset[selID]).ToString();
+                    m_nMtnTrmOffset[selID]++;
+                    dataGridView_ActuatorSelect.Rows[selID].Cells[0].Value = (m_nMtnTrmOffset[selID]).ToString();
                     Move_TempTrimActPos(selID);
                 }
             }
@@ -274,7 +274,7 @@ namespace HumanoidTeachingProgram
             }
         }
 
-        private void button_ActuatorScaleTrim_InitializeClick(object sender, EventArgs e)
+        private void button_ActuatorScaleTrim_Reset_Click(object sender, EventArgs e)
         {
             int[] sel = new int[dataGridView_ActuatorSelect.SelectedRows.Count];
             for (int i = 0, j = 0; i < dataGridView_ActuatorSelect.Rows.Count; i++)
@@ -330,10 +330,10 @@ namespace HumanoidTeachingProgram
             int[] selID_Pitch = { 2, 4, 8, 10 };
             foreach (var selID in selID_Pitch)
             {
-                if (actSelTrimOFFset[selID] < 511)
+                if (m_nMtnTrmOffset[selID] < 511)
                 {
-                    actSelTrimOFFset[selID]++;
-                    dataGridView_ActuatorSelect.Rows[selID].Cells[0].Value = (actSelTrimOFFset[selID]).ToString();
+                    m_nMtnTrmOffset[selID]++;
+                    dataGridView_ActuatorSelect.Rows[selID].Cells[0].Value = (m_nMtnTrmOffset[selID]).ToString();
                     Move_TempTrimActPos(selID);
                 }
             }
@@ -343,10 +343,10 @@ namespace HumanoidTeachingProgram
             {
                 // The check is against -510 because this step is 2. An offset of -510 stays put
                 // rather than reaching -512. An offset of -509 becomes -511.
-                if (actSelTrimOFFset[selID] > -510)
+                if (m_nMtnTrmOffset[selID] > -510)
                 {
-                    actSelTrimOFFset[selID] -= 2;
-                    dataGridView_ActuatorSelect.Rows[selID].Cells[0].Value = (actSelTrimOFFset[selID]).ToString();
+                    m_nMtnTrmOffset[selID] -= 2;
+                    dataGridView_ActuatorSelect.Rows[selID].Cells[0].Value = (m_nMtnTrmOffset[selID]).ToString();
                     Move_TempTrimActPos(selID);
                 }
             }
@@ -364,10 +364,10 @@ namespace HumanoidTeachingProgram
             int[] selID_Pitch = { 2, 4, 8, 10 };
             foreach (var selID in selID_Pitch)
             {
-                if (actSelTrimOFFset[selID] > -511)
+                if (m_nMtnTrmOffset[selID] > -511)
                 {
-                    actSelTrimOFFset[selID]--;
-                    dataGridView_ActuatorSelect.Rows[selID].Cells[0].Value = (actSelTrimOFFset[selID]).ToString();
+                    m_nMtnTrmOffset[selID]--;
+                    dataGridView_ActuatorSelect.Rows[selID].Cells[0].Value = (m_nMtnTrmOffset[selID]).ToString();
                     Move_TempTrimActPos(selID);
                 }
             }
@@ -377,10 +377,10 @@ namespace HumanoidTeachingProgram
             {
                 // The check is against 510 because this step is 2. An offset of 509 becomes 511;
                 // 510 stays put rather than reaching 512.
-                if (actSelTrimOFFset[selID] < 510)
+                if (m_nMtnTrmOffset[selID] < 510)
                 {
-                    actSelTrimOFFset[selID] += 2;
-                    dataGridView_ActuatorSelect.Rows[selID].Cells[0].Value = (actSelTrimOFFset[selID]).ToString();
+                    m_nMtnTrmOffset[selID] += 2;
+                    dataGridView_ActuatorSelect.Rows[selID].Cells[0].Value = (m_nMtnTrmOffset[selID]).ToString();
                     Move_TempTrimActPos(selID);
                 }
             }
@@ -394,10 +394,10 @@ namespace HumanoidTeachingProgram
             int[] selID = { 4, 10 };
             foreach (var selID_single in selID)
             {
-                if (actSelTrimOFFset[selID_single] > -511)
+                if (m_nMtnTrmOffset[selID_single] > -511)
                 {
-                    actSelTrimOFFset[selID_single]--;
-                    dataGridView_ActuatorSelect.Rows[selID_single].Cells[0].Value = (actSelTrimOFFset[selID_single]).ToString();
+                    m_nMtnTrmOffset[selID_single]--;
+                    dataGridView_ActuatorSelect.Rows[selID_single].Cells[0].Value = (m_nMtnTrmOffset[selID_single]).ToString();
                     Move_TempTrimActPos(selID_single);
                 }
             }
@@ -411,10 +411,10 @@ namespace HumanoidTeachingProgram
             int[] selID = { 4, 10 };
             foreach (var selID_single in selID)
             {
-                if (actSelTrimOFFset[selID_single] < 511)
+                if (m_nMtnTrmOffset[selID_single] < 511)
                 {
-                    actSelTrimOFFset[selID_single]++;
-                    dataGridView_ActuatorSelect.Rows[selID_single].Cells[0].Value = (actSelTrimOFFset[selID_single]).ToString();
+                    m_nMtnTrmOffset[selID_single]++;
+                    dataGridView_ActuatorSelect.Rows[selID_single].Cells[0].Value = (m_nMtnTrmOffset[selID_single]).ToString();
                     Move_TempTrimActPos(selID_single);
                 }
             }
@@ -428,10 +428,10 @@ namespace HumanoidTeachingProgram
             int[] selID = { 2, 8 };
             foreach (var selID_single in selID)
             {
-                if (actSelTrimOFFset[selID_single] > -511)
+                if (m_nMtnTrmOffset[selID_single] > -511)
                 {
-                    actSelTrimOFFset[selID_single]--;
-                    dataGridView_ActuatorSelect.Rows[selID_single].Cells[0].Value = (actSelTrimOFFset[selID_single]).ToString();
+                    m_nMtnTrmOffset[selID_single]--;
+                    dataGridView_ActuatorSelect.Rows[selID_single].Cells[0].Value = (m_nMtnTrmOffset[selID_single]).ToString();
                     Move_TempTrimActPos(selID_single);
                 }
             }
@@ -445,10 +445,10 @@ namespace HumanoidTeachingProgram
             int[] selID = { 2, 8 };
             foreach (var selID_single in selID)
             {
-                if (actSelTrimOFFset[selID_single] < 511)
+                if (m_nMtnTrmOffset[selID_single] < 511)
                 {
-                    actSelTrimOFFset[selID_single]++;
-                    dataGridView_ActuatorSelect.Rows[selID_single].Cells[0].Value = (actSelTrimOFFset[selID_single]).ToString();
+                    m_nMtnTrmOffset[selID_single]++;
+                    dataGridView_ActuatorSelect.Rows[selID_single].Cells[0].Value = (m_nMtnTrmOffset[selID_single]).ToString();
                     Move_TempTrimActPos(selID_single);
                 }
             }
@@ -462,10 +462,10 @@ namespace HumanoidTeachingProgram
             int[] selID = { 12, 17 };
             foreach (var selID_single in selID)
             {
-                if (actSelTrimOFFset[selID_single] > -511)
+                if (m_nMtnTrmOffset[selID_single] > -511)
                 {
-                    actSelTrimOFFset[selID_single]--;
-                    dataGridView_ActuatorSelect.Rows[selID_single].Cells[0].Value = (actSelTrimOFFset[selID_single]).ToString();
+                    m_nMtnTrmOffset[selID_single]--;
+                    dataGridView_ActuatorSelect.Rows[selID_single].Cells[0].Value = (m_nMtnTrmOffset[selID_single]).ToString();
                     Move_TempTrimActPos(selID_single);
                 }
             }
@@ -479,10 +479,10 @@ namespace HumanoidTeachingProgram
             int[] selID = { 12, 17 };
             foreach (var selID_single in selID)
             {
-                if (actSelTrimOFFset[selID_single] < 511)
+                if (m_nMtnTrmOffset[selID_single] < 511)
                 {
-                    actSelTrimOFFset[selID_single]++;
-                    dataGridView_ActuatorSelect.Rows[selID_single].Cells[0].Value = (actSelTrimOFFset[selID_single]).ToString();
+                    m_nMtnTrmOffset[selID_single]++;
+                    dataGridView_ActuatorSelect.Rows[selID_single].Cells[0].Value = (m_nMtnTrmOffset[selID_single]).ToString();
                     Move_TempTrimActPos(selID_single);
                 }
             }
@@ -496,18 +496,18 @@ namespace HumanoidTeachingProgram
             // Joints 2 and 4 move in opposite directions by 1 each. Each joint is checked against
             // its own limit, so one can stop at ±511 while the other keeps moving.
             int selID_PitchL = 2;
-            if (actSelTrimOFFset[selID_PitchL] > -511)
+            if (m_nMtnTrmOffset[selID_PitchL] > -511)
             {
-                actSelTrimOFFset[selID_PitchL]--;
-                dataGridView_ActuatorSelect.Rows[selID_PitchL].Cells[0].Value = (actSelTrimOFFset[selID_PitchL]).ToString();
+                m_nMtnTrmOffset[selID_PitchL]--;
+                dataGridView_ActuatorSelect.Rows[selID_PitchL].Cells[0].Value = (m_nMtnTrmOffset[selID_PitchL]).ToString();
                 Move_TempTrimActPos(selID_PitchL);
             }
 
             int selID_PitchRLeg = 4;
-            if (actSelTrimOFFset[selID_PitchRLeg] < 511)
+            if (m_nMtnTrmOffset[selID_PitchRLeg] < 511)
             {
-                actSelTrimOFFset[selID_PitchRLeg]++;
-                dataGridView_ActuatorSelect.Rows[selID_PitchRLeg].Cells[0].Value = (actSelTrimOFFset[selID_PitchRLeg]).ToString();
+                m_nMtnTrmOffset[selID_PitchRLeg]++;
+                dataGridView_ActuatorSelect.Rows[selID_PitchRLeg].Cells[0].Value = (m_nMtnTrmOffset[selID_PitchRLeg]).ToString();
                 Move_TempTrimActPos(selID_PitchRLeg);
             }
         }
@@ -518,18 +518,18 @@ namespace HumanoidTeachingProgram
             dataGridView_ActuatorSelect.CurrentCell = null;
 
             int selID_PitchL = 2;
-            if (actSelTrimOFFset[selID_PitchL] < 511)
+            if (m_nMtnTrmOffset[selID_PitchL] < 511)
             {
-                actSelTrimOFFset[selID_PitchL]++;
-                dataGridView_ActuatorSelect.Rows[selID_PitchL].Cells[0].Value = (actSelTrimOFFset[selID_PitchL]).ToString();
+                m_nMtnTrmOffset[selID_PitchL]++;
+                dataGridView_ActuatorSelect.Rows[selID_PitchL].Cells[0].Value = (m_nMtnTrmOffset[selID_PitchL]).ToString();
                 Move_TempTrimActPos(selID_PitchL);
             }
 
             int selID_PitchRLeg = 4;
-            if (actSelTrimOFFset[selID_PitchRLeg] > -511)
+            if (m_nMtnTrmOffset[selID_PitchRLeg] > -511)
             {
-                actSelTrimOFFset[selID_PitchRLeg]--;
-                dataGridView_ActuatorSelect.Rows[selID_PitchRLeg].Cells[0].Value = (actSelTrimOFFset[selID_PitchRLeg]).ToString();
+                m_nMtnTrmOffset[selID_PitchRLeg]--;
+                dataGridView_ActuatorSelect.Rows[selID_PitchRLeg].Cells[0].Value = (m_nMtnTrmOffset[selID_PitchRLeg]).ToString();
                 Move_TempTrimActPos(selID_PitchRLeg);
             }
         }
@@ -542,18 +542,18 @@ namespace HumanoidTeachingProgram
             // Joints 1 and 5 move in opposite directions. Each joint is clamped on its own, the
             // same way as the forward trim.
             int selID_Roll = 1;
-            if (actSelTrimOFFset[selID_Roll] > -511)
+            if (m_nMtnTrmOffset[selID_Roll] > -511)
             {
-                actSelTrimOFFset[selID_Roll]--;
-                dataGridView_ActuatorSelect.Rows[selID_Roll].Cells[0].Value = (actSelTrimOFFset[selID_Roll]).ToString();
+                m_nMtnTrmOffset[selID_Roll]--;
+                dataGridView_ActuatorSelect.Rows[selID_Roll].Cells[0].Value = (m_nMtnTrmOffset[selID_Roll]).ToString();
                 Move_TempTrimActPos(selID_Roll);
             }
 
             int selID_RollRLeg = 5;
-            if (actSelTrimOFFset[selID_RollRLeg] < 511)
+            if (m_nMtnTrmOffset[selID_RollRLeg] < 511)
             {
-                actSelTrimOFFset[selID_RollRLeg]++;
-                dataGridView_ActuatorSelect.Rows[selID_RollRLeg].Cells[0].Value = (actSelTrimOFFset[selID_RollRLeg]).ToString();
+                m_nMtnTrmOffset[selID_RollRLeg]++;
+                dataGridView_ActuatorSelect.Rows[selID_RollRLeg].Cells[0].Value = (m_nMtnTrmOffset[selID_RollRLeg]).ToString();
                 Move_TempTrimActPos(selID_RollRLeg);
             }
         }
@@ -564,18 +564,18 @@ namespace HumanoidTeachingProgram
             dataGridView_ActuatorSelect.CurrentCell = null;
 
             int selID_Roll = 1;
-            if (actSelTrimOFFset[selID_Roll] < 511)
+            if (m_nMtnTrmOffset[selID_Roll] < 511)
             {
-                actSelTrimOFFset[selID_Roll]++;
-                dataGridView_ActuatorSelect.Rows[selID_Roll].Cells[0].Value = (actSelTrimOFFset[selID_Roll]).ToString();
+                m_nMtnTrmOffset[selID_Roll]++;
+                dataGridView_ActuatorSelect.Rows[selID_Roll].Cells[0].Value = (m_nMtnTrmOffset[selID_Roll]).ToString();
                 Move_TempTrimActPos(selID_Roll);
             }
 
             int selID_RollRLeg = 5;
-            if (actSelTrimOFFset[selID_RollRLeg] > -511)
+            if (m_nMtnTrmOffset[selID_RollRLeg] > -511)
             {
-                actSelTrimOFFset[selID_RollRLeg]--;
-                dataGridView_ActuatorSelect.Rows[selID_RollRLeg].Cells[0].Value = (actSelTrimOFFset[selID_RollRLeg]).ToString();
+                m_nMtnTrmOffset[selID_RollRLeg]--;
+                dataGridView_ActuatorSelect.Rows[selID_RollRLeg].Cells[0].Value = (m_nMtnTrmOffset[selID_RollRLeg]).ToString();
                 Move_TempTrimActPos(selID_RollRLeg);
             }
         }
@@ -587,18 +587,18 @@ namespace HumanoidTeachingProgram
 
             // This mirrors the left-foot forward trim, using joints 8 and 10.
             int selID_PitchR = 8;
-            if (actSelTrimOFFset[selID_PitchR] > -511)
+            if (m_nMtnTrmOffset[selID_PitchR] > -511)
             {
-                actSelTrimOFFset[selID_PitchR]--;
-                dataGridView_ActuatorSelect.Rows[selID_PitchR].Cells[0].Value = (actSelTrimOFFset[selID_PitchR]).ToString();
+                m_nMtnTrmOffset[selID_PitchR]--;
+                dataGridView_ActuatorSelect.Rows[selID_PitchR].Cells[0].Value = (m_nMtnTrmOffset[selID_PitchR]).ToString();
                 Move_TempTrimActPos(selID_PitchR);
             }
 
             int selID_PitchLLeg = 10;
-            if (actSelTrimOFFset[selID_PitchLLeg] < 511)
+            if (m_nMtnTrmOffset[selID_PitchLLeg] < 511)
             {
-                actSelTrimOFFset[selID_PitchLLeg]++;
-                dataGridView_ActuatorSelect.Rows[selID_PitchLLeg].Cells[0].Value = (actSelTrimOFFset[selID_PitchLLeg]).ToString();
+                m_nMtnTrmOffset[selID_PitchLLeg]++;
+                dataGridView_ActuatorSelect.Rows[selID_PitchLLeg].Cells[0].Value = (m_nMtnTrmOffset[selID_PitchLLeg]).ToString();
                 Move_TempTrimActPos(selID_PitchLLeg);
             }
         }
@@ -609,18 +609,18 @@ namespace HumanoidTeachingProgram
             dataGridView_ActuatorSelect.CurrentCell = null;
 
             int selID_PitchR = 8;
-            if (actSelTrimOFFset[selID_PitchR] < 511)
+            if (m_nMtnTrmOffset[selID_PitchR] < 511)
             {
-                actSelTrimOFFset[selID_PitchR]++;
-                dataGridView_ActuatorSelect.Rows[selID_PitchR].Cells[0].Value = (actSelTrimOFFset[selID_PitchR]).ToString();
+                m_nMtnTrmOffset[selID_PitchR]++;
+                dataGridView_ActuatorSelect.Rows[selID_PitchR].Cells[0].Value = (m_nMtnTrmOffset[selID_PitchR]).ToString();
                 Move_TempTrimActPos(selID_PitchR);
             }
 
             int selID_PitchLLeg = 10;
-            if (actSelTrimOFFset[selID_PitchLLeg] > -511)
+            if (m_nMtnTrmOffset[selID_PitchLLeg] > -511)
             {
-                actSelTrimOFFset[selID_PitchLLeg]--;
-                dataGridView_ActuatorSelect.Rows[selID_PitchLLeg].Cells[0].Value = (actSelTrimOFFset[selID_PitchLLeg]).ToString();
+                m_nMtnTrmOffset[selID_PitchLLeg]--;
+                dataGridView_ActuatorSelect.Rows[selID_PitchLLeg].Cells[0].Value = (m_nMtnTrmOffset[selID_PitchLLeg]).ToString();
                 Move_TempTrimActPos(selID_PitchLLeg);
             }
         }
@@ -632,18 +632,18 @@ namespace HumanoidTeachingProgram
 
             // This mirrors the left-foot side trim, using joints 7 and 11.
             int selID_RollR = 7;
-            if (actSelTrimOFFset[selID_RollR] > -511)
+            if (m_nMtnTrmOffset[selID_RollR] > -511)
             {
-                actSelTrimOFFset[selID_RollR]--;
-                dataGridView_ActuatorSelect.Rows[selID_RollR].Cells[0].Value = (actSelTrimOFFset[selID_RollR]).ToString();
+                m_nMtnTrmOffset[selID_RollR]--;
+                dataGridView_ActuatorSelect.Rows[selID_RollR].Cells[0].Value = (m_nMtnTrmOffset[selID_RollR]).ToString();
                 Move_TempTrimActPos(selID_RollR);
             }
 
             int selID_RollLLeg = 11;
-            if (actSelTrimOFFset[selID_RollLLeg] < 511)
+            if (m_nMtnTrmOffset[selID_RollLLeg] < 511)
             {
-                actSelTrimOFFset[selID_RollLLeg]++;
-                dataGridView_ActuatorSelect.Rows[selID_RollLLeg].Cells[0].Value = (actSelTrimOFFset[selID_RollLLeg]).ToString();
+                m_nMtnTrmOffset[selID_RollLLeg]++;
+                dataGridView_ActuatorSelect.Rows[selID_RollLLeg].Cells[0].Value = (m_nMtnTrmOffset[selID_RollLLeg]).ToString();
                 Move_TempTrimActPos(selID_RollLLeg);
             }
         }
@@ -654,18 +654,18 @@ namespace HumanoidTeachingProgram
             dataGridView_ActuatorSelect.CurrentCell = null;
 
             int selID_RollR = 7;
-            if (actSelTrimOFFset[selID_RollR] < 511)
+            if (m_nMtnTrmOffset[selID_RollR] < 511)
             {
-                actSelTrimOFFset[selID_RollR]++;
-                dataGridView_ActuatorSelect.Rows[selID_RollR].Cells[0].Value = (actSelTrimOFFset[selID_RollR]).ToString();
+                m_nMtnTrmOffset[selID_RollR]++;
+                dataGridView_ActuatorSelect.Rows[selID_RollR].Cells[0].Value = (m_nMtnTrmOffset[selID_RollR]).ToString();
                 Move_TempTrimActPos(selID_RollR);
             }
 
             int selID_RollLLeg = 11;
-            if (actSelTrimOFFset[selID_RollLLeg] > -511)
+            if (m_nMtnTrmOffset[selID_RollLLeg] > -511)
             {
-                actSelTrimOFFset[selID_RollLLeg]--;
-                dataGridView_ActuatorSelect.Rows[selID_RollLLeg].Cells[0].Value = (actSelTrimOFFset[selID_RollLLeg]).ToString();
+                m_nMtnTrmOffset[selID_RollLLeg]--;
+                dataGridView_ActuatorSelect.Rows[selID_RollLLeg].Cells[0].Value = (m_nMtnTrmOffset[selID_RollLLeg]).ToString();
                 Move_TempTrimActPos(selID_RollLLeg);
             }
         }

@@ -21,7 +21,7 @@ namespace HumanoidTeachingProgram
         /// </summary>
         private bool m_bPROTOCOL_SENDBACKGROUND_EXECUTE = true;
         private int m_nProSingleMtnTx;
-        private int m_strIdx;
+        private int m_streamIdx;
         private int[] m_streamMtnNum;
         private bool m_bPROTOCOL_SENDPROGRESS_UPDATE;
         private bool m_bFORMCONTROL_UPDATE;
@@ -61,7 +61,7 @@ namespace HumanoidTeachingProgram
                 }
             }
             // Start Threading
-            Thread bg = new Thread(backGroundMotionSTXx);
+            Thread bg = new Thread(backGroundMotionTransfer);
             bg.Start();
             // Timer Working
             timer_UploadStatusUpdate.Start();
@@ -72,10 +72,10 @@ namespace HumanoidTeachingProgram
         /// every step, then stores it in the matching motion file. Controls are never touched here;
         /// flags are set and the UI timer applies them.
         /// </summary>
-        public void backGroundMotionSTXx()
+        public void backGroundMotionTransfer()
         {
             m_bPROTOCOL_SENDBACKGROUND_EXECUTE = true;
-            m_strIdx = 0;
+            m_streamIdx = 0;
 
             int i;
             int nRx;
@@ -184,23 +184,23 @@ namespace HumanoidTeachingProgram
                     // index minus 100.
                     if (nCurMtn < 100)
                     {
-                        srcCom.m_File[0].MotionName[nCurMtn] = srcCom.m_MotionNameRRx[nCurMtn];
+                        srcCom.m_File[0].MotionName[nCurMtn] = srcCom.m_MotionNameRx[nCurMtn];
                         srcCom.m_ActEct[nCurMtn].MotionCopyTo(srcCom.m_File[0].Motion[nCurMtn]);
                     }
                     else
                     {
-                        srcCom.m_File[1].MotionName[nCurMtn - 100] = srcCom.m_MotionNameRRx[nCurMtn];
+                        srcCom.m_File[1].MotionName[nCurMtn - 100] = srcCom.m_MotionNameRx[nCurMtn];
                         srcCom.m_ActEct[nCurMtn].MotionCopyTo(srcCom.m_File[1].Motion[nCurMtn - 100]);
                     }
                     // Index Incrementation
-                    m_strIdx++;
+                    m_streamIdx++;
                 }
             }
             // After the loop, the grid is refreshed for the row holding the current cell, using
             // the same offset of 100.
             if (srcCom.motion_lst_block == 1) nCurMtn = srcCom.dataGridView_FMLtn.CurrentCell.RowIndex + 100;
             else nCurMtn = srcCom.dataGridView_FMtn.CurrentCell.RowIndex;
-            srcCom.UpdateFilePROTOCOLGridView_Upload(nCurMtn);
+            srcCom.UpdateFileMotionGridView_Upload(nCurMtn);
             m_bPROTOCOL_SENDBACKGROUND_EXECUTE = false;
         }
 
@@ -346,14 +346,14 @@ namespace HumanoidTeachingProgram
                 // Overall percent equals finished motions plus the current motion's share, divided
                 // by the number of selected motions. Example: 1 of 3 done at 50% gives (100 + 50)
                 // / 3 = 50. This is capped at 100.
-                int nRx = (100 * m_strIdx + m_nProSingleMtnTx) / m_streamMtnNum.Length;
+                int nRx = (100 * m_streamIdx + m_nProSingleMtnTx) / m_streamMtnNum.Length;
                 if (nRx > 100) nRx = 100;
                 progressBar_MotionUpload.Value = nRx;
                 label_MotionUploadPercentage.Text = String.Format("{0:0}% Complete", nRx);
-                if (m_strIdx < m_streamMtnNum.Length) label_MotionUpload.Text = String.Format("Uploading Motions {0:0} of {1:0} ...", m_strIdx, m_streamMtnNum.Length);
+                if (m_streamIdx < m_streamMtnNum.Length) label_MotionUpload.Text = String.Format("Uploading Motions {0:0} of {1:0} ...", m_streamIdx, m_streamMtnNum.Length);
                 else
                 {
-                    label_MotionUpload.Text = String.Format("Uploading Motions {0:0} of {1:0} Complete", m_strIdx, m_streamMtnNum.Length);
+                    label_MotionUpload.Text = String.Format("Uploading Motions {0:0} of {1:0} Complete", m_streamIdx, m_streamMtnNum.Length);
                     // Once every selected motion is counted, the dialog starts its exit fade.
                     timExit.Start();
                 }

@@ -60,13 +60,13 @@ namespace HumanoidTeachingProgram
             InitializeComponent();
             for(int k = 0; k < 24; k++)
             {
-                // Like EmergeBasicPoseCONTROL, called next, this skips stored values outside the
+                // Like EmergeBasicPoseControl, called next, this skips stored values outside the
                 // spinner's range, which would throw.
                 int nPosition = srcCom.m_Robot.nActuator_BasicPosePosition[k];
                 if (nPosition >= this.RetrieveNumericUpDown(k).Minimum && nPosition <= this.RetrieveNumericUpDown(k).Maximum)
                     this.RetrieveNumericUpDown(k).Value = nPosition;
             }
-            EmergeBasicPoseCONTROL();
+            EmergeBasicPoseControl();
         }// Prologue;
 
         private void RobotBasicPoseForm_Load(object sender, EventArgs e)
@@ -104,9 +104,9 @@ namespace HumanoidTeachingProgram
         /// Refreshes spinner visibility and highlighting first, then loads the stored pose into the
         /// spinners.
         /// </summary>
-        private void EmergeBasicPoseCONTROL()
+        private void EmergeBasicPoseControl()
         {
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
             for(int i = 0; i < 24; i++)
             {
                 int nPosition    = srcCom.m_Robot.nActuator_BasicPosePosition[i];
@@ -117,9 +117,9 @@ namespace HumanoidTeachingProgram
                     this.RetrieveNumericUpDown(i).Value = nPosition;
                 }
             }
-        }// EmergeBasicPoseCONTROL;
+        }// EmergeBasicPoseControl;
 
-        private void UpdateBasicPoseEditCONTROL_Status()
+        private void UpdateBasicPoseEditControl_Status()
         {
             Color act = Color.Aquamarine;
             Color dct = Color.PowderBlue;
@@ -132,7 +132,7 @@ namespace HumanoidTeachingProgram
                 // highlighted until the first click.
                 this.RetrieveNumericUpDown(i).BackColor     = (motID == i) ? act : dct;
             }
-        }// UpdateBasicPoseEditCONTROL_Status;
+        }// UpdateBasicPoseEditControl_Status;
 
         /// <summary>
         /// Maps an actuator index 0..23 to its spinner. Any other index gives null, and every
@@ -175,145 +175,145 @@ namespace HumanoidTeachingProgram
         private void motorSetBasic_A0_MouseDown(object sender, MouseEventArgs e) 
         {
             motID                                       = 0;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A0_MouseDown;
 
         private void motorSetBasic_A1_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 1;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A1_MouseDown;
 
         private void motorSetBasic_A2_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 2;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A2_MouseDown;
 
         private void motorSetBasic_A3_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 3;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A3_MouseDown;
 
         private void motorSetBasic_A4_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 4;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A4_MouseDown;
 
         private void motorSetBasic_A5_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 5;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A5_MouseDown;
 
         private void motorSetBasic_A6_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                      = 6;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A6_MouseDown;
 
         private void motorSetBasic_A7_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 7;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A7_MouseDown;
 
         private void motorSetBasic_A8_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 8;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A8_MouseDown;
 
         private void motorSetBasic_A9_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 9;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A9_MouseDown;
 
         private void motorSetBasic_A10_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 10;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A10_MouseDown;
 
         private void motorSetBasic_A11_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 11;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A11_MouseDown;
 
         private void motorSetBasic_A12_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 12;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A12_MouseDown;
 
         private void motorSetBasic_A13_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 13;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A13_MouseDown;
 
         private void motorSetBasic_A14_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 14;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A14_MouseDown;
 
         private void motorSetBasic_A15_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 15;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A15_MouseDown;
 
         private void motorSetBasic_A16_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 16;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A16_MouseDown;
 
         private void motorSetBasic_A17_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 17;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A17_MouseDown;
 
         private void motorSetBasic_A18_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 18;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A18_MouseDown;
 
         private void motorSetBasic_A19_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 19;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A19_MouseDown;
 
         private void motorSetBasic_A20_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 20;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A20_MouseDown;
 
         private void motorSetBasic_A21_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 21;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A21_MouseDown;
 
         private void motorSetBasic_A22_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 22;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A22_MouseDown;
 
         private void motorSetBasic_A23_MouseDown(object sender, MouseEventArgs e)
         {
             motID                                       = 23;
-            UpdateBasicPoseEditCONTROL_Status();
+            UpdateBasicPoseEditControl_Status();
         }// motorSetBasic_A23_MouseDown;
 
         // PRIVATE COMMANDS ASSIGNMENT VALUE ====================================================
@@ -539,7 +539,7 @@ namespace HumanoidTeachingProgram
 
         // BUTTON CLICKED =====================================================================
 
-        private void button_LoadBasicPose_From_CurrentStpClick(object sender, EventArgs e)
+        private void button_LoadBasicPose_From_CurrentStep_Click(object sender, EventArgs e)
         {
             for(int i = 0; i < 24; i++)
             {
@@ -552,7 +552,7 @@ namespace HumanoidTeachingProgram
                 // handler skips the move; the servo is driven here directly instead.
                 srcCom.m_Execute.MoveActuator_PositionAim(i, (int)RetrieveNumericUpDown(i).Value);
             }
-        }// button_LoadBasicPose_From_CurrentStpClick;
+        }// button_LoadBasicPose_From_CurrentStep_Click;
 
         private void button_SaveBasicPose_Click(object sender, EventArgs e)
         {
@@ -572,7 +572,7 @@ namespace HumanoidTeachingProgram
         {
             // The flag is cleared before the request is sent, so only a reply that arrives after
             // this point can end the wait.
-            srcCom.BitArray                         &= ~Constants.Flag.OnRobotBasicPose;
+            srcCom.StatusFlags                         &= ~Constants.Flag.OnRobotBasicPose;
             // Five ticks allowed before the communication-failure prompt; the timer tick counts
             // this down.
             m_nTickFeedbackRequestRobotBasicPose     = 5;
@@ -587,7 +587,7 @@ namespace HumanoidTeachingProgram
         {
             // The command acknowledgement flag is shared, so it is cleared before the save is
             // sent; any earlier acknowledgement must not count as confirming this save.
-            srcCom.BitArray                         &= ~Constants.Flag.OnRobotCommandAck;
+            srcCom.StatusFlags                         &= ~Constants.Flag.OnRobotCommandAck;
             m_nTickSaveRobotBasicPose                = 5;
             srcCom.m_Execute.SaveBasicPose(103);
             DisTotalFormControls();
@@ -600,11 +600,11 @@ namespace HumanoidTeachingProgram
         {
             // The flag is cleared before each request, so a set bit here can only come from a
             // reply that arrived after this request went out, not from an older one.
-            if((srcCom.BitArray & Constants.Flag.OnRobotBasicPose) != 0)
+            if((srcCom.StatusFlags & Constants.Flag.OnRobotBasicPose) != 0)
             {
-                srcCom.BitArray                     &= ~Constants.Flag.OnRobotBasicPose;
+                srcCom.StatusFlags                     &= ~Constants.Flag.OnRobotBasicPose;
                 EnTtlFormControls();
-                EmergeBasicPoseCONTROL();
+                EmergeBasicPoseControl();
                 timer_FeedbackRequest.Stop();
             }else if(m_nTickFeedbackRequestRobotBasicPose > 0)
             {
@@ -622,7 +622,7 @@ namespace HumanoidTeachingProgram
                     }else 
                     {
                         EnTtlFormControls();
-                        EmergeBasicPoseCONTROL();
+                        EmergeBasicPoseControl();
                         timer_FeedbackRequest.Stop();
                     }
                 }
@@ -636,11 +636,11 @@ namespace HumanoidTeachingProgram
 
         private void timerRobotBasicPoseSave_Tick(object sender, EventArgs e)
         {
-            if((srcCom.BitArray & Constants.Flag.OnRobotCommandAck) != 0)
+            if((srcCom.StatusFlags & Constants.Flag.OnRobotCommandAck) != 0)
             {
-                srcCom.BitArray                     &= ~Constants.Flag.OnRobotCommandAck;
+                srcCom.StatusFlags                     &= ~Constants.Flag.OnRobotCommandAck;
                 EnTtlFormControls();
-                EmergeBasicPoseCONTROL();
+                EmergeBasicPoseControl();
                 timerRobotBasicPoseSave.Stop();
             }else if(m_nTickSaveRobotBasicPose > 0)
             {
@@ -657,7 +657,7 @@ namespace HumanoidTeachingProgram
                     }else 
                     {
                         EnTtlFormControls();
-                        EmergeBasicPoseCONTROL();
+                        EmergeBasicPoseControl();
                         timerRobotBasicPoseSave.Stop();
                     }
                 }
@@ -798,7 +798,7 @@ namespace HumanoidTeachingProgram
             this.button_LoadBasicPose_From_CurrentStep.TextAlign = ContentAlignment.MiddleRight;
             this.button_LoadBasicPose_From_CurrentStep.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.button_LoadBasicPose_From_CurrentStep.UseVisualStyleBackColor = true;
-            this.button_LoadBasicPose_From_CurrentStep.Click += new EventHandler(this.button_LoadBasicPose_From_CurrentStpClick);
+            this.button_LoadBasicPose_From_CurrentStep.Click += new EventHandler(this.button_LoadBasicPose_From_CurrentStep_Click);
             // 
             // button_SaveBasicPose
             // 

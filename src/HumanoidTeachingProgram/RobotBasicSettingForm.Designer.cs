@@ -209,7 +209,7 @@ namespace HumanoidTeachingProgram
             this.buttonGetSet.TabIndex = 3;
             this.buttonGetSet.Text = "SET";
             this.buttonGetSet.UseVisualStyleBackColor = true;
-            this.buttonGetSet.Click += new System.EventHandler(this.button_CaptuInitializeClick);
+            this.buttonGetSet.Click += new System.EventHandler(this.buttonGetSet_Click);
             // 
             // radioButtonGetAll
             // 
@@ -222,7 +222,7 @@ namespace HumanoidTeachingProgram
             this.radioButtonGetAll.TabStop = true;
             this.radioButtonGetAll.Text = "All";
             this.radioButtonGetAll.UseVisualStyleBackColor = true;
-            this.radioButtonGetAll.CheckedChanged += new System.EventHandler(this.radioButtonGetTotalCheckedChanged);
+            this.radioButtonGetAll.CheckedChanged += new System.EventHandler(this.radioButtonGetAll_CheckedChanged);
             // 
             // radioButtonGetLower
             // 
@@ -661,8 +661,8 @@ namespace HumanoidTeachingProgram
             // 
             this.toolTip_BasicSetting.AutomaticDelay = 250;
             this.toolTip_BasicSetting.BackColor = System.Drawing.Color.Orange;
-            this.toolTip_BasicSetting.Draw += new System.Windows.Forms.DrawToolTipEventHandler(this.toolTip_BasicAdjustDraw);
-            this.toolTip_BasicSetting.Popup += new System.Windows.Forms.PopupEventHandler(this.toolTip_BasicAdjustPopup);
+            this.toolTip_BasicSetting.Draw += new System.Windows.Forms.DrawToolTipEventHandler(this.toolTip_BasicSetting_Draw);
+            this.toolTip_BasicSetting.Popup += new System.Windows.Forms.PopupEventHandler(this.toolTip_BasicSetting_Popup);
             // 
             // button_Save
             // 
@@ -710,7 +710,7 @@ namespace HumanoidTeachingProgram
             this.button_FactoryReset.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.toolTip_BasicSetting.SetToolTip(this.button_FactoryReset, "Restore Factory Default Setting");
             this.button_FactoryReset.UseVisualStyleBackColor = false;
-            this.button_FactoryReset.Click += new System.EventHandler(this.button_FactoryInitializeClick);
+            this.button_FactoryReset.Click += new System.EventHandler(this.button_FactoryReset_Click);
             // 
             // pictureBox_ActuatorDirection
             // 
@@ -755,7 +755,7 @@ namespace HumanoidTeachingProgram
             this.checkEnable.TabIndex = 4;
             this.checkEnable.Text = "ENABLE";
             this.checkEnable.UseVisualStyleBackColor = true;
-            this.checkEnable.CheckedChanged += new System.EventHandler(this.checkEnCheckedChanged);
+            this.checkEnable.CheckedChanged += new System.EventHandler(this.checkEnable_CheckedChanged);
             // 
             // motorJogSelectedID
             // 
@@ -994,7 +994,7 @@ namespace HumanoidTeachingProgram
             this.checkBalanceControlEnable.TabIndex = 6;
             this.checkBalanceControlEnable.Text = "ENABLE";
             this.checkBalanceControlEnable.UseVisualStyleBackColor = true;
-            this.checkBalanceControlEnable.CheckedChanged += new System.EventHandler(this.checkBalanceControlEnCheckedChanged);
+            this.checkBalanceControlEnable.CheckedChanged += new System.EventHandler(this.checkBalanceControlEnable_CheckedChanged);
             // 
             // gbxBalancingControlConstant
             // 
@@ -1207,7 +1207,7 @@ namespace HumanoidTeachingProgram
             this.motorJogAutoRecoveryTriggerAngle.Size = new System.Drawing.Size(70, 24);
             this.motorJogAutoRecoveryTriggerAngle.TabIndex = 18;
             this.motorJogAutoRecoveryTriggerAngle.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.motorJogAutoRecoveryTriggerAngle.SelectedItemChanged += new System.EventHandler(this.motorJogAutoRecoveryTriggerAngSelectedItemChanged);
+            this.motorJogAutoRecoveryTriggerAngle.SelectedItemChanged += new System.EventHandler(this.motorJogAutoRecoveryTriggerAngle_SelectedItemChanged);
             // 
             // label_AutoRiseRecoveryTriggerAngle
             // 
@@ -1229,7 +1229,7 @@ namespace HumanoidTeachingProgram
             this.checkAutoRecoveryEnable.TabIndex = 16;
             this.checkAutoRecoveryEnable.Text = "ENABLE";
             this.checkAutoRecoveryEnable.UseVisualStyleBackColor = true;
-            this.checkAutoRecoveryEnable.CheckedChanged += new System.EventHandler(this.checkAutoRecoveryEnCheckedChanged);
+            this.checkAutoRecoveryEnable.CheckedChanged += new System.EventHandler(this.checkAutoRecoveryEnable_CheckedChanged);
             // 
             // timer_FeedbackRequest
             // 
@@ -1270,13 +1270,13 @@ namespace HumanoidTeachingProgram
             // timerRobotFactoryReset
             // 
             this.timerRobotFactoryReset.Interval = 250;
-            this.timerRobotFactoryReset.Tick += new System.EventHandler(this.timerRobotFactoryInitializeTick);
+            this.timerRobotFactoryReset.Tick += new System.EventHandler(this.timerRobotFactoryReset_Tick);
             // 
             // timer_DisplayUpdate
             // 
             this.timer_DisplayUpdate.Enabled = true;
             this.timer_DisplayUpdate.Interval = 50;
-            this.timer_DisplayUpdate.Tick += new System.EventHandler(this.timer_DisplayEmergeTick);
+            this.timer_DisplayUpdate.Tick += new System.EventHandler(this.timer_DisplayUpdate_Tick);
             // 
             // checkBox_FactoryZero
             // 

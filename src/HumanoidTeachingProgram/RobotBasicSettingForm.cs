@@ -50,7 +50,7 @@ namespace HumanoidTeachingProgram
                 for (int i = 23; i >= 0; i--)
                 {
                     // IDs are added from 23 down to 0, so list index i holds servo ID 23 - i. The
-                    // selection handler and EmergeZerocoodControl both rely on this reversed
+                    // selection handler and EmergeZeroPositionControl both rely on this reversed
                     // order.
                     motorJogSelectedID.Items.Add(string.Format("ID {0:0}", i));
                 }
@@ -133,7 +133,7 @@ namespace HumanoidTeachingProgram
                 motorSetRearDownRecoveryMotion.Value = srcCom.m_Robot.nAutoRecovery_RearDownMotion;
             }
 
-            EmergeZerocoodControl();
+            EmergeZeroPositionControl();
             EmergeBasicAdjustControl();
 
             timer_MovementTest.Start();
@@ -211,12 +211,12 @@ namespace HumanoidTeachingProgram
             timerRobotFactoryReset.Stop();
         }
 
-        private void toolTip_BasicAdjustPopup(object sender, PopupEventArgs e)
+        private void toolTip_BasicSetting_Popup(object sender, PopupEventArgs e)
         {
 
         }
 
-        private void toolTip_BasicAdjustDraw(object sender, DrawToolTipEventArgs e)
+        private void toolTip_BasicSetting_Draw(object sender, DrawToolTipEventArgs e)
         {
 
         }
@@ -285,7 +285,7 @@ namespace HumanoidTeachingProgram
             return null;
         }
 
-        private void Select_ZerocoodControl(int nID)
+        private void Select_ZeroPositionControl(int nID)
         {
             // A direction test is still in progress. The trackbar is reset and the previous servo
             // is sent back to its stored zero before the selection moves. The move command is sent
@@ -301,10 +301,10 @@ namespace HumanoidTeachingProgram
                 }
             }
 
-            // The new ID must be stored before the redraw, because EmergeZerocoodControl
+            // The new ID must be stored before the redraw, because EmergeZeroPositionControl
             // highlights and fills its panel from nActivatedID.
             nActivatedID = nID;
-            EmergeZerocoodControl();
+            EmergeZeroPositionControl();
         }
 
         /// <summary>
@@ -312,7 +312,7 @@ namespace HumanoidTeachingProgram
         /// in three passes: limits and values, then colours and enabled state, then the final
         /// limits.
         /// </summary>
-        private void EmergeZerocoodControl()
+        private void EmergeZeroPositionControl()
         {
             for (int nIndex = 0; nIndex < 24; nIndex++)
             {
@@ -554,99 +554,99 @@ namespace HumanoidTeachingProgram
 
         private void motorSetZeroPos0_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(0);
+            Select_ZeroPositionControl(0);
         }
         private void motorSetZeroPos1_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(1);
+            Select_ZeroPositionControl(1);
         }
         private void motorSetZeroPos2_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(2);
+            Select_ZeroPositionControl(2);
         }
         private void motorSetZeroPos3_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(3);
+            Select_ZeroPositionControl(3);
         }
         private void motorSetZeroPos4_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(4);
+            Select_ZeroPositionControl(4);
         }
         private void motorSetZeroPos5_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(5);
+            Select_ZeroPositionControl(5);
         }
         private void motorSetZeroPos6_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(6);
+            Select_ZeroPositionControl(6);
         }
         private void motorSetZeroPos7_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(7);
+            Select_ZeroPositionControl(7);
         }
         private void motorSetZeroPos8_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(8);
+            Select_ZeroPositionControl(8);
         }
         private void motorSetZeroPos9_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(9);
+            Select_ZeroPositionControl(9);
         }
         private void motorSetZeroPos10_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(10);
+            Select_ZeroPositionControl(10);
         }
         private void motorSetZeroPos11_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(11);
+            Select_ZeroPositionControl(11);
         }
         private void motorSetZeroPos12_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(12);
+            Select_ZeroPositionControl(12);
         }
         private void motorSetZeroPos13_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(13);
+            Select_ZeroPositionControl(13);
         }
         private void motorSetZeroPos14_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(14);
+            Select_ZeroPositionControl(14);
         }
         private void motorSetZeroPos15_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(15);
+            Select_ZeroPositionControl(15);
         }
         private void motorSetZeroPos16_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(16);
+            Select_ZeroPositionControl(16);
         }
         private void motorSetZeroPos17_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(17);
+            Select_ZeroPositionControl(17);
         }
         private void motorSetZeroPos18_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(18);
+            Select_ZeroPositionControl(18);
         }
         private void motorSetZeroPos19_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(19);
+            Select_ZeroPositionControl(19);
         }
         private void motorSetZeroPos20_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(20);
+            Select_ZeroPositionControl(20);
         }
         private void motorSetZeroPos21_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(21);
+            Select_ZeroPositionControl(21);
         }
         private void motorSetZeroPos22_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(22);
+            Select_ZeroPositionControl(22);
         }
         private void motorSetZeroPos23_MouseDown(object sender, MouseEventArgs e)
         {
-            Select_ZerocoodControl(23);
+            Select_ZeroPositionControl(23);
         }
         private void motorJogSelectedID_SelectedItemChanged(object sender, EventArgs e)
         {
@@ -654,22 +654,22 @@ namespace HumanoidTeachingProgram
             {
                 // Same reversed mapping: index 0 in the list is servo 23. Setting SelectedIndex
                 // from code raises this handler as well, so selecting a servo re-enters
-                // Select_ZerocoodControl with the same ID.
-                Select_ZerocoodControl(motorJogSelectedID.Items.Count - motorJogSelectedID.SelectedIndex - 1);
+                // Select_ZeroPositionControl with the same ID.
+                Select_ZeroPositionControl(motorJogSelectedID.Items.Count - motorJogSelectedID.SelectedIndex - 1);
             }
         }
-        private void checkEnCheckedChanged(object sender, EventArgs e)
+        private void checkEnable_CheckedChanged(object sender, EventArgs e)
         {
             if (nActivatedID < 0 || nActivatedID >= 24) { return; }
             // Focus distinguishes a user click from the programmatic Checked assignment in
-            // EmergeZerocoodControl. Without this check, redrawing the panel would write the value
+            // EmergeZeroPositionControl. Without this check, redrawing the panel would write the value
             // back and recurse.
             if (!checkEnable.Focused) { return; }
 
             if (checkEnable.Checked) { srcCom.m_Robot.bActuator_Activation[nActivatedID] = true; }
             else { srcCom.m_Robot.bActuator_Activation[nActivatedID] = false; }
 
-            EmergeZerocoodControl();
+            EmergeZeroPositionControl();
         }
 
         /// <summary>
@@ -703,7 +703,7 @@ namespace HumanoidTeachingProgram
         // 로봇 기본 설정 FEEDBACK 요청
         private void StartFeedbackRequestRobotSetting()
         {
-            srcCom.BitArray &= ~Constants.Flag.OnRobotZeroPosition;
+            srcCom.StatusFlags &= ~Constants.Flag.OnRobotZeroPosition;
 
             // 5 retries of the 250 ms timer allow about 1.25 s before the failure prompt.
             m_nTickFeedbackRequestRobotZeroPosition = 5;
@@ -724,7 +724,7 @@ namespace HumanoidTeachingProgram
         // Zero Position을 로봇에 전달하고 EPROM에 저장함
         private void StartSaveRobotZeroPosition()
         {
-            srcCom.BitArray &= ~Constants.Flag.OnRobotCommandAck;
+            srcCom.StatusFlags &= ~Constants.Flag.OnRobotCommandAck;
 
             // 5 retries of the 300 ms timer allow about 1.5 s before the failure prompt.
             m_nTickSaveRobotZeroPosition = 5;
@@ -745,7 +745,7 @@ namespace HumanoidTeachingProgram
         // 로봇의 Basic Setting을 EPROM에 저장함
         private void StartSaveRobotBasicSetting()
         {
-            srcCom.BitArray &= ~Constants.Flag.OnRobotCommandAck;
+            srcCom.StatusFlags &= ~Constants.Flag.OnRobotCommandAck;
 
             // 5 retries of the 150 ms timer allow about 0.75 s before the failure prompt.
             m_nTickSaveRobotBasicSetting = 5;
@@ -757,7 +757,7 @@ namespace HumanoidTeachingProgram
         // 로봇 기본 설정 값으로 설정
         private void StartRobotFactoryReset()
         {
-            srcCom.BitArray &= ~Constants.Flag.OnRobotCommandAck;
+            srcCom.StatusFlags &= ~Constants.Flag.OnRobotCommandAck;
 
             // 5 retries of the 250 ms timer allow about 1.25 s before the failure prompt.
             m_nTickRobotFactoryReset = 5;
@@ -768,33 +768,33 @@ namespace HumanoidTeachingProgram
         }
 
         /// <summary>
-        /// A state machine driven by BitArray flags. The zero-position reply starts the
+        /// A state machine driven by StatusFlags. The zero-position reply starts the
         /// basic-setting request, the basic-setting reply ends the sequence, and each stage resends
         /// its request on every tick until its retry count reaches zero.
         /// </summary>
         private void timer_FeedbackRequest_Tick(object sender, EventArgs e)
         {
             // Robot 모션정보 수신
-            if ((srcCom.BitArray & Constants.Flag.OnRobotZeroPosition) > 0)
+            if ((srcCom.StatusFlags & Constants.Flag.OnRobotZeroPosition) > 0)
             {
-                srcCom.BitArray &= ~Constants.Flag.OnRobotZeroPosition;
+                srcCom.StatusFlags &= ~Constants.Flag.OnRobotZeroPosition;
 
                 m_nTickFeedbackRequestRobotZeroPosition = 0;
 
                 // This flag is cleared before the basic-setting request goes out, so a stale flag
                 // from an earlier reply cannot end the sequence early.
-                srcCom.BitArray &= ~Constants.Flag.OnRobotBasicSetting;
+                srcCom.StatusFlags &= ~Constants.Flag.OnRobotBasicSetting;
 
                 m_nTickFeedbackRequestRobotBasicSetting = 5;
 
                 srcCom.m_Execute.FeedbackRequest(4, 101);
             }
-            else if ((srcCom.BitArray & Constants.Flag.OnRobotBasicSetting) > 0)
+            else if ((srcCom.StatusFlags & Constants.Flag.OnRobotBasicSetting) > 0)
             {
-                srcCom.BitArray &= ~Constants.Flag.OnRobotBasicSetting;
+                srcCom.StatusFlags &= ~Constants.Flag.OnRobotBasicSetting;
 
                 EnTtlFormControls();
-                EmergeZerocoodControl();
+                EmergeZeroPositionControl();
                 EmergeBasicAdjustControl();
 
                 timer_FeedbackRequest.Stop();
@@ -816,7 +816,7 @@ namespace HumanoidTeachingProgram
                     {
                         EnTtlFormControls();
 
-                        EmergeZerocoodControl();
+                        EmergeZeroPositionControl();
                         EmergeBasicAdjustControl();
 
                         timer_FeedbackRequest.Stop();
@@ -838,7 +838,7 @@ namespace HumanoidTeachingProgram
                     {
                         EnTtlFormControls();
 
-                        EmergeZerocoodControl();
+                        EmergeZeroPositionControl();
                         EmergeBasicAdjustControl();
 
                         timer_FeedbackRequest.Stop();
@@ -856,9 +856,9 @@ namespace HumanoidTeachingProgram
             // Every save stage waits for the same OnRobotCommandAck flag, and each start clears it
             // first. Only one save timer may run at a time, or one stage would consume another's
             // ack.
-            if ((srcCom.BitArray & Constants.Flag.OnRobotCommandAck) != 0)
+            if ((srcCom.StatusFlags & Constants.Flag.OnRobotCommandAck) != 0)
             {
-                srcCom.BitArray &= ~Constants.Flag.OnRobotCommandAck;
+                srcCom.StatusFlags &= ~Constants.Flag.OnRobotCommandAck;
 
                 timerRobotZeroPositionSave.Stop();
                 m_nTickSaveRobotZeroPosition = 0;
@@ -886,7 +886,7 @@ namespace HumanoidTeachingProgram
                     {
                         EnTtlFormControls();
 
-                        EmergeZerocoodControl();
+                        EmergeZeroPositionControl();
                         EmergeBasicAdjustControl();
 
                         timerRobotZeroPositionSave.Stop();
@@ -902,13 +902,13 @@ namespace HumanoidTeachingProgram
         // Basic Setting saved
         private void timerRobotBasicSettingSave_Tick(object sender, EventArgs e)
         {
-            if ((srcCom.BitArray & Constants.Flag.OnRobotCommandAck) != 0)
+            if ((srcCom.StatusFlags & Constants.Flag.OnRobotCommandAck) != 0)
             {
-                srcCom.BitArray &= ~Constants.Flag.OnRobotCommandAck;
+                srcCom.StatusFlags &= ~Constants.Flag.OnRobotCommandAck;
 
                 EnTtlFormControls();
 
-                EmergeZerocoodControl();
+                EmergeZeroPositionControl();
                 EmergeBasicAdjustControl();
 
                 timerRobotBasicSettingSave.Stop();
@@ -926,7 +926,7 @@ namespace HumanoidTeachingProgram
                     {
                         EnTtlFormControls();
 
-                        EmergeZerocoodControl();
+                        EmergeZeroPositionControl();
                         EmergeBasicAdjustControl();
 
                         timerRobotBasicSettingSave.Stop();
@@ -940,12 +940,12 @@ namespace HumanoidTeachingProgram
         }
 
         // 로봇 공장초기화
-        private void timerRobotFactoryInitializeTick(object sender, EventArgs e)
+        private void timerRobotFactoryReset_Tick(object sender, EventArgs e)
         {
             // 성공으로 응답
-            if ((srcCom.BitArray & Constants.Flag.OnRobotCommandAck) != 0)
+            if ((srcCom.StatusFlags & Constants.Flag.OnRobotCommandAck) != 0)
             {
-                srcCom.BitArray &= ~Constants.Flag.OnRobotCommandAck;
+                srcCom.StatusFlags &= ~Constants.Flag.OnRobotCommandAck;
 
                 timerRobotFactoryReset.Stop();
                 // After a factory reset is acknowledged, the settings are read back so the dialog
@@ -965,7 +965,7 @@ namespace HumanoidTeachingProgram
                     {
                         EnTtlFormControls();
 
-                        EmergeZerocoodControl();
+                        EmergeZeroPositionControl();
                         EmergeBasicAdjustControl();
 
                         timerRobotFactoryReset.Stop();
@@ -1055,7 +1055,7 @@ namespace HumanoidTeachingProgram
             }
         }
 
-        private void timer_DisplayEmergeTick(object sender, EventArgs e)
+        private void timer_DisplayUpdate_Tick(object sender, EventArgs e)
         {
             // If any capture group is enabled, a feedback request is sent and the feedback timer
             // is started.
@@ -1073,7 +1073,7 @@ namespace HumanoidTeachingProgram
                 }
             }
 
-            EmergeZerocoodControl();
+            EmergeZeroPositionControl();
         }
 
         private void button_Save_Click(object sender, EventArgs e)
@@ -1088,7 +1088,7 @@ namespace HumanoidTeachingProgram
         {
             Close();
         }
-        private void button_FactoryInitializeClick(object sender, EventArgs e)
+        private void button_FactoryReset_Click(object sender, EventArgs e)
         {
             string strQuestion = string.Format(srcCom.resManager.GetString("FACTORY_DEFAULT_Adjust1", srcCom.cultureInfo)
                                                + Environment.NewLine
@@ -1113,7 +1113,7 @@ namespace HumanoidTeachingProgram
         // Actuator 제로위치
         private void motorSetZeroPos0_ValueChanged(object sender, EventArgs e)
         {
-            // Focus filters out the programmatic value writes made by EmergeZerocoodControl, so
+            // Focus filters out the programmatic value writes made by EmergeZeroPositionControl, so
             // only user edits move the servo.
             if (!RetrieveNumericUpDown(0).Focused) { return; }
 
@@ -1472,14 +1472,14 @@ namespace HumanoidTeachingProgram
             srcCom.m_Robot.nMotionSpeedRate = (byte)(150 - motorJogMotionSpeedRate.SelectedIndex);
         }
         // Auto Rise
-        private void motorJogAutoRecoveryTriggerAngSelectedItemChanged(object sender, EventArgs e)
+        private void motorJogAutoRecoveryTriggerAngle_SelectedItemChanged(object sender, EventArgs e)
         {
             if (!motorJogAutoRecoveryTriggerAngle.Focused) { return; }
             // Inverse of the angle mapping: index 0 stores 90 and index 89 stores 1.
             srcCom.m_Robot.nAutoRecovery_TriggerAngle = (byte)(90 - motorJogAutoRecoveryTriggerAngle.SelectedIndex);
         }
         // 밸런스 제어 FEATURE
-        private void checkBalanceControlEnCheckedChanged(object sender, EventArgs e)
+        private void checkBalanceControlEnable_CheckedChanged(object sender, EventArgs e)
         {
             if (!checkBalanceControlEnable.Focused) { return; }
 
@@ -1515,7 +1515,7 @@ namespace HumanoidTeachingProgram
             }
         }
         // 로봇 넘어짐 FEATURE
-        private void checkAutoRecoveryEnCheckedChanged(object sender, EventArgs e)
+        private void checkAutoRecoveryEnable_CheckedChanged(object sender, EventArgs e)
         {
             if (!checkAutoRecoveryEnable.Focused) { return; }
 
@@ -1606,7 +1606,7 @@ namespace HumanoidTeachingProgram
                 // Bytes 0x00,0xf0,0xff set bits 12-15 and 16-23, and 0xff,0x0f,0x00 set bits 0-7
                 // and 8-11.
                 srcCom.EnZCP(0x00, 0xf0, 0xff);
-                EmergeZerocoodControl();
+                EmergeZeroPositionControl();
                 timer_DisplayUpdate.Start();
             }
         }
@@ -1618,24 +1618,24 @@ namespace HumanoidTeachingProgram
                 buttonGetSet.Enabled = true;
                 MoveActuator_PositionZero();
                 srcCom.EnZCP(0xff, 0x0f, 0x00);
-                EmergeZerocoodControl();
+                EmergeZeroPositionControl();
                 timer_DisplayUpdate.Start();
             }
         }
 
-        private void radioButtonGetTotalCheckedChanged(object sender, EventArgs e)
+        private void radioButtonGetAll_CheckedChanged(object sender, EventArgs e)
         {
             if (radioButtonGetAll.Checked)
             {
                 buttonGetSet.Enabled = true;
                 MoveActuator_PositionZero();
                 srcCom.EnZCP(0xff, 0xff, 0xff);
-                EmergeZerocoodControl();
+                EmergeZeroPositionControl();
                 timer_DisplayUpdate.Start();
             }
         }
 
-        private void button_CaptuInitializeClick(object sender, EventArgs e)
+        private void buttonGetSet_Click(object sender, EventArgs e)
         {
             buttonGetSet.Enabled = false;
             MoveActuator_PositionZero();
@@ -1643,7 +1643,7 @@ namespace HumanoidTeachingProgram
             // are unchecked afterwards, and the CheckedChanged handlers act only when Checked is
             // true, so no mask is re-sent.
             srcCom.EnZCP(0x00, 0x00, 0x00);
-            EmergeZerocoodControl();
+            EmergeZeroPositionControl();
             timer_DisplayUpdate.Stop();
             // Unchecking does not trigger a capture request, because each handler acts only when
             // its button becomes checked.

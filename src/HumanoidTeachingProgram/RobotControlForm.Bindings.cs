@@ -67,14 +67,14 @@ namespace HumanoidTeachingProgram
 		/// </summary>
 		private void timerIronActionUpdateTick(object sender, EventArgs e)
 		{
-			if ( m_bIRON_MOTION_LIST_UpdateUPDATE == true ) {
+			if ( m_bIRON_MOTION_LIST_UPDATE == true ) {
 				// The flag is cleared first, so one update is handled once even when the index has
 				// not yet reached 199.
-				m_bIRON_MOTION_LIST_UpdateUPDATE = false;
+				m_bIRON_MOTION_LIST_UPDATE = false;
 				if ( m_nIndexIronActionRx == 199 ) {
 					EnTtlFormControls();
 					DisRbRealTimeAdjustControl_Status();
-					DisRbPROTOCOLGridView();
+					DisRbMotionGridView();
 					EmergeRobotCtrl_ComboBoxItems();
 					// Bindings are shown after the combo box items are loaded, because
 					// SelectedIndex can only point at an item that already exists.
@@ -225,12 +225,12 @@ namespace HumanoidTeachingProgram
 			}
 		}
 		#endregion
-		#region Save_BndMtnConvertRegistry
+		#region Save_BndMtnToRegistry
 		/// <summary>
 		/// Uses the same key names as Load_BndMtn_Reg ("Ctrl Binding Motion 0" to "Ctrl Binding
 		/// Motion 69"). Renaming the keys in one method without the other breaks the round trip.
 		/// </summary>
-		private void Save_BndMtnConvertRegistry()
+		private void Save_BndMtnToRegistry()
 		{
 			for ( int i = 0; i < 70; i++ ) {
 				srcCom.TxIntReg( System.String.Format( "Ctrl Binding Motion {0:0}", i ), srcCom.m_nCtrlBndMtn[i] );

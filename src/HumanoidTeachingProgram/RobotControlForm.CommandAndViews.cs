@@ -91,10 +91,10 @@ namespace HumanoidTeachingProgram
 			// Protocol CommandIronsActionRx 에 대하여 로봇이 응답을 모션을 마치고 응답을 함.
 			// 응답을 응시하여 반복 전송할 수 있도록 Bit-Field 의 OnIronActionCommandAck 를 두고 Ack 가 오면 1회성 동작함.
 
-			if (((Constants.Flag)srcCom.BitArray & Constants.Flag.OnIronActionCommandAck) != 0)
+			if (((Constants.Flag)srcCom.StatusFlags & Constants.Flag.OnIronActionCommandAck) != 0)
 			{
 				// IRON 로봇의 CommandIronsActionRx() 명령에 대한 응답인 Ack 가 있으므로 반복 동작되지 않도록 내부 시스템 변수를 초기화.
-				srcCom.BitArray &= ~(Constants.Flag)Constants.Flag.OnIronActionCommandAck;
+				srcCom.StatusFlags &= ~(Constants.Flag)Constants.Flag.OnIronActionCommandAck;
 				// Old angles are updated only when an Ack arrives, so this is the change between
 				// acknowledged replies, not between timer ticks.
 				int nDifferential_Pitch = Math.Abs(srcCom.conAngPitch - m_nOld_Pitch);
@@ -277,7 +277,7 @@ namespace HumanoidTeachingProgram
 						// 사용자 입력이 없을 때에 모션이 Fade-away 됨.
 						if (m_nTickFadeAway > 0) {
 							strMotion = string.Format("MOTION {0:0}", m_streamMotion_FadeAway);
-							strMotDescription = srcCom.m_MotionNameRRx[m_streamMotion_FadeAway];
+							strMotDescription = srcCom.m_MotionNameRx[m_streamMotion_FadeAway];
 							// Alpha goes from 250 at tick 11 down to 22 at tick 1. The tick drops
 							// once per redraw, so the fade lasts 11 redraws after motion returns
 							// to Stop.
@@ -296,7 +296,7 @@ namespace HumanoidTeachingProgram
 					default:
 						// 모션이 출력되는 것이 확정될 때에.
 						strMotion = string.Format("MOTION {0:0}", m_streamMotion);
-						strMotDescription = srcCom.m_MotionNameRRx[m_streamMotion];
+						strMotDescription = srcCom.m_MotionNameRx[m_streamMotion];
 						nColorAlpha = 250;
 						oNormalColor = Color.LightSkyBlue;
 						// The shown motion is remembered so Stop can fade it out.
@@ -350,9 +350,9 @@ namespace HumanoidTeachingProgram
 
 			gViewMain.InterpolationMode = InterpolationMode.HighQualityBicubic;
 			try {
-				MainForm.ReplaceImage(pictureBoxCONTROLlerView, bmMainView);
-				pictureBoxCONTROLlerView.Height = bmMainView.Height;
-				pictureBoxCONTROLlerView.Width = bmMainView.Width;
+				MainForm.ReplaceImage(pictureBoxControllerView, bmMainView);
+				pictureBoxControllerView.Height = bmMainView.Height;
+				pictureBoxControllerView.Width = bmMainView.Width;
 			}
 			catch (Exception) {
 
@@ -502,7 +502,7 @@ namespace HumanoidTeachingProgram
 		/// One button cycles stopwatch states. Running stops it. Stopped with time resets it. Zero
 		/// time starts it. The caption shows the next action.
 		/// </summary>
-		private void button_ElapsedTimeInitializeClick(object sender, EventArgs e) {
+		private void button_ElapsedTimeReset_Click(object sender, EventArgs e) {
 			if (m_Stopwatch.IsRunning == true) {
 				m_Stopwatch.Stop();
 				button_ElapsedTimeReset.Text = "RESET";

@@ -14,7 +14,7 @@ namespace HumanoidTeachingProgram
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RobotControlForm));
             this.groupBoxRobotCtrl = new System.Windows.Forms.GroupBox();
-            this.pictureBoxCONTROLlerView = new System.Windows.Forms.PictureBox();
+            this.pictureBoxControllerView = new System.Windows.Forms.PictureBox();
             this.motorSetCommandPerSecond = new System.Windows.Forms.NumericUpDown();
             this.label_CPS = new System.Windows.Forms.Label();
             this.checkTotalTorque = new System.Windows.Forms.CheckBox();
@@ -37,8 +37,8 @@ namespace HumanoidTeachingProgram
             this.pictureBoxUserRobotCtrl = new System.Windows.Forms.PictureBox();
             this.timer_DisRbCtrl = new System.Windows.Forms.Timer(this.components);
             this.groupBoxRobotCtrlMotionBinding = new System.Windows.Forms.GroupBox();
-            this.tabControlCONTROLlerMotion = new System.Windows.Forms.TabControl();
-            this.tabPageCONTROLlerMotionInput = new System.Windows.Forms.TabPage();
+            this.tabControlControllerMotion = new System.Windows.Forms.TabControl();
+            this.tabPageControllerMotionInput = new System.Windows.Forms.TabPage();
             this.checkButton_R2 = new System.Windows.Forms.CheckBox();
             this.checkButton_R1 = new System.Windows.Forms.CheckBox();
             this.checkButton_L2 = new System.Windows.Forms.CheckBox();
@@ -67,7 +67,7 @@ namespace HumanoidTeachingProgram
             this.labelInput_LR = new System.Windows.Forms.Label();
             this.labelInput_LU = new System.Windows.Forms.Label();
             this.controlUserMotionInput_LU = new System.Windows.Forms.ComboBox();
-            this.tabPageCONTROLlerMotionStick_L = new System.Windows.Forms.TabPage();
+            this.tabPageControllerMotionStick_L = new System.Windows.Forms.TabPage();
             this.controlUserMotion_LeftJoystick_UL = new System.Windows.Forms.ComboBox();
             this.controlUserMotion_LeftJoystick_L = new System.Windows.Forms.ComboBox();
             this.controlUserMotion_LeftJoystick_DL = new System.Windows.Forms.ComboBox();
@@ -84,7 +84,7 @@ namespace HumanoidTeachingProgram
             this.label_LeftJoystick_R = new System.Windows.Forms.Label();
             this.label_LeftJoystick_UR = new System.Windows.Forms.Label();
             this.label_LeftJoystick_U = new System.Windows.Forms.Label();
-            this.tabPageCONTROLlerMotionStick_R = new System.Windows.Forms.TabPage();
+            this.tabPageControllerMotionStick_R = new System.Windows.Forms.TabPage();
             this.controlUserMotion_RightJoystick_UL = new System.Windows.Forms.ComboBox();
             this.controlUserMotion_RightJoystick_L = new System.Windows.Forms.ComboBox();
             this.controlUserMotion_RightJoystick_DL = new System.Windows.Forms.ComboBox();
@@ -122,7 +122,7 @@ namespace HumanoidTeachingProgram
             this.pictureBoxRobotInfoView = new System.Windows.Forms.PictureBox();
             this.button_Close = new System.Windows.Forms.Button();
             this.groupBoxRobotCtrl.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxCONTROLlerView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxControllerView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.motorSetCommandPerSecond)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxStick_L)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxStick_R)).BeginInit();
@@ -138,14 +138,14 @@ namespace HumanoidTeachingProgram
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxInput_LL)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxUserRobotCtrl)).BeginInit();
             this.groupBoxRobotCtrlMotionBinding.SuspendLayout();
-            this.tabControlCONTROLlerMotion.SuspendLayout();
-            this.tabPageCONTROLlerMotionInput.SuspendLayout();
+            this.tabControlControllerMotion.SuspendLayout();
+            this.tabPageControllerMotionInput.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxInput_Square)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxInput_Cross)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxInput_Circle)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxInput_Triangle)).BeginInit();
-            this.tabPageCONTROLlerMotionStick_L.SuspendLayout();
-            this.tabPageCONTROLlerMotionStick_R.SuspendLayout();
+            this.tabPageControllerMotionStick_L.SuspendLayout();
+            this.tabPageControllerMotionStick_R.SuspendLayout();
             this.groupBoxIronActionList.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewIronAction)).BeginInit();
             this.groupBoxRobotRealTimeSetting.SuspendLayout();
@@ -157,7 +157,7 @@ namespace HumanoidTeachingProgram
             // 
             // groupBoxRobotCtrl
             // 
-            this.groupBoxRobotCtrl.Controls.Add(this.pictureBoxCONTROLlerView);
+            this.groupBoxRobotCtrl.Controls.Add(this.pictureBoxControllerView);
             this.groupBoxRobotCtrl.Controls.Add(this.motorSetCommandPerSecond);
             this.groupBoxRobotCtrl.Controls.Add(this.label_CPS);
             this.groupBoxRobotCtrl.Controls.Add(this.checkTotalTorque);
@@ -185,15 +185,15 @@ namespace HumanoidTeachingProgram
             this.groupBoxRobotCtrl.TabStop = false;
             this.groupBoxRobotCtrl.Text = "Robot Ctrl";
             // 
-            // pictureBoxCONTROLlerView
+            // pictureBoxControllerView
             // 
-            this.pictureBoxCONTROLlerView.Image = global::HumanoidTeachingProgram.Properties.Resources.PS4_dualshock_display;
-            this.pictureBoxCONTROLlerView.InitialImage = null;
-            this.pictureBoxCONTROLlerView.Location = new System.Drawing.Point(177, 114);
-            this.pictureBoxCONTROLlerView.Name = "pictureBoxCONTROLlerView";
-            this.pictureBoxCONTROLlerView.Size = new System.Drawing.Size(160, 88);
-            this.pictureBoxCONTROLlerView.TabIndex = 21;
-            this.pictureBoxCONTROLlerView.TabStop = false;
+            this.pictureBoxControllerView.Image = global::HumanoidTeachingProgram.Properties.Resources.PS4_dualshock_display;
+            this.pictureBoxControllerView.InitialImage = null;
+            this.pictureBoxControllerView.Location = new System.Drawing.Point(177, 114);
+            this.pictureBoxControllerView.Name = "pictureBoxControllerView";
+            this.pictureBoxControllerView.Size = new System.Drawing.Size(160, 88);
+            this.pictureBoxControllerView.TabIndex = 21;
+            this.pictureBoxControllerView.TabStop = false;
             // 
             // motorSetCommandPerSecond
             // 
@@ -467,7 +467,7 @@ namespace HumanoidTeachingProgram
             // 
             this.groupBoxRobotCtrlMotionBinding.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupBoxRobotCtrlMotionBinding.Controls.Add(this.tabControlCONTROLlerMotion);
+            this.groupBoxRobotCtrlMotionBinding.Controls.Add(this.tabControlControllerMotion);
             this.groupBoxRobotCtrlMotionBinding.Location = new System.Drawing.Point(795, 3);
             this.groupBoxRobotCtrlMotionBinding.Name = "groupBoxRobotCtrlMotionBinding";
             this.groupBoxRobotCtrlMotionBinding.Size = new System.Drawing.Size(305, 420);
@@ -475,56 +475,56 @@ namespace HumanoidTeachingProgram
             this.groupBoxRobotCtrlMotionBinding.TabStop = false;
             this.groupBoxRobotCtrlMotionBinding.Text = "Robot Ctrl Motion Binding";
             // 
-            // tabControlCONTROLlerMotion
+            // tabControlControllerMotion
             // 
-            this.tabControlCONTROLlerMotion.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.tabControlControllerMotion.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.tabControlCONTROLlerMotion.Controls.Add(this.tabPageCONTROLlerMotionInput);
-            this.tabControlCONTROLlerMotion.Controls.Add(this.tabPageCONTROLlerMotionStick_L);
-            this.tabControlCONTROLlerMotion.Controls.Add(this.tabPageCONTROLlerMotionStick_R);
-            this.tabControlCONTROLlerMotion.Location = new System.Drawing.Point(7, 20);
-            this.tabControlCONTROLlerMotion.Name = "tabControlCONTROLlerMotion";
-            this.tabControlCONTROLlerMotion.SelectedIndex = 0;
-            this.tabControlCONTROLlerMotion.Size = new System.Drawing.Size(292, 395);
-            this.tabControlCONTROLlerMotion.TabIndex = 0;
+            this.tabControlControllerMotion.Controls.Add(this.tabPageControllerMotionInput);
+            this.tabControlControllerMotion.Controls.Add(this.tabPageControllerMotionStick_L);
+            this.tabControlControllerMotion.Controls.Add(this.tabPageControllerMotionStick_R);
+            this.tabControlControllerMotion.Location = new System.Drawing.Point(7, 20);
+            this.tabControlControllerMotion.Name = "tabControlControllerMotion";
+            this.tabControlControllerMotion.SelectedIndex = 0;
+            this.tabControlControllerMotion.Size = new System.Drawing.Size(292, 395);
+            this.tabControlControllerMotion.TabIndex = 0;
             // 
-            // tabPageCONTROLlerMotionInput
+            // tabPageControllerMotionInput
             // 
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.checkButton_R2);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.checkButton_R1);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.checkButton_L2);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.checkButton_L1);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.pictureBoxInput_Square);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.pictureBoxInput_Cross);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.pictureBoxInput_Circle);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.pictureBoxInput_Triangle);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.controlUserMotionInput_F2);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.controlUserMotionInput_F1);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.labelInput_F2);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.labelInput_F1);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.controlUserMotionInput_RL);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.controlUserMotionInput_RD);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.controlUserMotionInput_RR);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.labelInput_RL);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.labelInput_RD);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.labelInput_RR);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.labelInput_RU);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.controlUserMotionInput_RU);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.controlUserMotionInput_LL);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.controlUserMotionInput_LD);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.controlUserMotionInput_LR);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.labelInput_LL);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.labelInput_LD);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.labelInput_LR);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.labelInput_LU);
-            this.tabPageCONTROLlerMotionInput.Controls.Add(this.controlUserMotionInput_LU);
-            this.tabPageCONTROLlerMotionInput.Location = new System.Drawing.Point(4, 24);
-            this.tabPageCONTROLlerMotionInput.Name = "tabPageCONTROLlerMotionInput";
-            this.tabPageCONTROLlerMotionInput.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageCONTROLlerMotionInput.Size = new System.Drawing.Size(284, 367);
-            this.tabPageCONTROLlerMotionInput.TabIndex = 0;
-            this.tabPageCONTROLlerMotionInput.Text = "Buttons";
-            this.tabPageCONTROLlerMotionInput.UseVisualStyleBackColor = true;
+            this.tabPageControllerMotionInput.Controls.Add(this.checkButton_R2);
+            this.tabPageControllerMotionInput.Controls.Add(this.checkButton_R1);
+            this.tabPageControllerMotionInput.Controls.Add(this.checkButton_L2);
+            this.tabPageControllerMotionInput.Controls.Add(this.checkButton_L1);
+            this.tabPageControllerMotionInput.Controls.Add(this.pictureBoxInput_Square);
+            this.tabPageControllerMotionInput.Controls.Add(this.pictureBoxInput_Cross);
+            this.tabPageControllerMotionInput.Controls.Add(this.pictureBoxInput_Circle);
+            this.tabPageControllerMotionInput.Controls.Add(this.pictureBoxInput_Triangle);
+            this.tabPageControllerMotionInput.Controls.Add(this.controlUserMotionInput_F2);
+            this.tabPageControllerMotionInput.Controls.Add(this.controlUserMotionInput_F1);
+            this.tabPageControllerMotionInput.Controls.Add(this.labelInput_F2);
+            this.tabPageControllerMotionInput.Controls.Add(this.labelInput_F1);
+            this.tabPageControllerMotionInput.Controls.Add(this.controlUserMotionInput_RL);
+            this.tabPageControllerMotionInput.Controls.Add(this.controlUserMotionInput_RD);
+            this.tabPageControllerMotionInput.Controls.Add(this.controlUserMotionInput_RR);
+            this.tabPageControllerMotionInput.Controls.Add(this.labelInput_RL);
+            this.tabPageControllerMotionInput.Controls.Add(this.labelInput_RD);
+            this.tabPageControllerMotionInput.Controls.Add(this.labelInput_RR);
+            this.tabPageControllerMotionInput.Controls.Add(this.labelInput_RU);
+            this.tabPageControllerMotionInput.Controls.Add(this.controlUserMotionInput_RU);
+            this.tabPageControllerMotionInput.Controls.Add(this.controlUserMotionInput_LL);
+            this.tabPageControllerMotionInput.Controls.Add(this.controlUserMotionInput_LD);
+            this.tabPageControllerMotionInput.Controls.Add(this.controlUserMotionInput_LR);
+            this.tabPageControllerMotionInput.Controls.Add(this.labelInput_LL);
+            this.tabPageControllerMotionInput.Controls.Add(this.labelInput_LD);
+            this.tabPageControllerMotionInput.Controls.Add(this.labelInput_LR);
+            this.tabPageControllerMotionInput.Controls.Add(this.labelInput_LU);
+            this.tabPageControllerMotionInput.Controls.Add(this.controlUserMotionInput_LU);
+            this.tabPageControllerMotionInput.Location = new System.Drawing.Point(4, 24);
+            this.tabPageControllerMotionInput.Name = "tabPageControllerMotionInput";
+            this.tabPageControllerMotionInput.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageControllerMotionInput.Size = new System.Drawing.Size(284, 367);
+            this.tabPageControllerMotionInput.TabIndex = 0;
+            this.tabPageControllerMotionInput.Text = "Buttons";
+            this.tabPageControllerMotionInput.UseVisualStyleBackColor = true;
             // 
             // checkButton_R2
             // 
@@ -868,31 +868,31 @@ namespace HumanoidTeachingProgram
             this.controlUserMotionInput_LU.TabIndex = 0;
             this.controlUserMotionInput_LU.SelectedIndexChanged += new System.EventHandler(this.controlUserMotionInput_LU_SelectedIndexChanged);
             // 
-            // tabPageCONTROLlerMotionStick_L
+            // tabPageControllerMotionStick_L
             // 
-            this.tabPageCONTROLlerMotionStick_L.Controls.Add(this.controlUserMotion_LeftJoystick_UL);
-            this.tabPageCONTROLlerMotionStick_L.Controls.Add(this.controlUserMotion_LeftJoystick_L);
-            this.tabPageCONTROLlerMotionStick_L.Controls.Add(this.controlUserMotion_LeftJoystick_DL);
-            this.tabPageCONTROLlerMotionStick_L.Controls.Add(this.controlUserMotion_LeftJoystick_D);
-            this.tabPageCONTROLlerMotionStick_L.Controls.Add(this.controlUserMotion_LeftJoystick_DR);
-            this.tabPageCONTROLlerMotionStick_L.Controls.Add(this.controlUserMotion_LeftJoystick_R);
-            this.tabPageCONTROLlerMotionStick_L.Controls.Add(this.controlUserMotion_LeftJoystick_UR);
-            this.tabPageCONTROLlerMotionStick_L.Controls.Add(this.controlUserMotion_LeftJoystick_U);
-            this.tabPageCONTROLlerMotionStick_L.Controls.Add(this.label_LeftJoystick_UL);
-            this.tabPageCONTROLlerMotionStick_L.Controls.Add(this.label_LeftJoystick_L);
-            this.tabPageCONTROLlerMotionStick_L.Controls.Add(this.label_LeftJoystick_DL);
-            this.tabPageCONTROLlerMotionStick_L.Controls.Add(this.label_LeftJoystick_D);
-            this.tabPageCONTROLlerMotionStick_L.Controls.Add(this.label_LeftJoystick_DR);
-            this.tabPageCONTROLlerMotionStick_L.Controls.Add(this.label_LeftJoystick_R);
-            this.tabPageCONTROLlerMotionStick_L.Controls.Add(this.label_LeftJoystick_UR);
-            this.tabPageCONTROLlerMotionStick_L.Controls.Add(this.label_LeftJoystick_U);
-            this.tabPageCONTROLlerMotionStick_L.Location = new System.Drawing.Point(4, 24);
-            this.tabPageCONTROLlerMotionStick_L.Name = "tabPageCONTROLlerMotionStick_L";
-            this.tabPageCONTROLlerMotionStick_L.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageCONTROLlerMotionStick_L.Size = new System.Drawing.Size(284, 367);
-            this.tabPageCONTROLlerMotionStick_L.TabIndex = 1;
-            this.tabPageCONTROLlerMotionStick_L.Text = "Joystick L";
-            this.tabPageCONTROLlerMotionStick_L.UseVisualStyleBackColor = true;
+            this.tabPageControllerMotionStick_L.Controls.Add(this.controlUserMotion_LeftJoystick_UL);
+            this.tabPageControllerMotionStick_L.Controls.Add(this.controlUserMotion_LeftJoystick_L);
+            this.tabPageControllerMotionStick_L.Controls.Add(this.controlUserMotion_LeftJoystick_DL);
+            this.tabPageControllerMotionStick_L.Controls.Add(this.controlUserMotion_LeftJoystick_D);
+            this.tabPageControllerMotionStick_L.Controls.Add(this.controlUserMotion_LeftJoystick_DR);
+            this.tabPageControllerMotionStick_L.Controls.Add(this.controlUserMotion_LeftJoystick_R);
+            this.tabPageControllerMotionStick_L.Controls.Add(this.controlUserMotion_LeftJoystick_UR);
+            this.tabPageControllerMotionStick_L.Controls.Add(this.controlUserMotion_LeftJoystick_U);
+            this.tabPageControllerMotionStick_L.Controls.Add(this.label_LeftJoystick_UL);
+            this.tabPageControllerMotionStick_L.Controls.Add(this.label_LeftJoystick_L);
+            this.tabPageControllerMotionStick_L.Controls.Add(this.label_LeftJoystick_DL);
+            this.tabPageControllerMotionStick_L.Controls.Add(this.label_LeftJoystick_D);
+            this.tabPageControllerMotionStick_L.Controls.Add(this.label_LeftJoystick_DR);
+            this.tabPageControllerMotionStick_L.Controls.Add(this.label_LeftJoystick_R);
+            this.tabPageControllerMotionStick_L.Controls.Add(this.label_LeftJoystick_UR);
+            this.tabPageControllerMotionStick_L.Controls.Add(this.label_LeftJoystick_U);
+            this.tabPageControllerMotionStick_L.Location = new System.Drawing.Point(4, 24);
+            this.tabPageControllerMotionStick_L.Name = "tabPageControllerMotionStick_L";
+            this.tabPageControllerMotionStick_L.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageControllerMotionStick_L.Size = new System.Drawing.Size(284, 367);
+            this.tabPageControllerMotionStick_L.TabIndex = 1;
+            this.tabPageControllerMotionStick_L.Text = "Joystick L";
+            this.tabPageControllerMotionStick_L.UseVisualStyleBackColor = true;
             // 
             // controlUserMotion_LeftJoystick_UL
             // 
@@ -1078,31 +1078,31 @@ namespace HumanoidTeachingProgram
             this.label_LeftJoystick_U.TabIndex = 2;
             this.label_LeftJoystick_U.Text = "Joystick L ↑";
             // 
-            // tabPageCONTROLlerMotionStick_R
+            // tabPageControllerMotionStick_R
             // 
-            this.tabPageCONTROLlerMotionStick_R.Controls.Add(this.controlUserMotion_RightJoystick_UL);
-            this.tabPageCONTROLlerMotionStick_R.Controls.Add(this.controlUserMotion_RightJoystick_L);
-            this.tabPageCONTROLlerMotionStick_R.Controls.Add(this.controlUserMotion_RightJoystick_DL);
-            this.tabPageCONTROLlerMotionStick_R.Controls.Add(this.controlUserMotion_RightJoystick_D);
-            this.tabPageCONTROLlerMotionStick_R.Controls.Add(this.controlUserMotion_RightJoystick_DR);
-            this.tabPageCONTROLlerMotionStick_R.Controls.Add(this.controlUserMotion_RightJoystick_R);
-            this.tabPageCONTROLlerMotionStick_R.Controls.Add(this.controlUserMotion_RightJoystick_UR);
-            this.tabPageCONTROLlerMotionStick_R.Controls.Add(this.controlUserMotion_RightJoystick_U);
-            this.tabPageCONTROLlerMotionStick_R.Controls.Add(this.label_RightJoystick_UL);
-            this.tabPageCONTROLlerMotionStick_R.Controls.Add(this.label_RightJoystick_L);
-            this.tabPageCONTROLlerMotionStick_R.Controls.Add(this.label_RightJoystick_DL);
-            this.tabPageCONTROLlerMotionStick_R.Controls.Add(this.label_RightJoystick_D);
-            this.tabPageCONTROLlerMotionStick_R.Controls.Add(this.label_RightJoystick_DR);
-            this.tabPageCONTROLlerMotionStick_R.Controls.Add(this.label_RightJoystick_R);
-            this.tabPageCONTROLlerMotionStick_R.Controls.Add(this.label_RightJoystick_UR);
-            this.tabPageCONTROLlerMotionStick_R.Controls.Add(this.label_RightJoystick_U);
-            this.tabPageCONTROLlerMotionStick_R.Location = new System.Drawing.Point(4, 24);
-            this.tabPageCONTROLlerMotionStick_R.Name = "tabPageCONTROLlerMotionStick_R";
-            this.tabPageCONTROLlerMotionStick_R.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageCONTROLlerMotionStick_R.Size = new System.Drawing.Size(284, 367);
-            this.tabPageCONTROLlerMotionStick_R.TabIndex = 2;
-            this.tabPageCONTROLlerMotionStick_R.Text = "Joystick R";
-            this.tabPageCONTROLlerMotionStick_R.UseVisualStyleBackColor = true;
+            this.tabPageControllerMotionStick_R.Controls.Add(this.controlUserMotion_RightJoystick_UL);
+            this.tabPageControllerMotionStick_R.Controls.Add(this.controlUserMotion_RightJoystick_L);
+            this.tabPageControllerMotionStick_R.Controls.Add(this.controlUserMotion_RightJoystick_DL);
+            this.tabPageControllerMotionStick_R.Controls.Add(this.controlUserMotion_RightJoystick_D);
+            this.tabPageControllerMotionStick_R.Controls.Add(this.controlUserMotion_RightJoystick_DR);
+            this.tabPageControllerMotionStick_R.Controls.Add(this.controlUserMotion_RightJoystick_R);
+            this.tabPageControllerMotionStick_R.Controls.Add(this.controlUserMotion_RightJoystick_UR);
+            this.tabPageControllerMotionStick_R.Controls.Add(this.controlUserMotion_RightJoystick_U);
+            this.tabPageControllerMotionStick_R.Controls.Add(this.label_RightJoystick_UL);
+            this.tabPageControllerMotionStick_R.Controls.Add(this.label_RightJoystick_L);
+            this.tabPageControllerMotionStick_R.Controls.Add(this.label_RightJoystick_DL);
+            this.tabPageControllerMotionStick_R.Controls.Add(this.label_RightJoystick_D);
+            this.tabPageControllerMotionStick_R.Controls.Add(this.label_RightJoystick_DR);
+            this.tabPageControllerMotionStick_R.Controls.Add(this.label_RightJoystick_R);
+            this.tabPageControllerMotionStick_R.Controls.Add(this.label_RightJoystick_UR);
+            this.tabPageControllerMotionStick_R.Controls.Add(this.label_RightJoystick_U);
+            this.tabPageControllerMotionStick_R.Location = new System.Drawing.Point(4, 24);
+            this.tabPageControllerMotionStick_R.Name = "tabPageControllerMotionStick_R";
+            this.tabPageControllerMotionStick_R.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageControllerMotionStick_R.Size = new System.Drawing.Size(284, 367);
+            this.tabPageControllerMotionStick_R.TabIndex = 2;
+            this.tabPageControllerMotionStick_R.Text = "Joystick R";
+            this.tabPageControllerMotionStick_R.UseVisualStyleBackColor = true;
             // 
             // controlUserMotion_RightJoystick_UL
             // 
@@ -1486,7 +1486,7 @@ namespace HumanoidTeachingProgram
             this.button_ElapsedTimeReset.TabIndex = 8;
             this.button_ElapsedTimeReset.Text = "STOP";
             this.button_ElapsedTimeReset.UseVisualStyleBackColor = true;
-            this.button_ElapsedTimeReset.Click += new System.EventHandler(this.button_ElapsedTimeInitializeClick);
+            this.button_ElapsedTimeReset.Click += new System.EventHandler(this.button_ElapsedTimeReset_Click);
             // 
             // label_ElapsedTime
             // 
@@ -1590,7 +1590,7 @@ namespace HumanoidTeachingProgram
             this.Load += new System.EventHandler(this.RobotControlForm_Load);
             this.groupBoxRobotCtrl.ResumeLayout(false);
             this.groupBoxRobotCtrl.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxCONTROLlerView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxControllerView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.motorSetCommandPerSecond)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxStick_L)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxStick_R)).EndInit();
@@ -1606,17 +1606,17 @@ namespace HumanoidTeachingProgram
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxInput_LL)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxUserRobotCtrl)).EndInit();
             this.groupBoxRobotCtrlMotionBinding.ResumeLayout(false);
-            this.tabControlCONTROLlerMotion.ResumeLayout(false);
-            this.tabPageCONTROLlerMotionInput.ResumeLayout(false);
-            this.tabPageCONTROLlerMotionInput.PerformLayout();
+            this.tabControlControllerMotion.ResumeLayout(false);
+            this.tabPageControllerMotionInput.ResumeLayout(false);
+            this.tabPageControllerMotionInput.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxInput_Square)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxInput_Cross)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxInput_Circle)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxInput_Triangle)).EndInit();
-            this.tabPageCONTROLlerMotionStick_L.ResumeLayout(false);
-            this.tabPageCONTROLlerMotionStick_L.PerformLayout();
-            this.tabPageCONTROLlerMotionStick_R.ResumeLayout(false);
-            this.tabPageCONTROLlerMotionStick_R.PerformLayout();
+            this.tabPageControllerMotionStick_L.ResumeLayout(false);
+            this.tabPageControllerMotionStick_L.PerformLayout();
+            this.tabPageControllerMotionStick_R.ResumeLayout(false);
+            this.tabPageControllerMotionStick_R.PerformLayout();
             this.groupBoxIronActionList.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewIronAction)).EndInit();
             this.groupBoxRobotRealTimeSetting.ResumeLayout(false);

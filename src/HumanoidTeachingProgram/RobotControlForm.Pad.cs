@@ -293,7 +293,7 @@ namespace HumanoidTeachingProgram
             {
                 // Ring alpha grows with knob distance: 3 per unit plus 25, capped at 255 below.
                 // Example: distance 10 gives 55, distance 77 or more gives full opacity.
-                int nBrightGain = CalculateXY(new Point(0, 0), posKnob) * 3 + 25;
+                int nBrightGain = CalculateDistance(new Point(0, 0), posKnob) * 3 + 25;
 
                 if (bIsRightJoystick)
                     pictureBoxStick_R.BringToFront();
@@ -398,7 +398,7 @@ namespace HumanoidTeachingProgram
         /// point always arrives. Example: gain 0.3 with a distance of 10 moves 3, while a distance
         /// of 2 moves 1.
         /// </summary>
-        private void PCONTROL_Point(double fGain, Point posAim, ref Point posCurrent)
+        private void PControl_Point(double fGain, Point posAim, ref Point posCurrent)
         {
             double position_aim_x = posAim.X;
             double position_current_x = posCurrent.X;
@@ -430,14 +430,14 @@ namespace HumanoidTeachingProgram
         /// Rebuilds the motion table with all 200 slots. A slot whose nStepSize is 0 counts as
         /// empty: blank name, a "-" follow-on and grey background.
         /// </summary>
-        private void DisRbPROTOCOLGridView()
+        private void DisRbMotionGridView()
         {
             dataGridViewIronAction.Rows.Clear();
 
             for (int nLoop = 0; nLoop < 200; nLoop++)
             {
                 dataGridViewIronAction.Rows.Add(new object[] {
-                    srcCom.ironActRx[nLoop].nStepSize > 0 ? srcCom.m_MotionNameRRx[nLoop] : "",
+                    srcCom.ironActRx[nLoop].nStepSize > 0 ? srcCom.m_MotionNameRx[nLoop] : "",
                     srcCom.ironActRx[nLoop].nStepSize > 0 && srcCom.ironActRx[nLoop].nNextMotion != 255 ? srcCom.ironActRx[nLoop].nNextMotion.ToString() : "-"
                 });
 
@@ -506,7 +506,7 @@ namespace HumanoidTeachingProgram
                 cbCtrlCandidates[nLoopCandidates].Items.Clear();
                 for (int nLoopStep = 0; nLoopStep < 200; nLoopStep++)
                 {
-                    string strTemp = String.Format("[{0:0}] ", nLoopStep) + srcCom.m_MotionNameRRx[nLoopStep];
+                    string strTemp = String.Format("[{0:0}] ", nLoopStep) + srcCom.m_MotionNameRx[nLoopStep];
                     cbCtrlCandidates[nLoopCandidates].Items.Add(strTemp);
                 }
 

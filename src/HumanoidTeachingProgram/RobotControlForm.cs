@@ -47,7 +47,7 @@ namespace HumanoidTeachingProgram
         /// Set by the receive thread after each motion arrives, so the display timer knows the list
         /// has grown.
         /// </summary>
-        public bool m_bIRON_MOTION_LIST_UpdateUPDATE;
+        public bool m_bIRON_MOTION_LIST_UPDATE;
         
         /// <summary>
         /// Checked before every request and during retries, so clearing it stops the motion list
@@ -92,10 +92,10 @@ namespace HumanoidTeachingProgram
         private PictureBox pictureBoxInput_F2;
         private Timer timer_DisRbCtrl;
         private GroupBox groupBoxRobotCtrlMotionBinding;
-        private TabControl tabControlCONTROLlerMotion;
-        private TabPage tabPageCONTROLlerMotionInput;
-        private TabPage tabPageCONTROLlerMotionStick_L;
-        private TabPage tabPageCONTROLlerMotionStick_R;
+        private TabControl tabControlControllerMotion;
+        private TabPage tabPageControllerMotionInput;
+        private TabPage tabPageControllerMotionStick_L;
+        private TabPage tabPageControllerMotionStick_R;
         private ComboBox controlUserMotionInput_LU;
         private Label labelInput_LU;
         private Label labelInput_LL;
@@ -172,7 +172,7 @@ namespace HumanoidTeachingProgram
         private NumericUpDown motorSetCommandPerSecond;
         private Timer timerRobotCommandTx;
         private GroupBox groupBoxRobotStatus;
-        private PictureBox pictureBoxCONTROLlerView;
+        private PictureBox pictureBoxControllerView;
         private PictureBox pictureBoxRobotInfoView;
         private PictureBox imageControl;
         private Label textBalancePitch;
@@ -258,7 +258,7 @@ namespace HumanoidTeachingProgram
             timerIronActionDisplay.Stop();
 
             // Bindings and real-time settings are saved on every close, after the timers stop.
-            Save_BndMtnConvertRegistry();
+            Save_BndMtnToRegistry();
             Save_RealTimeAdjustTo_Registry();
         }
         #endregion
@@ -283,15 +283,15 @@ namespace HumanoidTeachingProgram
         {
             while (m_bJOYSTICK_KNOBCONTROL_THREAD_ENABLE)
             {
-                if (m_bJoystickActivated_L)     PCONTROL_Point(m_fGainStickFollow_Set,     m_posJoystickKnob_L, ref
+                if (m_bJoystickActivated_L)     PControl_Point(m_fGainStickFollow_Set,     m_posJoystickKnob_L, ref
                                                                m_posJoystickKnob_Follow_L);
-                else                            PCONTROL_Point(m_fGainStickFollow_Release, new Point(0, 0), ref
+                else                            PControl_Point(m_fGainStickFollow_Release, new Point(0, 0), ref
                                                                m_posJoystickKnob_Follow_L);
 
 
-                if (m_bJoystickActivated_R)     PCONTROL_Point(m_fGainStickFollow_Set,     m_posJoystickKnob_R, ref 
+                if (m_bJoystickActivated_R)     PControl_Point(m_fGainStickFollow_Set,     m_posJoystickKnob_R, ref 
                                                                m_posJoystickKnob_Follow_R);
-                else                            PCONTROL_Point(m_fGainStickFollow_Release, new Point(0, 0), ref
+                else                            PControl_Point(m_fGainStickFollow_Release, new Point(0, 0), ref
                                                                m_posJoystickKnob_Follow_R);
 
                 srcCom.Delay(10);
@@ -322,7 +322,7 @@ namespace HumanoidTeachingProgram
 
                 // The updated flag and index are set only after a successful receive, so the
                 // display never shows a motion that is still pending.
-                m_bIRON_MOTION_LIST_UpdateUPDATE = true;
+                m_bIRON_MOTION_LIST_UPDATE = true;
                 m_nIndexIronActionRx     = nIndexMotion;
             }
             m_bIRON_MOTION_RX_THREAD_ENABLE = false;
@@ -374,7 +374,7 @@ namespace HumanoidTeachingProgram
             int nTickInterval = 135, nMaxiumRetryCount = 5;
 
             if (mot < 0 || mot >= (int)BondingMotion.Max)        return false;
-            if (stp < 0 || stp >= (int)RobotData.bMotionStpMax)  return false;
+            if (stp < 0 || stp >= (int)RobotData.nMotionStpMax)  return false;
 
             srcCom.m_bOnMotionStep[mot, stp] = false;
 
@@ -447,7 +447,7 @@ namespace HumanoidTeachingProgram
         /// Pixel distance between two points, truncated toward zero, so 58.9 counts as 58 in the
         /// "&lt; 59" tests.
         /// </summary>
-        private int CalculateXY(Point p1, Point p2)
+        private int CalculateDistance(Point p1, Point p2)
         {
             return (int)Math.Sqrt(Math.Pow(p2.X - p1.X, 2) + Math.Pow(p2.Y - p1.Y, 2));
         }
@@ -480,7 +480,7 @@ namespace HumanoidTeachingProgram
             // new grab needs the mouse within 58 px of the centre, and the other stick must be
             // free. So only one stick is active at a time.
             if (m_bJoystickActivated_L && !m_bJoystickActivated_R) bMovingStickL = true;
-            else if ((CalculateXY(mouseGlobalCoordCi_L, MousePosition) < 59)
+            else if ((CalculateDistance(mouseGlobalCoordCi_L, MousePosition) < 59)
                     && !m_bJoystickActivated_R)
             {
                 m_bJoystickActivated_L = true;
@@ -513,7 +513,7 @@ namespace HumanoidTeachingProgram
             bool bMovingStickR = false;
 
             if (m_bJoystickActivated_R && !m_bJoystickActivated_L) bMovingStickR = true;
-            else if ((CalculateXY(mouseGlobalCoordCi_R, MousePosition) < 59)
+            else if ((CalculateDistance(mouseGlobalCoordCi_R, MousePosition) < 59)
                     && !m_bJoystickActivated_L)
             {
                 m_bJoystickActivated_R = true;
@@ -541,7 +541,7 @@ namespace HumanoidTeachingProgram
                                                    mouseGlobalCoordXY.Y + (pictureBoxInput_LU.Height >> 1));
             // Buttons use an 18 px radius and are tested in this order. The first hit wins and
             // returns, so overlapping buttons resolve to the earlier one.
-            if (CalculateXY(mouseGlobalCoordXYCi, MousePosition) < 18)
+            if (CalculateDistance(mouseGlobalCoordXYCi, MousePosition) < 18)
             {
                 m_nInputUserPushed = (int)RobotData.UserInputPushedList.INPUT_LU;
                 return;
@@ -550,7 +550,7 @@ namespace HumanoidTeachingProgram
             mouseGlobalCoordXY   = pictureBoxInput_LR.PointToScreen(Point.Empty);
             mouseGlobalCoordXYCi = new Point(mouseGlobalCoordXY.X + (pictureBoxInput_LR.Width  >> 1),
                                              mouseGlobalCoordXY.Y + (pictureBoxInput_LR.Height >> 1));
-            if (CalculateXY(mouseGlobalCoordXYCi, MousePosition) < 18)
+            if (CalculateDistance(mouseGlobalCoordXYCi, MousePosition) < 18)
             {
                 m_nInputUserPushed = (int)RobotData.UserInputPushedList.INPUT_LR;
                 return;
@@ -559,7 +559,7 @@ namespace HumanoidTeachingProgram
             mouseGlobalCoordXY   = pictureBoxInput_LD.PointToScreen(Point.Empty);
             mouseGlobalCoordXYCi = new Point(mouseGlobalCoordXY.X + (pictureBoxInput_LD.Width  >> 1),
                                              mouseGlobalCoordXY.Y + (pictureBoxInput_LD.Height >> 1));
-            if (CalculateXY(mouseGlobalCoordXYCi, MousePosition) < 18)
+            if (CalculateDistance(mouseGlobalCoordXYCi, MousePosition) < 18)
             {
                 m_nInputUserPushed = (int)RobotData.UserInputPushedList.INPUT_LD;
                 return;
@@ -568,7 +568,7 @@ namespace HumanoidTeachingProgram
             mouseGlobalCoordXY   = pictureBoxInput_LL.PointToScreen(Point.Empty);
             mouseGlobalCoordXYCi = new Point(mouseGlobalCoordXY.X + (pictureBoxInput_LL.Width  >> 1),
                                              mouseGlobalCoordXY.Y + (pictureBoxInput_LL.Height >> 1));
-            if (CalculateXY(mouseGlobalCoordXYCi, MousePosition) < 18)
+            if (CalculateDistance(mouseGlobalCoordXYCi, MousePosition) < 18)
             {
                 m_nInputUserPushed = (int)RobotData.UserInputPushedList.INPUT_LL;
                 return;
@@ -577,7 +577,7 @@ namespace HumanoidTeachingProgram
             mouseGlobalCoordXY   = pictureBoxInput_RU.PointToScreen(Point.Empty);
             mouseGlobalCoordXYCi = new Point(mouseGlobalCoordXY.X + (pictureBoxInput_RU.Width  >> 1),
                                              mouseGlobalCoordXY.Y + (pictureBoxInput_RU.Height >> 1));
-            if (CalculateXY(mouseGlobalCoordXYCi, MousePosition) < 18)
+            if (CalculateDistance(mouseGlobalCoordXYCi, MousePosition) < 18)
             {
                 m_nInputUserPushed = (int)RobotData.UserInputPushedList.INPUT_RU;
                 return;
@@ -586,7 +586,7 @@ namespace HumanoidTeachingProgram
             mouseGlobalCoordXY   = pictureBoxInput_RR.PointToScreen(Point.Empty);
             mouseGlobalCoordXYCi = new Point(mouseGlobalCoordXY.X + (pictureBoxInput_RR.Width  >> 1),
                                              mouseGlobalCoordXY.Y + (pictureBoxInput_RR.Height >> 1));
-            if (CalculateXY(mouseGlobalCoordXYCi, MousePosition) < 18)
+            if (CalculateDistance(mouseGlobalCoordXYCi, MousePosition) < 18)
             {
                 m_nInputUserPushed = (int)RobotData.UserInputPushedList.INPUT_RR;
                 return;
@@ -595,7 +595,7 @@ namespace HumanoidTeachingProgram
             mouseGlobalCoordXY   = pictureBoxInput_RD.PointToScreen(Point.Empty);
             mouseGlobalCoordXYCi = new Point(mouseGlobalCoordXY.X + (pictureBoxInput_RD.Width  >> 1),
                                              mouseGlobalCoordXY.Y + (pictureBoxInput_RD.Height >> 1));
-            if (CalculateXY(mouseGlobalCoordXYCi, MousePosition) < 18)
+            if (CalculateDistance(mouseGlobalCoordXYCi, MousePosition) < 18)
             {
                 m_nInputUserPushed = (int)RobotData.UserInputPushedList.INPUT_RD;
                 return;
@@ -604,7 +604,7 @@ namespace HumanoidTeachingProgram
             mouseGlobalCoordXY   = pictureBoxInput_RL.PointToScreen(Point.Empty);
             mouseGlobalCoordXYCi = new Point(mouseGlobalCoordXY.X + (pictureBoxInput_RL.Width  >> 1),
                                              mouseGlobalCoordXY.Y + (pictureBoxInput_RL.Height >> 1));
-            if (CalculateXY(mouseGlobalCoordXYCi, MousePosition) < 18)
+            if (CalculateDistance(mouseGlobalCoordXYCi, MousePosition) < 18)
             {
                 m_nInputUserPushed = (int)RobotData.UserInputPushedList.INPUT_RL;
                 return;
@@ -613,7 +613,7 @@ namespace HumanoidTeachingProgram
             mouseGlobalCoordXY   = pictureBoxInput_F1.PointToScreen(Point.Empty);
             mouseGlobalCoordXYCi = new Point(mouseGlobalCoordXY.X + (pictureBoxInput_F1.Width  >> 1),
                                              mouseGlobalCoordXY.Y + (pictureBoxInput_F1.Height >> 1));
-            if (CalculateXY(mouseGlobalCoordXYCi, MousePosition) < 18)
+            if (CalculateDistance(mouseGlobalCoordXYCi, MousePosition) < 18)
             {
                 m_nInputUserPushed = (int)RobotData.UserInputPushedList.INPUT_F1;
                 return;
@@ -622,7 +622,7 @@ namespace HumanoidTeachingProgram
             mouseGlobalCoordXY   = pictureBoxInput_F2.PointToScreen(Point.Empty);
             mouseGlobalCoordXYCi = new Point(mouseGlobalCoordXY.X + (pictureBoxInput_F2.Width  >> 1),
                                              mouseGlobalCoordXY.Y + (pictureBoxInput_F2.Height >> 1));
-            if (CalculateXY(mouseGlobalCoordXYCi, MousePosition) < 18)
+            if (CalculateDistance(mouseGlobalCoordXYCi, MousePosition) < 18)
             {
                 m_nInputUserPushed = (int)RobotData.UserInputPushedList.INPUT_F2;
                 return;
@@ -639,7 +639,7 @@ namespace HumanoidTeachingProgram
         /// Y inverted so up is positive. The knob pixel position, clipped to the circle, is written
         /// back through the ref argument.
         /// </summary>
-        Point CalculateStickUserInputPosition(Point knobPosition, ref Point knobcoodControlAreaLimited,//Lx-Ry,
+        Point CalculateStickUserInputPosition(Point knobPosition, ref Point knobCoordControlAreaLimited,//Lx-Ry,
                                                                               int   nControlAreaDiameter)//Ly+Rx.
         {
             double nDistanceMouseKnobFromControlAreaCi = Math.Sqrt((double)(knobPosition.X * knobPosition.X)
@@ -653,8 +653,8 @@ namespace HumanoidTeachingProgram
                 double  nKnobx = (double)(nControlAreaDiameter >> 1) * knobPosition.X / nDistanceMouseKnobFromControlAreaCi,
                         nKnoby = (double)(nControlAreaDiameter >> 1) * knobPosition.Y / nDistanceMouseKnobFromControlAreaCi;
 
-                knobcoodControlAreaLimited.X = (int)nKnobx;
-                knobcoodControlAreaLimited.Y = (int)nKnoby;
+                knobCoordControlAreaLimited.X = (int)nKnobx;
+                knobCoordControlAreaLimited.Y = (int)nKnoby;
 
                 // The output scale is 254 per diameter, so a point on the rim maps to about ±127.
                 // The clamp below catches rounding past that range.
@@ -666,7 +666,7 @@ namespace HumanoidTeachingProgram
             }
             // Inside the circle the offset is used as is. For example, (30,-40) at diameter 100
             // gives (76,101).
-            knobcoodControlAreaLimited = knobPosition;
+            knobCoordControlAreaLimited = knobPosition;
             return new Point((int)(knobPosition.X * (127d*2) / nControlAreaDiameter),
                              (int)(knobPosition.Y * -(127d*2) / nControlAreaDiameter));
         }

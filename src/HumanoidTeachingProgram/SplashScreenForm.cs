@@ -57,13 +57,13 @@ namespace HumanoidTeachingProgram
                     continue;
                 }
 
-                srcCom.BitArray &= ~Constants.Flag.OnRobotCurrentStatus;
+                srcCom.StatusFlags &= ~Constants.Flag.OnRobotCurrentStatus;
                 srcCom.m_Execute.FeedbackRequest(2, 0);
 
-                for (int wait = 0; wait < 30 && (srcCom.BitArray & Constants.Flag.OnRobotCurrentStatus) == 0; wait++)
+                for (int wait = 0; wait < 30 && (srcCom.StatusFlags & Constants.Flag.OnRobotCurrentStatus) == 0; wait++)
                     srcCom.Delay(10);
 
-                if ((srcCom.BitArray & Constants.Flag.OnRobotCurrentStatus) != 0)
+                if ((srcCom.StatusFlags & Constants.Flag.OnRobotCurrentStatus) != 0)
                     srcCom.m_stmCPAutoLink = port;
 
                 srcCom.HI.Close();

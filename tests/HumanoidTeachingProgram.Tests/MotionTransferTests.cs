@@ -25,7 +25,7 @@ namespace HumanoidTeachingProgram.Tests
             UiThread.WhenModalOpens(f =>
             {
                 dialog = f;
-                polled = (form.BitArray & Constants.Flag.EnRCSR) != 0;
+                polled = (form.StatusFlags & Constants.Flag.EnRCSR) != 0;
                 Timer guard = new Timer { Interval = seconds * 1000 };
                 guard.Tick += (s, e) =>
                 {
@@ -44,7 +44,7 @@ namespace HumanoidTeachingProgram.Tests
             polledWhileOpen = polled;
             Assert.False(timedOut, "still open after " + seconds + " s: " + stuck);
             Assert.NotNull(dialog);
-            Assert.True((form.BitArray & Constants.Flag.EnRCSR) != 0, "status polling not restarted");
+            Assert.True((form.StatusFlags & Constants.Flag.EnRCSR) != 0, "status polling not restarted");
             Assert.True(form.HI.IsOpen, "port closed during the dialog");
             return dialog;
         }
@@ -239,8 +239,8 @@ namespace HumanoidTeachingProgram.Tests
                         if (!stop.Enabled || UiThread.Get<int>(f, "curTmElapse") < 3)
                             return false;
                         playing = robot.Board.CurrentMotion;
-                        pitch = UiThread.Get<float[]>(f, "m_strPitch")[0];
-                        roll = UiThread.Get<float[]>(f, "m_strRoll")[0];
+                        pitch = UiThread.Get<float[]>(f, "m_streamPitch")[0];
+                        roll = UiThread.Get<float[]>(f, "m_streamRoll")[0];
                         stop.PerformClick();
                         return true;
                     });

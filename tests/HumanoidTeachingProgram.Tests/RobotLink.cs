@@ -51,7 +51,7 @@ namespace HumanoidTeachingProgram.Tests
             UiThread.Get<ToolStripButton>(form, "toolStripButtonSerialOpen").PerformClick();
             Assert(form.HI.IsOpen, "port did not open");
             WaitFor(form, () => !form.m_bPortOpen_FeedbackRequestRobotBasicPose
-                && (form.BitArray & Constants.Flag.OnRobotCurrentStatus) != 0, "start-up exchange");
+                && (form.StatusFlags & Constants.Flag.OnRobotCurrentStatus) != 0, "start-up exchange");
         }
 
         /// <summary>

@@ -90,12 +90,12 @@ namespace HumanoidTeachingProgram.Tests
                 {
                     WorkDialog(form, "robotControlToolStripMenuItem", 40,
                         d => Get<Timer>(d, "timerRobotCommandTx").Enabled,
-                        d => (view = Get<PictureBox>(d, "pictureBoxCONTROLlerView").Image) != null
+                        d => (view = Get<PictureBox>(d, "pictureBoxControllerView").Image) != null
                              && (info = Get<PictureBox>(d, "pictureBoxRobotInfoView").Image) != null,
                         d =>
                         {
                             Assert.Equal("[199] Bow", Get<ComboBox>(d, "controlUserMotionInput_F1").Items[199]);
-                            Assert.Equal("Wave", form.m_MotionNameRRx[42]);
+                            Assert.Equal("Wave", form.m_MotionNameRx[42]);
                             Assert.True(Get<CheckBox>(d, "checkTotalTorque").Checked);
                             Get<ComboBox>(d, "controlUserMotionInput_LR").SelectedIndex = 7;
                             Get<ComboBox>(d, "controlUserMotionInput_LL").SelectedIndex = 42;
@@ -237,7 +237,7 @@ namespace HumanoidTeachingProgram.Tests
                     if (watch.Elapsed.TotalSeconds > seconds)
                         throw new TimeoutException("dialog step " + next + " not done in " + seconds + " s");
                     if (dialog == null) return;
-                    Assert.True((form.BitArray & Constants.Flag.EnRCSR) == 0, "status polling runs under the dialog");
+                    Assert.True((form.StatusFlags & Constants.Flag.EnRCSR) == 0, "status polling runs under the dialog");
                     while (next < steps.Length && steps[next](dialog)) next++;
                     if (next == steps.Length) { timer.Stop(); dialog.Close(); }
                 }
@@ -254,7 +254,7 @@ namespace HumanoidTeachingProgram.Tests
             timer.Dispose();
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
             Assert.Equal(steps.Length, next);
-            Assert.True((form.BitArray & Constants.Flag.EnRCSR) != 0, "status polling not restarted");
+            Assert.True((form.StatusFlags & Constants.Flag.EnRCSR) != 0, "status polling not restarted");
         }
 
         static T Get<T>(object owner, string name) { return UiThread.Get<T>(owner, name); }

@@ -12,14 +12,14 @@ public class Constants
     /// IDs run 0 to 253 because 254 is the broadcast ID.
     /// </summary>
     public const byte nRobotID_Max = 253;
-    public const byte nMotion_Min = (byte)0x00;
-    public const byte nMotion_Max = (byte)199;
-    public const byte frameMin = (byte)0x00;
+    public const byte nMotion_Min = 0x00;
+    public const byte nMotion_Max = 199;
+    public const byte frameMin = 0x00;
     /// <summary>
     /// Frame index range 0x00..0x17, which is 0..23, matching the 24 entries of mtMax and
     /// nStepSize_Max.
     /// </summary>
-    public const byte frameMax = (byte)0x17;
+    public const byte frameMax = 0x17;
 
     public const int nIronActMax = 200;
     public const int nIronMotionFileMax = 100;
@@ -138,15 +138,12 @@ public class Constants
         NormalMax = nIronActMax - 1,
         TorqueOff = 200,
         UserTest = 201,
-        /// <summary>
-        /// 0xCA equals 202, which sits between UserTest (201) and Walking (205).
-        /// </summary>
-        RealTimeControl = 0xCA,
+        RealTimeControl = 202,
         Walking = 205,
         /// <summary>
         /// Stop is 255 and also serves as the default "no next motion" in MotionData.
         /// </summary>
-        Stop = (byte)0xFF,
+        Stop = 0xFF,
     }
 
     public enum Feedback : int

@@ -12,9 +12,9 @@ public class Matrix
 			for(int j = 0; j < 4; j++)
 			{
 				if(i == j)
-					matrix[i, j] = 1.0f;
+					matrix[i, j] = 1.0;
 				else
-					matrix[i, j] = 0.0f;
+					matrix[i, j] = 0.0;
 			}
 		}
 	}
@@ -66,12 +66,11 @@ public class Matrix
 	}
 
 	/// <summary>
-	/// 이 행렬의 x축 회전을 알아냅니다.
+	/// m_in 앞에 x축 회전을 곱한 행렬을 돌려줍니다.
 	/// </summary>
 	public static Matrix RotationX(Matrix m_in, double angle)
 	{
 		Matrix m = new Matrix();
-		Matrix m_out = new Matrix();
 
 		double s = System.Math.Sin(angle);
 		double c = System.Math.Cos(angle);
@@ -83,18 +82,15 @@ public class Matrix
 
 		// The rotation is premultiplied, so it acts after m_in in the frame where m_in's result is
 		// expressed. The same holds for Y and Z.
-		m_out = Matrix.Multiply(m, m_in);
-
-		return m_out;
+		return Matrix.Multiply(m, m_in);
 	}
 
 	/// <summary>
-	/// 이 행렬의 y축 회전을 알아냅니다.
+	/// m_in 앞에 y축 회전을 곱한 행렬을 돌려줍니다.
 	/// </summary>
 	public static Matrix RotationY(Matrix m_in, double angle)
 	{
 		Matrix m = new Matrix();
-		Matrix m_out = new Matrix();
 
 		double s = System.Math.Sin(angle);
 		double c = System.Math.Cos(angle);
@@ -104,18 +100,15 @@ public class Matrix
 		m.matrix[2, 0] = -s;
 		m.matrix[2, 2] = c;
 
-		m_out = Matrix.Multiply(m, m_in);
-
-		return m_out;
+		return Matrix.Multiply(m, m_in);
 	}
 
 	/// <summary>
-	/// 이 행렬의 z축 회전을 알아냅니다.
+	/// m_in 앞에 z축 회전을 곱한 행렬을 돌려줍니다.
 	/// </summary>
 	public static Matrix RotationZ(Matrix m_in, double angle)
 	{
 		Matrix m = new Matrix();
-		Matrix m_out = new Matrix();
 
 		double s = System.Math.Sin(angle);
 		double c = System.Math.Cos(angle);
@@ -125,9 +118,7 @@ public class Matrix
 		m.matrix[1, 0] = s;
 		m.matrix[1, 1] = c;
 
-		m_out = Matrix.Multiply(m, m_in);
-
-		return m_out;
+		return Matrix.Multiply(m, m_in);
 	}
 
 	public double[,] matrix = new double[4, 4];

@@ -30,9 +30,9 @@ public class MotionData
         /// The arrays are fixed at 24 entries, and the copy code indexes all of them by
         /// Constants.mtMax.
         /// </summary>
-        public int[] nAxPosition = new int[24];
-        public bool[] bAxTorque = new bool[24];
-        public bool[] bAxMove = new bool[24];
+        public int[] nAxPosition = new int[Constants.mtMax];
+        public bool[] bAxTorque = new bool[Constants.mtMax];
+        public bool[] bAxMove = new bool[Constants.mtMax];
 
         public MotionStep()
         {

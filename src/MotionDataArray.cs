@@ -12,12 +12,12 @@ public class MotionDataArray
     /// Same as the MotionDataFile constructor but with a caller-chosen slot count. Missing sizes
     /// give motions with zero steps.
     /// </summary>
-    public MotionDataArray(int nIronActMax, int[] nNewMotionStepSize)
+    public MotionDataArray(int nMotionCount, int[] nNewMotionStepSize)
     {
-        MotionName = new string[nIronActMax];
-        Motion = new MotionData[nIronActMax];
-        MotionStepSize = new int[nIronActMax];
-        nMotionDataCount = nIronActMax;
+        MotionName = new string[nMotionCount];
+        Motion = new MotionData[nMotionCount];
+        MotionStepSize = new int[nMotionCount];
+        nMotionDataCount = nMotionCount;
         
 
         for (int n = 0; n < Motion.Length; n++)

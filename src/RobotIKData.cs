@@ -65,89 +65,80 @@ public class RobotIKData
     }
 
     /// <summary>
-    /// Input Inv Pos, Output Anc XYZ
+    /// Input joint positions, output ankle XYZ, pitch and roll
     /// </summary>
     public bool Calculate_FootXYZActuatorPosition(ref double fX, ref double fY, ref double fZ, ref double fAnkle_Pitch, ref double fAnkle_Roll,
         double fPos_RollPelvis, double fPos_The1, double fPos_The2, double fPos_The3, double fPos_RollAnkle)
     {
-        double oldX = fX;
-        double oldY = fY;
-        double oldZ = fZ;
-        double oldPitch = fAnkle_Pitch;
-        double oldRoll = fAnkle_Roll;
-
         // Pitch and roll stay in actuator units as plain sums of the joint positions.
         fAnkle_Pitch = fPos_The1 + fPos_The2 + fPos_The3;
         fAnkle_Roll = fPos_RollPelvis + fPos_RollAnkle;
 
-        double xx;
-        double u;
+        double chord;
+        double chordAngle;
 
         // The 70° and 140° offsets mean that zero positions give a thigh at 70° and a knee at
         // 140°, which yields the 212.13 base height.
-        double t1 = RadianDegree(70.0f) - RadianPval(fPos_The1);
-        double theta2 = RadianPval(fPos_The2) + RadianDegree(140.0f);
-        double t2 = RadianDegree(70.0f);
-        double t3 = RadianPval(fPos_The3);
-        double reltheta = RadianPval(fAnkle_Pitch);
+        double theta1 = RadianDegree(70.0) - RadianPval(fPos_The1);
+        double theta2 = RadianPval(fPos_The2) + RadianDegree(140.0);
         // The hip-to-ankle chord of two equal links is 2L·sin(knee/2). At 140° this is 300·sin70°
         // ≈ 281.9.
-        xx = Math.Sin(0.5f * theta2) * 2.0f * fJoint_Length;
-        u = 0.5f * theta2 - t1;
-        fX = xx * Math.Sin(u);
-        fY = xx * Math.Cos(u) * Math.Sin(RadianPval(fPos_RollPelvis));
+        chord = Math.Sin(0.5 * theta2) * 2.0 * fJoint_Length;
+        chordAngle = 0.5 * theta2 - theta1;
+        fX = chord * Math.Sin(chordAngle);
+        fY = chord * Math.Cos(chordAngle) * Math.Sin(RadianPval(fPos_RollPelvis));
         // Z is measured from the fLegVerBase reference, so a longer leg gives a smaller Z.
-        fZ = fLegVerBase - xx * Math.Cos(u) * Math.Cos(RadianPval(fPos_RollPelvis));
+        fZ = fLegVerBase - chord * Math.Cos(chordAngle) * Math.Cos(RadianPval(fPos_RollPelvis));
         return true;
     }
 
     /// <summary>
-    /// Input Anc XYZ, Output Inv pos
+    /// Input ankle XYZ, pitch and roll, output joint positions
     /// </summary>
     public bool Calculate_ActuatorPositionFrom_FootXYZ(ref double fPos_RollPelvis, ref double fPos_The1, ref double fPos_The2, ref double fPos_The3, ref double fPos_RollAnkle,
         double fX, double fY, double fZ, double fAnkle_Pitch, double fAnkle_Roll)
     {
-        double p;//p =pitch; rpitch = 0
-        double r;//r =roll;
+        double roll;//sideways lean of the leg, the pelvis roll
+        double pitch;//forward lean of the hip-to-ankle line
         double d;
 
         // Rejects targets outside the reach band, that is Z not below 212.13 or not above 212.13 −
         // 300 = −87.87.
-        if (fZ >= RobotIKData.fLegVerBase || fZ <= RobotIKData.fLegVerBase - RobotIKData.fJoint_Length * 2.0f)
+        if (fZ >= RobotIKData.fLegVerBase || fZ <= RobotIKData.fLegVerBase - RobotIKData.fJoint_Length * 2.0)
         {
             return false;
         }
 
         //한다리 탄젠트	
-        p = Math.Atan(fY / (RobotIKData.fLegVerBase - fZ));
-        if (p <= -(Math.PI / 2.0f) || p >= Math.PI / 2.0f)
+        roll = Math.Atan(fY / (RobotIKData.fLegVerBase - fZ));
+        if (roll <= -(Math.PI / 2.0) || roll >= Math.PI / 2.0)
         {
             return false;
         }
 
         d = Math.Sqrt(fX * fX + (RobotIKData.fLegVerBase - fZ) * (RobotIKData.fLegVerBase - fZ) + fY * fY);
         // Strict bounds keep Asin(d/2L) in range and exclude a straight leg.
-        if (d <= 0 || d >= RobotIKData.fJoint_Length * 2.0f)
+        if (d <= 0 || d >= RobotIKData.fJoint_Length * 2.0)
         {
             return false;
         }
-        r = Math.Asin(fX / d);
-        double Temp1;
-        double Temp2;
-        double Temp3;
-        double Temp4;
+        pitch = Math.Asin(fX / d);
+        double halfKnee;
+        double hipPitch;
+        double knee;
+        double anklePitch;
 
         // This is the half knee angle, because each link spans d/2 with hypotenuse L.
-        Temp1 = Math.Asin(d * 0.5f / RobotIKData.fJoint_Length);
-        Temp2 = Temp1 - r;
-        Temp3 = 2.0f * Temp1;
-        Temp4 = Temp1 + r;
-        fPos_RollPelvis = PvalFromRad(p);
-        fPos_The1 = PvalFromDeg(70.0f) - PvalFromRad(Temp2);
-        fPos_The2 = PvalFromRad(Temp3) - PvalFromDeg(140.0f);
+        halfKnee = Math.Asin(d * 0.5 / RobotIKData.fJoint_Length);
+        hipPitch = halfKnee - pitch;
+        knee = 2.0 * halfKnee;
+        anklePitch = halfKnee + pitch;
+        fPos_RollPelvis = PvalFromRad(roll);
+        fPos_The1 = PvalFromDeg(70.0) - PvalFromRad(hipPitch);
+        fPos_The2 = PvalFromRad(knee) - PvalFromDeg(140.0);
         // The commanded ankle pitch is added onto the ankle joint after the leg geometry is
         // solved.
-        fPos_The3 = PvalFromDeg(70.0f) - PvalFromRad(Temp4) + fAnkle_Pitch;
+        fPos_The3 = PvalFromDeg(70.0) - PvalFromRad(anklePitch) + fAnkle_Pitch;
         // Ankle roll is whatever remains after the pelvis roll, which is the inverse of the sum
         // used in the forward function.
         fPos_RollAnkle = fAnkle_Roll - fPos_RollPelvis;

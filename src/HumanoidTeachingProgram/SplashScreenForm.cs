@@ -58,7 +58,7 @@ namespace HumanoidTeachingProgram
                 }
 
                 srcCom.StatusFlags &= ~Constants.Flag.OnRobotCurrentStatus;
-                srcCom.m_Execute.FeedbackRequest(2, 0);
+                srcCom.m_Execute.FeedbackRequest((int)Constants.Feedback.RobotCurrentStatus, 0);
 
                 for (int wait = 0; wait < 30 && (srcCom.StatusFlags & Constants.Flag.OnRobotCurrentStatus) == 0; wait++)
                     srcCom.Delay(10);

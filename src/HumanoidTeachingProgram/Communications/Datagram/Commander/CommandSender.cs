@@ -10,7 +10,6 @@ namespace HumanoidTeachingProgram.Communications.Datagram.Commander
     /// </summary>
     public class CommandSender
     {
-        private const int nAimPairs = 24;
         private const int nIrNameLength = 5;
 
         private readonly MainForm form;
@@ -93,20 +92,20 @@ namespace HumanoidTeachingProgram.Communications.Datagram.Commander
         /// </summary>
         public void SingleStepMove(MotionData.MotionStep step, int tag)
         {
-            byte[] body = new byte[10 + (nAimPairs * 2)];
+            byte[] body = new byte[10 + (Constants.mtMax * 2)];
 
             body[0] = (byte)step.fMoveTime;
             body[1] = (byte)step.fStopTime;
-            body[2] = (byte)((byte)step.nImage | (step.bEnableImage ? 0x80 : 0));
-            body[3] = (byte)((byte)step.nSound | (step.bEnableSound ? 0x80 : 0));
-            body[4] = (byte)((byte)step.nLED | (step.bEnableLED ? 0x80 : 0));
-            body[5] = (byte)((byte)step.nPiezo | (step.bEnablePiezo ? 0x80 : 0));
+            body[2] = (byte)(step.nImage | (step.bEnableImage ? 0x80 : 0));
+            body[3] = (byte)(step.nSound | (step.bEnableSound ? 0x80 : 0));
+            body[4] = (byte)(step.nLED | (step.bEnableLED ? 0x80 : 0));
+            body[5] = (byte)(step.nPiezo | (step.bEnablePiezo ? 0x80 : 0));
             body[6] = form.LB_int16(step.nRefAngle_Pitch);
             body[7] = form.HB_int16(step.nRefAngle_Pitch);
             body[8] = form.LB_int16(step.nRefAngle_Roll);
             body[9] = form.HB_int16(step.nRefAngle_Roll);
 
-            for (int i = 0; i < nAimPairs; i++)
+            for (int i = 0; i < Constants.mtMax; i++)
             {
                 body[10 + (i << 1)] = form.LB_Aim(step.nAxPosition[i]);
                 body[11 + (i << 1)] = form.HB_Aim(step.nAxPosition[i], step.bAxTorque[i], step.bAxMove[i]);
@@ -148,9 +147,9 @@ namespace HumanoidTeachingProgram.Communications.Datagram.Commander
         public void SaveZeroPosition(int cmd, int tag)
         {
             RobotData robot = form.m_Robot;
-            byte[] body = new byte[2 + (nAimPairs * 2)];
+            byte[] body = new byte[2 + (Constants.mtMax * 2)];
 
-            for (int i = 0; i < nAimPairs; i++)
+            for (int i = 0; i < Constants.mtMax; i++)
             {
                 int hi = (robot.nActuator_ZeroPosition[i] >> 8) & 0x03;
 
@@ -208,9 +207,9 @@ namespace HumanoidTeachingProgram.Communications.Datagram.Commander
         public void SaveBasicPose(int tag)
         {
             RobotData robot = form.m_Robot;
-            byte[] body = new byte[2 + (nAimPairs * 2)];
+            byte[] body = new byte[2 + (Constants.mtMax * 2)];
 
-            for (int i = 0; i < nAimPairs; i++)
+            for (int i = 0; i < Constants.mtMax; i++)
             {
                 body[2 + (i << 1)] = form.LB_int16(robot.nActuator_BasicPosePosition[i]);
                 body[3 + (i << 1)] = form.HB_int16(robot.nActuator_BasicPosePosition[i]);

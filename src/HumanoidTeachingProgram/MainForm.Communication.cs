@@ -6,122 +6,120 @@ namespace HumanoidTeachingProgram
     public partial class MainForm
     {
         /// <summary>
-        /// Byte-at-a-time receive state machine. callSend holds the frame length byte and selects
-        /// the payload layout; callTemp tracks header progress, and clStrmNum counts payload bytes.
+        /// Byte-at-a-time receive state machine. nRxType holds the reply-type byte and selects
+        /// the payload layout; nRxHeaderPos tracks header progress, and nRxPayloadCount counts payload bytes.
         /// Each case collects its payload, then checks the checksum on the next byte.
         /// </summary>
         private void serial_Rx_Process(Byte streamReceive)
         {
-            byte tmp;
-
             // A zero tick counter means the inter-byte timeout expired, so any partial frame is
             // dropped and parsing restarts at the header.
             if (m_CommCallTickOver == 0)
             {
-                this.callSend = callTemp = 0;
+                this.nRxType = nRxHeaderPos = 0;
             }
 
             // Every received byte re-arms the timeout, so a frame only resynchronises after a
             // 150-tick gap in the byte stream.
             m_CommCallTickOver = 150;
 
-            switch (callSend)
+            switch (nRxType)
             {
                 case 0:
 
-                    // Header is 0xFF 0xFF, then an ID byte, then a length byte. The ID seeds the
+                    // Header is 0xFF 0xFF, then an ID byte, then a reply-type byte. The ID seeds the
                     // running checksum; the signature bytes are not summed.
-                    switch (callTemp)
+                    switch (nRxHeaderPos)
                     {
                         //------------------- signature (0xff) ---------------------
 
-                        case 0: if (streamReceive == 0xff) { callTemp++; } break;
-                        // A non-0xFF byte here leaves callTemp unchanged, so the parser keeps
+                        case 0: if (streamReceive == 0xff) { nRxHeaderPos++; } break;
+                        // A non-0xFF byte here leaves nRxHeaderPos unchanged, so the parser keeps
                         // waiting at the same header position and does not restart from the first
                         // 0xFF.
-                        case 1: if (streamReceive == 0xff) { callTemp++; } break;
+                        case 1: if (streamReceive == 0xff) { nRxHeaderPos++; } break;
 
                         //------------------------- ID -----------------------------
 
-                        case 2: CKS = tmp = streamReceive; nRxID = tmp; callTemp++; break;
+                        case 2: CKS = nRxID = streamReceive; nRxHeaderPos++; break;
 
-                        //------------------------- len ----------------------------
+                        //------------------------- type ---------------------------
 
-                        case 3: callSend = streamReceive; CKS += streamReceive; callTemp = clStrmNum = 0; break;
+                        case 3: nRxType = streamReceive; CKS += streamReceive; nRxHeaderPos = nRxPayloadCount = 0; break;
 
-                        // Unreachable in normal flow because case 3 resets callTemp to 0. Forcing
+                        // Unreachable in normal flow because case 3 resets nRxHeaderPos to 0. Forcing
                         // the tick counter to 0 makes the next byte restart the header.
                         default: m_CommCallTickOver = 0; break;
                     }
-                    // After the length byte, the next byte enters the payload case chosen by
-                    // callSend. The first payload byte, clStrm[0], is always treated as the echoed
+                    // After the reply-type byte, the next byte enters the payload case chosen by
+                    // nRxType. The first payload byte, rxPayload[0], is always treated as the echoed
                     // command index.
                     break;
 
                 //----------------------------------------------------------------- General command
 
-                case 1:
+                case (int)Constants.Feedback.RobotCommandAck:
                     // Payload is 1 byte, the command index. The byte after it is the checksum.
-                    if (clStrmNum < 1) {
+                    if (nRxPayloadCount < 1) {
 
-                        clStrm[clStrmNum] = streamReceive;
+                        rxPayload[nRxPayloadCount] = streamReceive;
 
                         CKS += streamReceive;
 
-                        clStrmNum++;
+                        nRxPayloadCount++;
                     }
                     else {
                         //----------------checksum
 
                         if (this.protocol_checksum(CKS) == streamReceive) {
 
-                            // clStrm[0] is used directly as an index into m_sndTgOn, so the robot
+                            // rxPayload[0] is used directly as an index into m_sndTgOn, so the robot
                             // must echo a command number within that array's bounds.
-                            m_sndTgOn[(int)clStrm[0]] = true;   // Tx complete check
+                            m_sndTgOn[rxPayload[0]] = true;   // Tx complete check
 
                             StatusFlags |= Constants.Flag.OnRobotCommandAck;
                         }
 
                         // Every branch ends by resetting all three counters, so a failed checksum
                         // simply discards the frame.
-                        callSend = callTemp = clStrmNum = 0;
+                        nRxType = nRxHeaderPos = nRxPayloadCount = 0;
                     }
                     break;
 
                 //----------------------------------------------------------------- ACT data
 
-                case 2:
+                case (int)Constants.Feedback.RobotCurrentStatus:
                     // Status payload is 12 bytes: command, voltage lo/hi, current and next motion,
                     // pitch/roll/yaw as sign-magnitude pairs, and function-enable byte.
-                    if (clStrmNum < 12) {
+                    if (nRxPayloadCount < 12) {
 
-                        clStrm[clStrmNum] = streamReceive;
+                        rxPayload[nRxPayloadCount] = streamReceive;
 
                         CKS += streamReceive;
 
-                        clStrmNum++;
+                        nRxPayloadCount++;
                     }
                     else {
                         //----------------checksum
 
                         if (this.protocol_checksum(CKS) == streamReceive) {
 
-                            m_sndTgOn[(int)clStrm[0]] = true;   // Tx complete check
+                            m_sndTgOn[rxPayload[0]] = true;   // Tx complete check
 
                             this.m_Robot.nRobotID = nRxID;
 
                             // Only 12 bits of voltage are kept. For example, bytes 0x34,0x12 give
                             // 0x1234 & 0x0fff = 0x234 = 564.
-                            this.conInputVoltage = ((byte)clStrm[1] + ((byte)clStrm[2] << 8)) & 0x0fff;
+                            this.conInputVoltage = (rxPayload[1] + (rxPayload[2] << 8)) & 0x0fff;
 
-                            this.conCurMotion = (byte)clStrm[3];
-                            this.conNextMotion = (byte)clStrm[4];
+                            this.conCurMotion = rxPayload[3];
+                            this.conNextMotion = rxPayload[4];
 
-                            this.conAngPitch = (int)int16Bytes((byte)clStrm[5], (byte)clStrm[6]);
-                            this.conAngRoll = int16Bytes((byte)clStrm[7], (byte)clStrm[8]);
-                            this.conAngYaw = int16Bytes((byte)clStrm[9], (byte)clStrm[10]);
+                            this.conAngPitch = int16Bytes(rxPayload[5], rxPayload[6]);
+                            this.conAngRoll = int16Bytes(rxPayload[7], rxPayload[8]);
+                            this.conAngYaw = int16Bytes(rxPayload[9], rxPayload[10]);
 
-                            this.conFunctionEnableByte = (byte)clStrm[11];
+                            this.conFunctionEnableByte = rxPayload[11];
 
                             // The raw voltage is mapped to a remaining-power value, pushed into
                             // the low-pass filter, and the filtered output is what gets displayed.
@@ -134,32 +132,32 @@ namespace HumanoidTeachingProgram
 
                             // Reloads the no-response watchdog. Only a valid status frame (this
                             // case) does so.
-                            m_nTickFeedbackRx_NoResponse = 300;
+                            m_nTickFeedbackRx_NoResponse = Constants.nRetryFeedbackRx_NoResponse;
                         }
 
-                        callSend = callTemp = clStrmNum = 0;
+                        nRxType = nRxHeaderPos = nRxPayloadCount = 0;
                     }
                     break;
 
                 //----------------------------------------------------------------- EMR data
 
-                case 3:
+                case (int)Constants.Feedback.RobotZeroPosition:
                     // Zero-position payload is 51 bytes. Byte 0 is the command, bytes 1–2 are not
                     // read, and then there are 24 lo/hi pairs starting at index 3.
-                    if (clStrmNum < 51) {
+                    if (nRxPayloadCount < 51) {
 
-                        clStrm[clStrmNum] = streamReceive;
+                        rxPayload[nRxPayloadCount] = streamReceive;
 
                         CKS += streamReceive;
 
-                        clStrmNum++;
+                        nRxPayloadCount++;
                     }
                     else {
                         //----------------checksum
 
                         if (this.protocol_checksum(CKS) == streamReceive) {
 
-                            m_sndTgOn[(int)clStrm[0]] = true;   // Tx complete check
+                            m_sndTgOn[rxPayload[0]] = true;   // Tx complete check
 
                             this.m_Robot.nRobotID = nRxID;
 
@@ -167,8 +165,8 @@ namespace HumanoidTeachingProgram
 
                                 // Actuator i uses bytes 3+2i and 4+2i. For example, i=23 reads
                                 // indices 49 and 50, the last payload byte.
-                                byte LB_Pos = (byte)clStrm[3 + (i << 1)];
-                                byte HB_Pos_Flag = (byte)clStrm[4 + (i << 1)];
+                                byte LB_Pos = rxPayload[3 + (i << 1)];
+                                byte HB_Pos_Flag = rxPayload[4 + (i << 1)];
 
                                 // Flag bits are active-low: a clear bit 7 means direction true,
                                 // and a clear bit 6 means activation true.
@@ -182,45 +180,45 @@ namespace HumanoidTeachingProgram
                             StatusFlags |= Constants.Flag.OnRobotZeroPosition;
                         }
 
-                        callSend = callTemp = clStrmNum = 0;
+                        nRxType = nRxHeaderPos = nRxPayloadCount = 0;
                     }
                     break;
 
                 //----------------------------------------------------------------- Basic data
 
-                case 4:
+                case (int)Constants.Feedback.RobotBasicSetting:
                     // Settings payload is 12 bytes. Indices 1–9 map one-to-one to robot settings,
                     // index 10 carries the function-enable bits, and index 11 is not read.
-                    if (clStrmNum < 12) {
+                    if (nRxPayloadCount < 12) {
 
-                        clStrm[clStrmNum] = streamReceive;
+                        rxPayload[nRxPayloadCount] = streamReceive;
 
                         CKS += streamReceive;
 
-                        clStrmNum++;
+                        nRxPayloadCount++;
                     }
                     else {
                         //----------------checksum
 
                         if (this.protocol_checksum(CKS) == streamReceive) {
 
-                            m_sndTgOn[(int)clStrm[0]] = true;   // Tx complete check
+                            m_sndTgOn[rxPayload[0]] = true;   // Tx complete check
 
                             this.m_Robot.nRobotID = nRxID;
 
-                            this.m_Robot.nBatteryFullVoltage = clStrm[1];
-                            this.m_Robot.nBatteryLowWarningVoltage = clStrm[2];
-                            this.m_Robot.nMotionSpeedRate = clStrm[3];
-                            this.m_Robot.nBalance_PID_Kp = clStrm[4];
-                            this.m_Robot.nBalance_PID_Ki = clStrm[5];
-                            this.m_Robot.nBalance_PID_Kd = clStrm[6];
-                            this.m_Robot.nAutoRecovery_TriggerAngle = clStrm[7];
-                            this.m_Robot.nAutoRecovery_FrontDownMotion = clStrm[8];
-                            this.m_Robot.nAutoRecovery_RearDownMotion = clStrm[9];
+                            this.m_Robot.nBatteryFullVoltage = rxPayload[1];
+                            this.m_Robot.nBatteryLowWarningVoltage = rxPayload[2];
+                            this.m_Robot.nMotionSpeedRate = rxPayload[3];
+                            this.m_Robot.nBalance_PID_Kp = rxPayload[4];
+                            this.m_Robot.nBalance_PID_Ki = rxPayload[5];
+                            this.m_Robot.nBalance_PID_Kd = rxPayload[6];
+                            this.m_Robot.nAutoRecovery_TriggerAngle = rxPayload[7];
+                            this.m_Robot.nAutoRecovery_FrontDownMotion = rxPayload[8];
+                            this.m_Robot.nAutoRecovery_RearDownMotion = rxPayload[9];
 
                             // Bit 0 of byte 10 drives BalanceControl. It is both set and cleared
                             // so the local flag mirrors the robot exactly.
-                            if ((clStrm[10] & (1 << 0)) != 0)
+                            if ((rxPayload[10] & (1 << 0)) != 0)
                             {
                                 this.m_Robot.FunctionEnable |= RobotData.FunctionEnableByte.BalanceControl;
                             }
@@ -230,7 +228,7 @@ namespace HumanoidTeachingProgram
                             }
 
                             // Bit 1 of byte 10 drives AutoRecovery, mirrored the same way.
-                            if ((clStrm[10] & (1 << 1)) != 0)
+                            if ((rxPayload[10] & (1 << 1)) != 0)
                             {
                                 this.m_Robot.FunctionEnable |= RobotData.FunctionEnableByte.AutoRecovery;
                             }
@@ -242,36 +240,36 @@ namespace HumanoidTeachingProgram
                             StatusFlags |= Constants.Flag.OnRobotBasicSetting;
                         }
 
-                        callSend = callTemp = clStrmNum = 0;
+                        nRxType = nRxHeaderPos = nRxPayloadCount = 0;
                     }
                     break;
 
                 //----------------------------------------------------------------- Basic pose
 
-                case 5:
+                case (int)Constants.Feedback.RobotBasicPose:
                     // Basic-pose payload uses the same 51-byte layout as zero positions, but
                     // decodes each pair as a sign-magnitude 16-bit value.
-                    if (clStrmNum < 51) {
+                    if (nRxPayloadCount < 51) {
 
-                        clStrm[clStrmNum] = streamReceive;
+                        rxPayload[nRxPayloadCount] = streamReceive;
 
                         CKS += streamReceive;
 
-                        clStrmNum++;
+                        nRxPayloadCount++;
                     }
                     else {
                         //----------------checksum
 
                         if (this.protocol_checksum(CKS) == streamReceive) {
 
-                            m_sndTgOn[(int)clStrm[0]] = true;   // Tx complete check
+                            m_sndTgOn[rxPayload[0]] = true;   // Tx complete check
 
                             this.m_Robot.nRobotID = nRxID;
 
                             for (byte i = 0; i < 24; i++) {
 
-                                byte LB_Pos = (byte)clStrm[3 + (i << 1)];
-                                byte HB_Pos_Flag = (byte)clStrm[4 + (i << 1)];
+                                byte LB_Pos = rxPayload[3 + (i << 1)];
+                                byte HB_Pos_Flag = rxPayload[4 + (i << 1)];
 
                                 this.m_Robot.nActuator_BasicPosePosition[i] = int16Bytes(LB_Pos, HB_Pos_Flag);
                             }
@@ -279,49 +277,49 @@ namespace HumanoidTeachingProgram
                             StatusFlags |= Constants.Flag.OnRobotBasicPose;
                         }
 
-                        callSend = callTemp = clStrmNum = 0;
+                        nRxType = nRxHeaderPos = nRxPayloadCount = 0;
                     }
                     break;
 
                 //----------------------------------------------------------------- Actuator real-time position
 
-                case 6:
+                case (int)Constants.Feedback.RobotCurrentPose:
                     // Live-position payload is 53 bytes. Bytes 1–3 are the capture masks, byte 4
                     // is not read, and the 24 pairs start at index 5.
-                    if (clStrmNum < 53) {
+                    if (nRxPayloadCount < 53) {
 
-                        clStrm[clStrmNum] = streamReceive;
+                        rxPayload[nRxPayloadCount] = streamReceive;
 
                         CKS += streamReceive;
 
-                        clStrmNum++;
+                        nRxPayloadCount++;
                     }
                     else {
                         //----------------checksum
 
                         if (this.protocol_checksum(CKS) == streamReceive) {
 
-                            m_sndTgOn[(int)clStrm[0]] = true;   // Tx complete check
+                            m_sndTgOn[rxPayload[0]] = true;   // Tx complete check
 
                             this.m_Robot.nRobotID = nRxID;
 
-                            byte[] nActStepMove = new byte[3];
+                            byte[] nCapEnRx = new byte[3];
 
-                            nActStepMove[0] = (byte)clStrm[1];
-                            nActStepMove[1] = (byte)clStrm[2];
-                            nActStepMove[2] = (byte)clStrm[3];
+                            nCapEnRx[0] = rxPayload[1];
+                            nCapEnRx[1] = rxPayload[2];
+                            nCapEnRx[2] = rxPayload[3];
 
                             for (byte i = 0; i < 24; i++)
                             {
-                                byte LB_Pos = (byte)clStrm[5 + (i << 1)];
-                                byte HB_Pos_Flag = (byte)clStrm[6 + (i << 1)];
+                                byte LB_Pos = rxPayload[5 + (i << 1)];
+                                byte HB_Pos_Flag = rxPayload[6 + (i << 1)];
 
                                 this.m_nActuatorGetPosition[i] = int16Bytes(LB_Pos, HB_Pos_Flag);
 
                                 // Only actuators selected by the three mask bytes are copied into
                                 // the currently selected step. The others keep their edited values
                                 // while still updating the live readout.
-                                if (IsPoseCaptureEnable(i, nActStepMove[0], nActStepMove[1], nActStepMove[2]))
+                                if (IsPoseCaptureEnable(i, nCapEnRx[0], nCapEnRx[1], nCapEnRx[2]))
                                 {
                                     this.m_ActEct[actSel].Step[frameSel].nAxPosition[i] = m_nActuatorGetPosition[i];
                                 }
@@ -332,85 +330,85 @@ namespace HumanoidTeachingProgram
                             StatusFlags |= Constants.Flag.OnRobotCurrentPose;
                         }
 
-                        callSend = callTemp = clStrmNum = 0;
+                        nRxType = nRxHeaderPos = nRxPayloadCount = 0;
                     }
                     break;
 
                 //----------------------------------------------------------------- Communication ACT data
 
-                case 7:
+                case (int)Constants.Feedback.IronActionCommandAck:
                     // This payload is 10 bytes. Byte 1 is already a percentage, and byte 8 is not
                     // read.
-                    if (clStrmNum < 10) {
+                    if (nRxPayloadCount < 10) {
 
-                        clStrm[clStrmNum] = streamReceive;
+                        rxPayload[nRxPayloadCount] = streamReceive;
 
                         CKS += streamReceive;
 
-                        clStrmNum++;
+                        nRxPayloadCount++;
                     }
                     else {
                         //----------------checksum
 
                         if (this.protocol_checksum(CKS) == streamReceive) {
 
-                            m_sndTgOn[(int)clStrm[0]] = true;   // Tx complete check
+                            m_sndTgOn[rxPayload[0]] = true;   // Tx complete check
 
                             this.m_Robot.nRobotID = nRxID;
 
                             // Clamps to 100 before filtering, so an out-of-range report cannot
                             // push the filtered value above 100%.
-                            InputLPFPowRemaining((clStrm[1] <= 100) ? clStrm[1] : 100);
+                            InputLPFPowRemaining((rxPayload[1] <= 100) ? rxPayload[1] : 100);
 
                             conPowRemaining = OutputLPFPowRemaining();
 
-                            this.conAngPitch = (int)int16Bytes((byte)clStrm[2], (byte)clStrm[3]);
-                            this.conAngRoll = int16Bytes((byte)clStrm[4], (byte)clStrm[5]);
-                            this.conAngYaw = int16Bytes((byte)clStrm[6], (byte)clStrm[7]);
+                            this.conAngPitch = int16Bytes(rxPayload[2], rxPayload[3]);
+                            this.conAngRoll = int16Bytes(rxPayload[4], rxPayload[5]);
+                            this.conAngYaw = int16Bytes(rxPayload[6], rxPayload[7]);
 
-                            this.conFunctionEnableByte = (byte)clStrm[9];
+                            this.conFunctionEnableByte = rxPayload[9];
 
                             StatusFlags |= Constants.Flag.OnIronActionCommandAck;
                         }
 
-                        callSend = callTemp = clStrmNum = 0;
+                        nRxType = nRxHeaderPos = nRxPayloadCount = 0;
                     }
                     break;
 
                 //----------------------------------------------------------------- EMR current zero
 
-                case 8:
+                case (int)Constants.Feedback.RobotCurrentZero:
                     // Same 53-byte layout as the live-position case. Here the masked actuators
                     // have their zero position and flags overwritten.
-                    if (clStrmNum < 53) {
+                    if (nRxPayloadCount < 53) {
 
-                        clStrm[clStrmNum] = streamReceive;
+                        rxPayload[nRxPayloadCount] = streamReceive;
 
                         CKS += streamReceive;
 
-                        clStrmNum++;
+                        nRxPayloadCount++;
                     }
                     else {
                         //----------------checksum
 
                         if (this.protocol_checksum(CKS) == streamReceive) {
 
-                            m_sndTgOn[(int)clStrm[0]] = true;   // Tx complete check
+                            m_sndTgOn[rxPayload[0]] = true;   // Tx complete check
 
                             this.m_Robot.nRobotID = nRxID;
 
-                            byte[] nActStepMove = new byte[3];
+                            byte[] nCapEnRx = new byte[3];
 
-                            nActStepMove[0] = (byte)clStrm[1];
-                            nActStepMove[1] = (byte)clStrm[2];
-                            nActStepMove[2] = (byte)clStrm[3];
+                            nCapEnRx[0] = rxPayload[1];
+                            nCapEnRx[1] = rxPayload[2];
+                            nCapEnRx[2] = rxPayload[3];
 
                             for (byte i = 0; i < 24; i++) {
 
-                                byte LB_Pos = (byte)clStrm[5 + (i << 1)];
-                                byte HB_Pos_Flag = (byte)clStrm[6 + (i << 1)];
+                                byte LB_Pos = rxPayload[5 + (i << 1)];
+                                byte HB_Pos_Flag = rxPayload[6 + (i << 1)];
 
-                                if (IsPoseCaptureEnable(i, nActStepMove[0], nActStepMove[1], nActStepMove[2]))
+                                if (IsPoseCaptureEnable(i, nCapEnRx[0], nCapEnRx[1], nCapEnRx[2]))
                                 {
                                     this.m_Robot.bActuator_Direction[i] = ((HB_Pos_Flag & (1 << 7)) == 0) ? true : false;
                                     this.m_Robot.bActuator_Activation[i] = ((HB_Pos_Flag & (1 << 6)) == 0) ? true : false;
@@ -421,58 +419,58 @@ namespace HumanoidTeachingProgram
                             StatusFlags |= Constants.Flag.OnRobotCurrentZero;
                         }
 
-                        callSend = callTemp = clStrmNum = 0;
+                        nRxType = nRxHeaderPos = nRxPayloadCount = 0;
                     }
                     break;
 
                 //----------------------------------------------------------------- IRON-ACT property
 
-                case 0x78:
+                case (int)Constants.SendTag.RequestMotionProperty:
                     // Motion property payload is 72 bytes: 12 header bytes, then a 60-byte UTF-8
                     // name at index 12. Index 9 is not read.
-                    if (clStrmNum < 72) {
+                    if (nRxPayloadCount < 72) {
 
-                        clStrm[clStrmNum] = streamReceive;
+                        rxPayload[nRxPayloadCount] = streamReceive;
 
                         CKS += streamReceive;
 
-                        clStrmNum++;
+                        nRxPayloadCount++;
                     }
                     else {
                         //----------------checksum
 
                         if (this.protocol_checksum(CKS) == streamReceive) {
 
-                            m_sndTgOn[(int)clStrm[0]] = true;   // Tx complete check
+                            m_sndTgOn[rxPayload[0]] = true;   // Tx complete check
 
                             this.m_Robot.nRobotID = nRxID;
 
                             // The motion index comes from the robot. The try block swallows an
                             // out-of-range index, so such a frame is dropped without setting
                             // m_bOnMotionProperty.
-                            int imot = clStrm[1];
+                            int imot = rxPayload[1];
 
                             try {
 
-                                ironActRx[imot].nStepSize = clStrm[2];
-                                ironActRx[imot].nRepeat_StartStep = clStrm[3];
-                                ironActRx[imot].nRepeat_EndStep = clStrm[4];
-                                ironActRx[imot].nRepeat_AccelRate = clStrm[5];
-                                ironActRx[imot].nRepeat_AccelCount = clStrm[6];
-                                ironActRx[imot].nStiffness = clStrm[7];
-                                ironActRx[imot].nTorquePreset = clStrm[8];
-                                ironActRx[imot].nNextMotion = clStrm[10];
+                                ironActRx[imot].nStepSize = rxPayload[2];
+                                ironActRx[imot].nRepeat_StartStep = rxPayload[3];
+                                ironActRx[imot].nRepeat_EndStep = rxPayload[4];
+                                ironActRx[imot].nRepeat_AccelRate = rxPayload[5];
+                                ironActRx[imot].nRepeat_AccelCount = rxPayload[6];
+                                ironActRx[imot].nStiffness = rxPayload[7];
+                                ironActRx[imot].nTorquePreset = rxPayload[8];
+                                ironActRx[imot].nNextMotion = rxPayload[10];
                                 // Byte 11 bits 0–5 are active-high motion flags, in this order:
                                 // balance, auto recovery, first-step auto-calculate, repeat, lower
                                 // and upper pose conversion.
-                                ironActRx[imot].bBalanceControl = ((clStrm[11] & (1 << 0)) != 0) ? true : false;
-                                ironActRx[imot].bAutoRecovery = ((clStrm[11] & (1 << 1)) != 0) ? true : false;
-                                ironActRx[imot].bFirstStepAutoCalculate = ((clStrm[11] & (1 << 2)) != 0) ? true : false;
-                                ironActRx[imot].bRepeatEnable = ((clStrm[11] & (1 << 3)) != 0) ? true : false;
-                                ironActRx[imot].bRepeat_LowerPoseConversion = ((clStrm[11] & (1 << 4)) != 0) ? true : false;
-                                ironActRx[imot].bRepeat_UpperPoseConversion = ((clStrm[11] & (1 << 5)) != 0) ? true : false;
+                                ironActRx[imot].bBalanceControl = (rxPayload[11] & (1 << 0)) != 0;
+                                ironActRx[imot].bAutoRecovery = (rxPayload[11] & (1 << 1)) != 0;
+                                ironActRx[imot].bFirstStepAutoCalculate = (rxPayload[11] & (1 << 2)) != 0;
+                                ironActRx[imot].bRepeatEnable = (rxPayload[11] & (1 << 3)) != 0;
+                                ironActRx[imot].bRepeat_LowerPoseConversion = (rxPayload[11] & (1 << 4)) != 0;
+                                ironActRx[imot].bRepeat_UpperPoseConversion = (rxPayload[11] & (1 << 5)) != 0;
 
-                                m_MotionNameRx[imot] = Encoding.UTF8.GetString(clStrm, 12, 60);
+                                m_MotionNameRx[imot] = Encoding.UTF8.GetString(rxPayload, 12, 60);
 
                                 // The name field is fixed width and NUL-padded. Padding and
                                 // surrounding spaces are removed so short names compare cleanly.
@@ -485,58 +483,58 @@ namespace HumanoidTeachingProgram
                             }
                         }
 
-                        callSend = callTemp = clStrmNum = 0;
+                        nRxType = nRxHeaderPos = nRxPayloadCount = 0;
                     }
                     break;
 
                 //----------------------------------------------------------------- IRON-ACT step
 
-                case 0x79:
+                case (int)Constants.SendTag.RequestMotionStep:
                     // Step payload is 61 bytes: motion, step, times, four media bytes, pitch/roll,
                     // and then 24 position pairs from index 13.
-                    if (clStrmNum < 61) {
+                    if (nRxPayloadCount < 61) {
 
-                        clStrm[clStrmNum] = streamReceive;
+                        rxPayload[nRxPayloadCount] = streamReceive;
 
                         CKS += streamReceive;
 
-                        clStrmNum++;
+                        nRxPayloadCount++;
                     } else {
                         //----------------checksum
 
                         if (this.protocol_checksum(CKS) == streamReceive) {
 
-                            m_sndTgOn[(int)clStrm[0]] = true;   // Tx complete check
+                            m_sndTgOn[rxPayload[0]] = true;   // Tx complete check
 
                             this.m_Robot.nRobotID = nRxID;
 
-                            int imot = clStrm[1];
-                            int istep = clStrm[2];
+                            int imot = rxPayload[1];
+                            int istep = rxPayload[2];
 
                             try {
 
-                                ironActRx[imot].Step[istep].fMoveTime = clStrm[3];
-                                ironActRx[imot].Step[istep].fStopTime = clStrm[4];
+                                ironActRx[imot].Step[istep].fMoveTime = rxPayload[3];
+                                ironActRx[imot].Step[istep].fStopTime = rxPayload[4];
 
                                 // Each media byte holds a 7-bit id (0–127) plus an enable flag in
                                 // bit 7. For example, 0x85 means id 5, enabled.
-                                ironActRx[imot].Step[istep].nImage = clStrm[5] & ((1 << 7) - 1);
-                                ironActRx[imot].Step[istep].nSound = clStrm[6] & ((1 << 7) - 1);
-                                ironActRx[imot].Step[istep].nLED = clStrm[7] & ((1 << 7) - 1);
-                                ironActRx[imot].Step[istep].nPiezo = clStrm[8] & ((1 << 7) - 1);
+                                ironActRx[imot].Step[istep].nImage = rxPayload[5] & ((1 << 7) - 1);
+                                ironActRx[imot].Step[istep].nSound = rxPayload[6] & ((1 << 7) - 1);
+                                ironActRx[imot].Step[istep].nLED = rxPayload[7] & ((1 << 7) - 1);
+                                ironActRx[imot].Step[istep].nPiezo = rxPayload[8] & ((1 << 7) - 1);
 
-                                ironActRx[imot].Step[istep].bEnableImage = ((clStrm[5] & (1 << 7)) != 0) ? true : false;
-                                ironActRx[imot].Step[istep].bEnableSound = ((clStrm[6] & (1 << 7)) != 0) ? true : false;
-                                ironActRx[imot].Step[istep].bEnableLED = ((clStrm[7] & (1 << 7)) != 0) ? true : false;
-                                ironActRx[imot].Step[istep].bEnablePiezo = ((clStrm[8] & (1 << 7)) != 0) ? true : false;
+                                ironActRx[imot].Step[istep].bEnableImage = (rxPayload[5] & (1 << 7)) != 0;
+                                ironActRx[imot].Step[istep].bEnableSound = (rxPayload[6] & (1 << 7)) != 0;
+                                ironActRx[imot].Step[istep].bEnableLED = (rxPayload[7] & (1 << 7)) != 0;
+                                ironActRx[imot].Step[istep].bEnablePiezo = (rxPayload[8] & (1 << 7)) != 0;
 
-                                ironActRx[imot].Step[istep].nRefAngle_Pitch = int16Bytes(clStrm[9], clStrm[10]);
-                                ironActRx[imot].Step[istep].nRefAngle_Roll = int16Bytes(clStrm[11], clStrm[12]);
+                                ironActRx[imot].Step[istep].nRefAngle_Pitch = int16Bytes(rxPayload[9], rxPayload[10]);
+                                ironActRx[imot].Step[istep].nRefAngle_Roll = int16Bytes(rxPayload[11], rxPayload[12]);
 
                                 for (byte i = 0; i < 24; i++) {
 
-                                    byte LB_Pos = (byte)clStrm[13 + (i << 1)];
-                                    byte HB_Pos_Flag = (byte)clStrm[14 + (i << 1)];
+                                    byte LB_Pos = rxPayload[13 + (i << 1)];
+                                    byte HB_Pos_Flag = rxPayload[14 + (i << 1)];
 
                                     // Bits 6 and 5 of the high byte are torque and move flags, so
                                     // they are masked out before decoding. Bit 7 stays as the
@@ -554,84 +552,84 @@ namespace HumanoidTeachingProgram
                             }
                         }
 
-                        callSend = callTemp = clStrmNum = 0;
+                        nRxType = nRxHeaderPos = nRxPayloadCount = 0;
                     }
                     break;
 
                 //----------------------------------------------------------------- IR-remote-code capture
 
-                case 0x83:
+                case (int)Constants.SendTag.RequestIrRemoteCodeTable:
                     // IR payload is 13 bytes: a 4-byte little-endian code at indices 2–5, the
                     // motion at index 6, and a 5-byte UTF-8 name at indices 8–12.
-                    if (clStrmNum < 13) {
+                    if (nRxPayloadCount < 13) {
 
-                        clStrm[clStrmNum] = streamReceive;
+                        rxPayload[nRxPayloadCount] = streamReceive;
 
                         CKS += streamReceive;
 
-                        clStrmNum++;
+                        nRxPayloadCount++;
                     }
                     else {
                         //----------------checksum
 
                         if (this.protocol_checksum(CKS) == streamReceive) {
 
-                            int imot = clStrm[1];
+                            int imot = rxPayload[1];
 
-                            m_sndTgOn[(int)clStrm[0]] = true;   // Tx complete check
+                            m_sndTgOn[rxPayload[0]] = true;   // Tx complete check
 
                             this.m_Robot.nRobotID = nRxID;
 
-                            this.irRemoteCode = uint32Bytes(clStrm[2], clStrm[3], clStrm[4], clStrm[5]);
-                            this.irRemoteMotion = clStrm[6];
+                            this.irRemoteCode = uint32Bytes(rxPayload[2], rxPayload[3], rxPayload[4], rxPayload[5]);
+                            this.irRemoteMotion = rxPayload[6];
 
-                            irRemoteCodeNameStr = Encoding.UTF8.GetString(clStrm, 8, 5);
+                            irRemoteCodeNameStr = Encoding.UTF8.GetString(rxPayload, 8, 5);
 
                             IrRemoteReceivedFlag = true;
                         }
 
-                        callSend = callTemp = clStrmNum = 0;
+                        nRxType = nRxHeaderPos = nRxPayloadCount = 0;
                     }
                     break;
 
                 //----------------------------------------------------------------- FW_Version_Code
 
-                case 0x85:
+                case (int)Constants.SendTag.RequestFeedbackControllerInfo:
                     // Version payload is 3 bytes, carrying one character per frame. Byte 1 is the
                     // character's position in FwVersion.
-                    if (clStrmNum < 3) {
+                    if (nRxPayloadCount < 3) {
 
-                        clStrm[clStrmNum] = streamReceive;
+                        rxPayload[nRxPayloadCount] = streamReceive;
 
                         CKS += streamReceive;
 
-                        clStrmNum++;
+                        nRxPayloadCount++;
                     }
                     else {
                         //----------------checksum
 
                         if (this.protocol_checksum(CKS) == streamReceive)
                         {
-                            int ch = clStrm[1];
+                            int ch = rxPayload[1];
 
-                            m_sndTgOn[(int)clStrm[0]] = true;   // Tx complete check
+                            m_sndTgOn[rxPayload[0]] = true;   // Tx complete check
 
                             this.m_Robot.nRobotID = nRxID;
 
                             // ch comes from the robot unchecked, so it must fall within
                             // FwVersion's length.
-                            FwVersion[ch] = (char)clStrm[2];
+                            FwVersion[ch] = (char)rxPayload[2];
 
                             FwVersionReceivedFlag = true;
                         }
 
-                        callSend = callTemp = clStrmNum = 0;
+                        nRxType = nRxHeaderPos = nRxPayloadCount = 0;
                     }
                     break;
 
-                // An unknown length byte discards the frame and resumes searching for the header.
+                // An unknown reply type discards the frame and resumes searching for the header.
                 default:
-                    callSend = callTemp = clStrmNum = 0;
+                    nRxType = nRxHeaderPos = nRxPayloadCount = 0;
                     break;
             }
         }
@@ -696,11 +694,11 @@ namespace HumanoidTeachingProgram
             return nTemp;
         }
 
-        public void TxIntReg(string strReg, int clStrm)
+        public void TxIntReg(string strReg, int nData)
         {
             Microsoft.Win32.RegistryKey cur_usr = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\IronBoy Total Manager");
 
-            cur_usr.SetValue(strReg, clStrm, Microsoft.Win32.RegistryValueKind.DWord);
+            cur_usr.SetValue(strReg, nData, Microsoft.Win32.RegistryValueKind.DWord);
             cur_usr.Close();
         }
 
@@ -725,23 +723,23 @@ namespace HumanoidTeachingProgram
         {
             // Inverse of PositionAimBytes. Only the lowest bit of the magnitude's high part is
             // kept, so magnitudes above 511 wrap.
-            byte temp8 = (byte)((Pval < 0) ? (-Pval >> 8) : (Pval >> 8));
+            byte nHigh = (byte)((Pval < 0) ? (-Pval >> 8) : (Pval >> 8));
 
-            temp8 &= (byte)((1 << 1) - 1);
+            nHigh &= (1 << 1) - 1;
 
             if (Pval >= 0) {
                 // Sign-magnitude convention: bit 7 set means non-negative, so zero is encoded with
                 // the sign bit set.
-                temp8 |= (1 << 7);
+                nHigh |= (1 << 7);
             }
             if (bTorque) {
-                temp8 |= (1 << 6);
+                nHigh |= (1 << 6);
             }
             if (bMove) {
-                temp8 |= (1 << 5);
+                nHigh |= (1 << 5);
             }
 
-            return temp8;
+            return nHigh;
         }
 
         public byte LB_Aim(int Pval)
@@ -824,7 +822,7 @@ namespace HumanoidTeachingProgram
 
         public byte protocol_checksum(byte sum)
         {
-            // The protocol checksum is the byte sum of ID, length and payload plus 15, wrapping
+            // The protocol checksum is the byte sum of ID, reply type and payload plus 15, wrapping
             // modulo 256.
             return (byte)(sum + 15);
         }
@@ -850,11 +848,11 @@ namespace HumanoidTeachingProgram
 
             // Motions 100–199 are shown in the second grid at row mot−100. Lower numbers map to
             // the first grid directly.
-            if (mot >= 100) {
+            if (mot >= Constants.nIronLibActBase) {
 
                 UpdateFileMotionGridView_FMLtn(true);
 
-                dataGridView_FMLtn.CurrentCell = dataGridView_FMLtn.Rows[mot - 100].Cells[0]; // [mot][column]
+                dataGridView_FMLtn.CurrentCell = dataGridView_FMLtn.Rows[mot - Constants.nIronLibActBase].Cells[0]; // [mot][column]
                 dataGridView_FMLtn.CurrentRow.Selected = true;
 
                 actSel = mot;
@@ -984,7 +982,7 @@ namespace HumanoidTeachingProgram
                     row.HeaderCell.Style = style;
 
                     // The first 22 rows (motions 100–121) use a distinct colour pair.
-                    if (row.Index < 22) {
+                    if (row.Index < Constants.nIronLibActPerfectMax) {
 
                         row.DefaultCellStyle.BackColor = (this.m_ActEct[row.Index + 100].nStepSize > 0) ? System.Drawing.Color.LightPink : System.Drawing.Color.SlateGray;
                     }
@@ -999,7 +997,7 @@ namespace HumanoidTeachingProgram
 
                 foreach (System.Windows.Forms.DataGridViewRow row in dataGridView_FMLtn.Rows)
                 {
-                    if (row.Index < 22) {
+                    if (row.Index < Constants.nIronLibActPerfectMax) {
 
                         row.DefaultCellStyle.BackColor = (this.m_ActEct[row.Index + 100].nStepSize > 0) ? System.Drawing.Color.LightPink : System.Drawing.Color.SlateGray;
                     } else {

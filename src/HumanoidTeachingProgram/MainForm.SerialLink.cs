@@ -8,8 +8,6 @@ namespace HumanoidTeachingProgram
     {
         private void InitializeClrPlt()
         {
-            #region Color Init
-
             ClrPlt[0] = System.Drawing.Color.FromArgb(139, 146, 150);
             ClrPlt[1] = System.Drawing.Color.FromArgb(5, 50, 253);
             ClrPlt[2] = System.Drawing.Color.FromArgb(3, 39, 208);
@@ -77,8 +75,6 @@ namespace HumanoidTeachingProgram
             ClrPlt[61] = System.Drawing.Color.FromArgb(214, 207, 207);
             ClrPlt[62] = System.Drawing.Color.FromArgb(0, 0, 0);
             ClrPlt[63] = System.Drawing.Color.FromArgb(0, 0, 0);
-
-            #endregion
         }
 
         public bool IsPoseCaptureEnable(int nID)
@@ -268,7 +264,7 @@ namespace HumanoidTeachingProgram
                 }
                 else if (selectablePictureBox_LegFront_L.Focused && m_enableMsClkMvActuatorPositionChange)
                 {
-                    double dfOffset = (double)0.185f * DragDropOffset.Y;
+                    double dfOffset = Constants.fGain_MouseMoveToIKChange * DragDropOffset.Y;
                     System.Windows.Forms.Cursor.Current = Cursors.SizeNS;
 
                     if (EmergeIK_XYZOffset(0, +dfOffset, 0, 0))
@@ -280,7 +276,7 @@ namespace HumanoidTeachingProgram
                 }
                 else if (selectablePictureBox_LegSide_L.Focused && m_enableMsClkMvActuatorPositionChange)
                 {
-                    double dfOffset = (double)0.185f * DragDropOffset.X;
+                    double dfOffset = Constants.fGain_MouseMoveToIKChange * DragDropOffset.X;
                     System.Windows.Forms.Cursor.Current = Cursors.SizeWE;
 
                     if (EmergeIK_XYZOffset(0, 0, dfOffset, 0))
@@ -292,7 +288,7 @@ namespace HumanoidTeachingProgram
                 }
                 else if (selectablePictureBox_LegUp_L.Focused && m_enableMsClkMvActuatorPositionChange)
                 {
-                    double dfOffset = (double)0.185f * -DragDropOffset.Y;
+                    double dfOffset = Constants.fGain_MouseMoveToIKChange * -DragDropOffset.Y;
                     System.Windows.Forms.Cursor.Current = Cursors.SizeNS;
 
                     if (EmergeIK_XYZOffset(0, 0, 0, dfOffset))
@@ -304,7 +300,7 @@ namespace HumanoidTeachingProgram
                 }
                 else if (selectablePictureBox_LegFront_R.Focused && m_enableMsClkMvActuatorPositionChange)
                 {
-                    double dfOffset = (double)0.185f * DragDropOffset.Y;
+                    double dfOffset = Constants.fGain_MouseMoveToIKChange * DragDropOffset.Y;
                     System.Windows.Forms.Cursor.Current = Cursors.SizeNS;
 
                     if (EmergeIK_XYZOffset(1, +dfOffset, 0, 0))
@@ -316,7 +312,7 @@ namespace HumanoidTeachingProgram
                 }
                 else if (selectablePictureBox_LegSide_R.Focused && m_enableMsClkMvActuatorPositionChange)
                 {
-                    double dfOffset = (double)0.185f * -DragDropOffset.X;
+                    double dfOffset = Constants.fGain_MouseMoveToIKChange * -DragDropOffset.X;
                     System.Windows.Forms.Cursor.Current = Cursors.SizeWE;
 
                     if (EmergeIK_XYZOffset(1, 0, dfOffset, 0))
@@ -328,7 +324,7 @@ namespace HumanoidTeachingProgram
                 }
                 else if (selectablePictureBox_LegUp_R.Focused && m_enableMsClkMvActuatorPositionChange)
                 {
-                    double dfOffset = (double)0.185f * -DragDropOffset.Y;
+                    double dfOffset = Constants.fGain_MouseMoveToIKChange * -DragDropOffset.Y;
                     System.Windows.Forms.Cursor.Current = Cursors.SizeNS;
 
                     if (EmergeIK_XYZOffset(1, 0, 0, dfOffset))
@@ -434,7 +430,7 @@ namespace HumanoidTeachingProgram
         private void HIOpenSuccessInitialize()
         {
             m_bCOMUserOpened = true;
-            m_nTickFeedbackRx_NoResponse = 300;
+            m_nTickFeedbackRx_NoResponse = Constants.nRetryFeedbackRx_NoResponse;
 
             toolStripButtonSerialOpen.Enabled = false;
             toolStripButtonSerialClose.Enabled = true;
@@ -461,7 +457,7 @@ namespace HumanoidTeachingProgram
             m_bPortOpen_FeedbackRequestRobotBasicSetting = true;
             m_bPortOpen_FeedbackRequestRobotBasicPose = true;
 
-            // Grasp to Form Robot Basic Functions
+            // Robot basic functions to send
             m_Robot.RTS_Tx_FunctionEnable &= ~(RobotData.FunctionEnableByte.BodyIMUYaw);
             m_Robot.RTS_Tx_FunctionEnable &= ~(RobotData.FunctionEnableByte.BodyIMUPitchRoll);
             m_Robot.RTS_Tx_FunctionEnable |= (RobotData.FunctionEnableByte.TotalTorque);
@@ -469,7 +465,7 @@ namespace HumanoidTeachingProgram
             // Open RS
             StartRobotRealTimeSetting();
 
-            // REinitialize
+            // Reinitialize
             InitializeLowPassFilterPowRemaining();
 
             StartRCSR();
@@ -493,7 +489,7 @@ namespace HumanoidTeachingProgram
             // Disable Pose Capture
             EnCP(0, 0, 0);
 
-            // Grasp to Form Robot Basic Functions
+            // Robot basic functions to send
             m_Robot.RTS_Tx_FunctionEnable &= ~(RobotData.FunctionEnableByte.BodyIMUYaw);
             m_Robot.RTS_Tx_FunctionEnable &= ~(RobotData.FunctionEnableByte.BodyIMUPitchRoll);
             m_Robot.RTS_Tx_FunctionEnable |= (RobotData.FunctionEnableByte.TotalTorque);
@@ -582,14 +578,14 @@ namespace HumanoidTeachingProgram
 
                     try
                     {
-                        Delay(25);
+                        Delay(Constants.nLatencySerialPortOpenClose);
                         HI.Open();
                     }
                     catch (Exception)
                     {
                         continue;
                     }
-                    Delay(25);
+                    Delay(Constants.nLatencySerialPortOpenClose);
                     HI.Close();
                     ListOfPortsOpened[kidx] = true;
                     nListOfPortsOpened++;

@@ -44,8 +44,8 @@ namespace HumanoidTeachingProgram
         // Receive parser (serial_Rx_Process).
         private byte CKS;
         private byte nRxID;
-        private int callSend, callTemp, clStrmNum;
-        private byte[] clStrm = new byte[80];
+        private int nRxType, nRxHeaderPos, nRxPayloadCount;
+        private byte[] rxPayload = new byte[80];
 
         // Robot status.
         public int conAngPitch, conAngRoll, conAngYaw;

@@ -7,8 +7,6 @@ namespace HumanoidTeachingProgram
 {
     public partial class MainForm : Form
     {
-        #region Methods
-
         private void button_UpLoad_Click( object sender, EventArgs e )
         {
             // Uploading needs the serial link, so a closed port ends the click with a message and
@@ -85,9 +83,6 @@ namespace HumanoidTeachingProgram
             Form_QuickStart _Form_QuickStart = new Form_QuickStart();
             _Form_QuickStart.Show();
         }
-
-
-        #endregion Methods
 
         private void checkTotalTorque_CheckedChanged(object sender, EventArgs e)
         {

@@ -189,21 +189,21 @@ namespace HumanoidTeachingProgram
 
             // The old move time is captured before the change because the stop-time ratio below
             // depends on both the old and the new value.
-            double afMoveTime = m_ActEct[actSel].Step[stp].fMoveTime;
-            double bfMoveTime;
+            double fOldMoveTime = m_ActEct[actSel].Step[stp].fMoveTime;
+            double fNewTime;
 
             // 모션 시간의 증감을 수행.
-            bfMoveTime = m_ActEct[actSel].Step[stp].fMoveTime + fOffset_MtnTm;
+            fNewTime = m_ActEct[actSel].Step[stp].fMoveTime + fOffset_MtnTm;
             // The move time is kept between 1 and 255, so repeated speed-ups can never drive a
-            // step to zero or below. This floor of 1 also keeps afMoveTime non-zero the next time
+            // step to zero or below. This floor of 1 also keeps fOldMoveTime non-zero the next time
             // this step is scaled.
-            m_ActEct[actSel].Step[stp].fMoveTime = bfMoveTime < 1 ? 1 : bfMoveTime > 255 ? 255 : bfMoveTime;
+            m_ActEct[actSel].Step[stp].fMoveTime = fNewTime < 1 ? 1 : fNewTime > 255 ? 255 : fNewTime;
 
             // 대기 시간의 증감을 수행.
-            double fInfMvStTm = m_ActEct[actSel].Step[stp].fStopTime * (m_ActEct[actSel].Step[stp].fMoveTime - afMoveTime) / afMoveTime;
-            bfMoveTime = m_ActEct[actSel].Step[stp].fStopTime + fInfMvStTm;
+            double fInfMvStTm = m_ActEct[actSel].Step[stp].fStopTime * (m_ActEct[actSel].Step[stp].fMoveTime - fOldMoveTime) / fOldMoveTime;
+            fNewTime = m_ActEct[actSel].Step[stp].fStopTime + fInfMvStTm;
             // The stop time may reach 0, unlike the move time, and is capped at 255 like it.
-            m_ActEct[actSel].Step[stp].fStopTime = bfMoveTime < 0 ? 0 : bfMoveTime > 255 ? 255 : bfMoveTime;
+            m_ActEct[actSel].Step[stp].fStopTime = fNewTime < 0 ? 0 : fNewTime > 255 ? 255 : fNewTime;
         }
 
         // 전체적인 모션의 타이밍을 빠르게
@@ -750,7 +750,7 @@ namespace HumanoidTeachingProgram
 
         private int CalculatePowRemaining(int nVoltage)
         {
-            int nInput = 0;
+            int nPercent = 0;
             try
             {
                 int nMaxVoltage = m_Robot.nBatteryFullVoltage * 10;
@@ -760,15 +760,15 @@ namespace HumanoidTeachingProgram
                 // using integer division. For example, with full = 8 and low = 6 (limits 80 and
                 // 60), an input of 70 gives 80 * 10 / 20 + 20 = 60%. Readings below the low
                 // voltage fall under 20% and are clamped at 0.
-                nInput = ((100 - 20) * (nVoltage - nMinVoltage) / (nMaxVoltage - nMinVoltage)) + 20;
+                nPercent = ((100 - 20) * (nVoltage - nMinVoltage) / (nMaxVoltage - nMinVoltage)) + 20;
             }
             catch (Exception)
             {
-                nInput = 0; // 에러인 경우 균일하게 0%를 지정한다.
+                nPercent = 0; // 에러인 경우 균일하게 0%를 지정한다.
             }
             // The result is clamped to 0..100 because voltages outside the configured range
             // extrapolate past both ends.
-            return ((nInput > 100) ? 100 : ((nInput < 0) ? 0 : nInput));
+            return ((nPercent > 100) ? 100 : ((nPercent < 0) ? 0 : nPercent));
         }
 
         // 배터리 부분 평균값 처리를 지원하는 변수 및 함수
@@ -799,19 +799,19 @@ namespace HumanoidTeachingProgram
 
         private void DisplayIronInputPowerVoltage(int nVoltage)
         {
-            int nPowRemaing = CalculatePowRemaining(nVoltage);
+            int nPowRemaining = CalculatePowRemaining(nVoltage);
 
-            InputLPFPowRemaining(nPowRemaing); // BatteryRemaining LPF 시킴
-            nPowRemaing = OutputLPFPowRemaining(); // 평균 Batter 상태
+            InputLPFPowRemaining(nPowRemaining); // BatteryRemaining LPF 시킴
+            nPowRemaining = OutputLPFPowRemaining(); // 평균 Batter 상태
 
             Bitmap bmp; // 배터리 파워 상황에 따라 다르게 출력
             // The image is chosen from the filtered percentage, not the raw one, so brief voltage
             // dips do not flicker the icon.
-            if (nPowRemaing == 0) bmp = new Bitmap(HumanoidTeachingProgram.Properties.Resources.Battery_None);
-            else if (nPowRemaing > 80) bmp = new Bitmap(HumanoidTeachingProgram.Properties.Resources.Battery_80);
-            else if (nPowRemaing > 60) bmp = new Bitmap(HumanoidTeachingProgram.Properties.Resources.Battery_60);
-            else if (nPowRemaing > 40) bmp = new Bitmap(HumanoidTeachingProgram.Properties.Resources.Battery_40);
-            else if (nPowRemaing > 20) bmp = new Bitmap(HumanoidTeachingProgram.Properties.Resources.Battery_20);
+            if (nPowRemaining == 0) bmp = new Bitmap(HumanoidTeachingProgram.Properties.Resources.Battery_None);
+            else if (nPowRemaining > 80) bmp = new Bitmap(HumanoidTeachingProgram.Properties.Resources.Battery_80);
+            else if (nPowRemaining > 60) bmp = new Bitmap(HumanoidTeachingProgram.Properties.Resources.Battery_60);
+            else if (nPowRemaining > 40) bmp = new Bitmap(HumanoidTeachingProgram.Properties.Resources.Battery_40);
+            else if (nPowRemaining > 20) bmp = new Bitmap(HumanoidTeachingProgram.Properties.Resources.Battery_20);
             else bmp = new Bitmap(HumanoidTeachingProgram.Properties.Resources.Battery_Low);
 
             // 이미지를 조작하여 전압 및 남아 있는 배터리 양을 표기해 줌.
@@ -828,14 +828,14 @@ namespace HumanoidTeachingProgram
             
             // <BATTERY>
             fntDraw1 = new Font("Swis721 BlkCn BT", 9, FontStyle.Regular);
-            strText = string.Format("Battery {0} %", nPowRemaing);
+            strText = string.Format("Battery {0} %", nPowRemaining);
             szMsr = gBmp.MeasureString(strText, fntDraw1);
             gBmp.DrawString(strText, fntDraw1, Brushes.Gray, new PointF(bmpCenter.X - ((int)szMsr.Width >> 1) + 15, bmpCenter.Y - 23));
             fntDraw1.Dispose();
 
-            // With nPowRemaing limited to 0..100, red runs from 255 down to 155 and green from 155
+            // With nPowRemaining limited to 0..100, red runs from 255 down to 155 and green from 155
             // up to 255, so the box shifts from reddish to greenish as charge rises.
-            drawBrush = new SolidBrush(Color.FromArgb(210, 255 - nPowRemaing, nPowRemaing + 155, 225));
+            drawBrush = new SolidBrush(Color.FromArgb(210, 255 - nPowRemaining, nPowRemaining + 155, 225));
             gBmp.FillRectangle(drawBrush, bmpCenter.X - 20, bmpCenter.Y - 4, 70, 25);
             drawBrush.Dispose();
 

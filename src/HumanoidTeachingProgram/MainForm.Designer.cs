@@ -2,7 +2,7 @@ namespace HumanoidTeachingProgram
 {
     partial class MainForm
     {
-        #region InitializeComponent 
+        #region Windows Form Designer generated code
         void InitializeComponent() { 
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));

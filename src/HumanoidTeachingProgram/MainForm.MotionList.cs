@@ -17,7 +17,7 @@ namespace HumanoidTeachingProgram
     /// </summary>
     public partial class MainForm : Form
     {
-        #region [// Strip Menu : File : New, Open, Save, Save As, Exit . ]
+        #region [// Strip Menu : File : Save, Save As, Save All, Exit . ]
 
         private void ToolStripMenuItem_FileSave_Click(object sender, EventArgs e)
         {
@@ -41,12 +41,11 @@ namespace HumanoidTeachingProgram
             {
                 // The write is attempted only if the AppDomain grants write permission on the
                 // path; otherwise nothing happens and the user gets no message.
-                PermissionSet fset = new PermissionSet(PermissionState.None);
-                FileIOPermission p1 = new FileIOPermission(FileIOPermissionAccess.Write, m_strMotionDataFile[tabControl_MotionList.SelectedIndex]);
+                PermissionSet permissionSet = new PermissionSet(PermissionState.None);
 
-                fset.AddPermission(p1);
+                permissionSet.AddPermission(new FileIOPermission(FileIOPermissionAccess.Write, m_strMotionDataFile[tabControl_MotionList.SelectedIndex]));
 
-                if (fset.IsSubsetOf(AppDomain.CurrentDomain.PermissionSet))
+                if (permissionSet.IsSubsetOf(AppDomain.CurrentDomain.PermissionSet))
                 {
                     //////////////////////////////////////////////////////////////////////////
                     // * 이전 Path에 저장.
@@ -55,12 +54,12 @@ namespace HumanoidTeachingProgram
                     {
                         // The lower tab saves m_ActEct[100..199]: base 100, count 100. Writing
                         // base 0 here would overwrite the lower file with upper-list motions.
-                        SaveMotionStreamFile(m_strMotionDataFile[1], 100, 100);
+                        SaveMotionStreamFile(m_strMotionDataFile[1], Constants.nIronLibActBase, Constants.nIronMotionFileMax);
                     }
                     else
                     {
                         // The upper tab saves m_ActEct[0..99]: base 0, count 100.
-                        SaveMotionStreamFile(m_strMotionDataFile[0], 0, 100);
+                        SaveMotionStreamFile(m_strMotionDataFile[0], Constants.nIronUserActBase, Constants.nIronMotionFileMax);
                     }
                 }
             }
@@ -87,11 +86,11 @@ namespace HumanoidTeachingProgram
 
                 if (tabControl_MotionList.SelectedIndex == 1)
                 {
-                    SaveMotionStreamFile(m_strMotionDataFile[1], 100, 100);
+                    SaveMotionStreamFile(m_strMotionDataFile[1], Constants.nIronLibActBase, Constants.nIronMotionFileMax);
                 }
                 else
                 {
-                    SaveMotionStreamFile(m_strMotionDataFile[0],  0 , 100);
+                    SaveMotionStreamFile(m_strMotionDataFile[0], Constants.nIronUserActBase, Constants.nIronMotionFileMax);
                 }
             }
         }
@@ -109,15 +108,16 @@ namespace HumanoidTeachingProgram
             // 하부 동작리스트(100~199) 열린파일이름 저장
             tabControl_MotionList.SelectedIndex = 1;
             ToolStripMenuItem_FileSave_Click(sender, e);
-            // 원래 선택했던 동작리스트 번호 retrun
+            // 원래 선택했던 동작리스트 번호 restore
             tabControl_MotionList.SelectedIndex = activeDataGridViewIndex;
         }
 
 
         #region [// File I/O 함수 ]
         /// <summary>
-        /// Writes all 200 m_ActEct motions in one file, with the motion names taken from the m_File
-        /// of the selected tab.
+        /// Meant to write all 200 m_ActEct motions in one file, with the motion names taken from the
+        /// m_File of the selected tab; the file holds only 100 motions, so the copy fails and the
+        /// save error is shown.
         /// </summary>
         private bool SaveMotionStreamFile(string FileName)
         {
@@ -125,7 +125,7 @@ namespace HumanoidTeachingProgram
 
             try
             {
-                int[] MotionStepSizeArray = new int[200];
+                int[] MotionStepSizeArray = new int[Constants.nIronActMax];
 
                 int iter;
                 for (iter = 0; iter < MotionStepSizeArray.Length; iter++)
@@ -155,30 +155,30 @@ namespace HumanoidTeachingProgram
         }
 
         /// <summary>
-        /// Saves nIronActMax motions starting at m_ActEct[nIronActBase]; the file's motion k comes
-        /// from m_ActEct[k + nIronActBase], so base + max must not exceed the m_ActEct length.
+        /// Saves nMotionCount motions starting at m_ActEct[nMotionBase]; the file's motion k comes
+        /// from m_ActEct[k + nMotionBase], so base + count must not exceed the m_ActEct length.
         /// Returns false on any exception, after the wait cursor is cleared and the error is shown.
         /// </summary>
-        private bool SaveMotionStreamFile(string FileName, int nIronActBase, int nIronActMax)
+        private bool SaveMotionStreamFile(string FileName, int nMotionBase, int nMotionCount)
         {
             System.Windows.Forms.Application.UseWaitCursor = true;
 
             try
             {
-                int[] MotionStepSizeArray = new int[nIronActMax];
+                int[] MotionStepSizeArray = new int[nMotionCount];
 
                 int iter;
                 for (iter = 0; iter < MotionStepSizeArray.Length; iter++)
-                    MotionStepSizeArray[iter] = m_ActEct[iter + nIronActBase].nStepSize;
+                    MotionStepSizeArray[iter] = m_ActEct[iter + nMotionBase].nStepSize;
 
                 MotionDataFile SaveFile = new MotionDataFile(MotionStepSizeArray);
                 // The names come from the m_File of the selected tab, so the tab must already
-                // match nIronActBase when this runs; FileSaveAll switches the tab before each save
+                // match nMotionBase when this runs; FileSaveAll switches the tab before each save
                 // for this reason.
-                m_File[tabControl_MotionList.SelectedIndex].MotionNameCopyTo(SaveFile.MotionName, nIronActMax);
+                m_File[tabControl_MotionList.SelectedIndex].MotionNameCopyTo(SaveFile.MotionName, nMotionCount);
 
-                for (iter = 0; iter < nIronActMax; iter++)
-                    m_ActEct[iter + nIronActBase].MotionCopyTo(SaveFile.Motion[iter]);
+                for (iter = 0; iter < nMotionCount; iter++)
+                    m_ActEct[iter + nMotionBase].MotionCopyTo(SaveFile.Motion[iter]);
                 // FileMode.Create truncates an existing file, so a failed Serialize can leave a
                 // partial file behind.
                 using (System.IO.Stream stream = new System.IO.FileStream(FileName, System.IO.FileMode.Create))
@@ -216,7 +216,7 @@ namespace HumanoidTeachingProgram
             // The upper grid covers motions 0..99 directly; the 200 bound only filters out invalid
             // row indexes. Mono clears the grids' selection while the window is disposed, which
             // is no change of motion.
-            if (Disposing || dataGridView_FMtn.CurrentCell == null || dataGridView_FMtn.CurrentCell.RowIndex < 0 || 200 <= dataGridView_FMtn.CurrentCell.RowIndex)
+            if (Disposing || dataGridView_FMtn.CurrentCell == null || dataGridView_FMtn.CurrentCell.RowIndex < 0 || Constants.nIronActMax <= dataGridView_FMtn.CurrentCell.RowIndex)
                 return;
 
             if (MotionDataChangedFlag == true)
@@ -244,7 +244,7 @@ namespace HumanoidTeachingProgram
 
         private void dataGridView_FMLtn_SelectionChanged(object sender, EventArgs e)
         {
-            if (Disposing || dataGridView_FMLtn.CurrentCell == null || dataGridView_FMLtn.CurrentCell.RowIndex < 0 || 200 <= dataGridView_FMLtn.CurrentCell.RowIndex)
+            if (Disposing || dataGridView_FMLtn.CurrentCell == null || dataGridView_FMLtn.CurrentCell.RowIndex < 0 || Constants.nIronActMax <= dataGridView_FMLtn.CurrentCell.RowIndex)
                 return;
 
             if (MotionDataChangedFlag == true)
@@ -254,7 +254,7 @@ namespace HumanoidTeachingProgram
                 MotionDataChangedFlag = false;
             }
             // Lower-grid rows map to motions 100..199 in the shared m_ActEct index.
-            actSel = dataGridView_FMLtn.CurrentCell.RowIndex + 100;
+            actSel = dataGridView_FMLtn.CurrentCell.RowIndex + Constants.nIronLibActBase;
             frameSel = 0;
 
             UpdateMotionData_ListView(true);
@@ -269,7 +269,7 @@ namespace HumanoidTeachingProgram
         {
             int RowIndex = e.RowIndex;
 
-            if (RowIndex < 0 || 200 <= RowIndex)
+            if (RowIndex < 0 || Constants.nIronActMax <= RowIndex)
                 return;
 
             if (e.ColumnIndex == 0)
@@ -303,7 +303,7 @@ namespace HumanoidTeachingProgram
                 {
                     // Text that does not parse as an integer stores 0xFF and shows "-" in the cell
                     // instead of leaving the typed text there.
-                    m_File[0].Motion[RowIndex].nNextMotion = 0xFF;
+                    m_File[0].Motion[RowIndex].nNextMotion = (int)Constants.Motion.Stop;
                     dataGridView_FMtn.Rows[RowIndex].Cells[e.ColumnIndex].Value = "-";
                 }
                 // The edited next-motion value is kept in both m_File[0] and m_ActEct so the two
@@ -316,18 +316,18 @@ namespace HumanoidTeachingProgram
         {
             int RowIndex = e.RowIndex;
 
-            if (RowIndex < 0 || 200 <= RowIndex)
+            if (RowIndex < 0 || Constants.nIronActMax <= RowIndex)
                 return;
 
             if (e.ColumnIndex == 0)
             {
                 if (dataGridView_FMLtn.Rows[RowIndex].Cells[0].Value == null || (string)dataGridView_FMLtn.Rows[RowIndex].Cells[0].Value == "")
-                    if (m_ActEct[RowIndex+100].nStepSize > 0)
+                    if (m_ActEct[RowIndex+Constants.nIronLibActBase].nStepSize > 0)
                         dataGridView_FMLtn.Rows[RowIndex].Cells[0].Value = m_File[1].MotionName[RowIndex] = resManager.GetString("MOTION_NAME_NEW", cultureInfo);
                     else
                         dataGridView_FMLtn.Rows[RowIndex].Cells[0].Value = m_File[1].MotionName[RowIndex] = "";
                 else
-                    if (m_ActEct[RowIndex+100].nStepSize > 0)
+                    if (m_ActEct[RowIndex+Constants.nIronLibActBase].nStepSize > 0)
                         m_File[1].MotionName[RowIndex] = dataGridView_FMLtn.Rows[RowIndex].Cells[e.ColumnIndex].Value.ToString();
                     else
                         dataGridView_FMLtn.Rows[RowIndex].Cells[0].Value = m_File[1].MotionName[RowIndex] = "";
@@ -343,12 +343,12 @@ namespace HumanoidTeachingProgram
                 }
                 else
                 {
-                    m_File[1].Motion[RowIndex].nNextMotion = 0xFF;
+                    m_File[1].Motion[RowIndex].nNextMotion = (int)Constants.Motion.Stop;
                     dataGridView_FMLtn.Rows[RowIndex].Cells[e.ColumnIndex].Value = "-";
                 }
                 // Lower-list row N is m_ActEct[N + 100] but m_File[1] entry N, so the offset
                 // applies only to the m_ActEct side.
-                m_ActEct[RowIndex + 100].nNextMotion = m_File[1].Motion[RowIndex].nNextMotion;
+                m_ActEct[RowIndex + Constants.nIronLibActBase].nNextMotion = m_File[1].Motion[RowIndex].nNextMotion;
             }
         }
 
@@ -358,7 +358,7 @@ namespace HumanoidTeachingProgram
 
         private void dataGridView_FMtn_KeyDown(object sender, KeyEventArgs e)
         {
-            //multi-selection exceprtion
+            // Ctrl+C and Ctrl+V copy and paste motions, only while the grid has focus.
             if (dataGridView_FMtn.Focused == false)
                 return;
 
@@ -372,7 +372,6 @@ namespace HumanoidTeachingProgram
                 ToolStripMenuItem_MotionPaste_Click(sender, e);
                 return;
             }
-            //end of exception
         }
 
 
@@ -406,7 +405,7 @@ namespace HumanoidTeachingProgram
 
         #endregion
 
-        #region [// toolStripComboBox event handlers ]
+        #region [// DomainUpDown and NumericUpDown event handlers ]
         private void motorJogRefAngPitch_SelectedItemChanged(object sender, EventArgs e)
         {
             // The step value is written only on user edits; when code sets SelectedIndex (as the
@@ -448,10 +447,10 @@ namespace HumanoidTeachingProgram
             // Inverse of the combo mapping: angle 900 - index, so a pitch of 300 selects index
             // 600. The index is clamped to the item range, but the step stores the raw angle,
             // which can then differ from what the combo shows.
-            int LT2 = 900 - conAngPitch;
-            motorJogRefAngPitch.SelectedIndex = LT2 >= motorJogRefAngPitch.Items.Count ? motorJogRefAngPitch.Items.Count - 1 : LT2 < 0 ? 0 : LT2;
-            LT2 = 1799 - conAngRoll;
-            motorJogRefAngRoll.SelectedIndex = LT2 >= motorJogRefAngRoll.Items.Count ? motorJogRefAngRoll.Items.Count - 1 : LT2 < 0 ? 0 : LT2;
+            int nIndex = 900 - conAngPitch;
+            motorJogRefAngPitch.SelectedIndex = nIndex >= motorJogRefAngPitch.Items.Count ? motorJogRefAngPitch.Items.Count - 1 : nIndex < 0 ? 0 : nIndex;
+            nIndex = 1799 - conAngRoll;
+            motorJogRefAngRoll.SelectedIndex = nIndex >= motorJogRefAngRoll.Items.Count ? motorJogRefAngRoll.Items.Count - 1 : nIndex < 0 ? 0 : nIndex;
 
             m_ActEct[actSel].Step[frameSel].nRefAngle_Pitch = conAngPitch;
             m_ActEct[actSel].Step[frameSel].nRefAngle_Roll  = conAngRoll;
@@ -512,8 +511,8 @@ namespace HumanoidTeachingProgram
                 {
                     // Twelve notes per octave starting at octave 2: ID 14 gives tone 3, note 2.
                     // Only IDs 0..63 are played, so the highest tone is 7.
-                    byte nPiezoTone = (byte)(nPiezoID / 12 + 2);    // [1] -> 2 Oct.
-                    byte nPiezoNote = (byte)(nPiezoID % 12);
+                    int nPiezoTone = nPiezoID / 12 + 2;    // [1] -> 2 Oct.
+                    int nPiezoNote = nPiezoID % 12;
                     m_Execute.PlayPiezo(nPiezoTone, nPiezoNote, 125);         // PlayPiezo : Piezo Tone Play Command.
                 }
 
@@ -523,7 +522,7 @@ namespace HumanoidTeachingProgram
         }
         #endregion
 
-        #region [// FeedbackRequest && RealTimeSetting Invoker fuctions and variables/ properties ]
+        #region [// FeedbackRequest && RealTimeSetting Invoker functions and variables/ properties ]
 
         public void StartRCSR()
         {
@@ -548,10 +547,10 @@ namespace HumanoidTeachingProgram
 
             // The acknowledge flag for command 6 is cleared and the counter set to 8, so the
             // feedback timer resends PoseCaptureSet up to 8 times until the robot acknowledges.
-            m_sndTgOn[6] = false;
+            m_sndTgOn[(int)(Constants.Main.FEEDBACK_CONTROLLER_COMMAND.PoseCaptureSet)] = false;
             m_nTickCommandSendPoseCaptureSet = 8;
             m_nCapEnSent = m_nPosCapEn;
-            m_Execute.PoseCaptureSet(m_nPosCapEn[0], m_nPosCapEn[1], m_nPosCapEn[2], 6);
+            m_Execute.PoseCaptureSet(m_nPosCapEn[0], m_nPosCapEn[1], m_nPosCapEn[2], (int)(Constants.Main.FEEDBACK_CONTROLLER_COMMAND.PoseCaptureSet));
             StatusFlags |= Constants.Flag.EmergeCurrentStepDisplay;
         }
         public void EnZCP(byte cp_1st, byte cp_2nd, byte cp_3rd)
@@ -560,10 +559,10 @@ namespace HumanoidTeachingProgram
             m_nZeroCapEn[1] = cp_2nd;
             m_nZeroCapEn[2] = cp_3rd;
 
-            m_sndTgOn[6] = false;
+            m_sndTgOn[(int)(Constants.Main.FEEDBACK_CONTROLLER_COMMAND.PoseCaptureSet)] = false;
             m_nTickCommandSendPoseCaptureSet = 8;
             m_nCapEnSent = m_nZeroCapEn;
-            m_Execute.PoseCaptureSet(m_nZeroCapEn[0], m_nZeroCapEn[1], m_nZeroCapEn[2],  6);
+            m_Execute.PoseCaptureSet(m_nZeroCapEn[0], m_nZeroCapEn[1], m_nZeroCapEn[2], (int)(Constants.Main.FEEDBACK_CONTROLLER_COMMAND.PoseCaptureSet));
         }
 
         private void radioButtonGetUpper_CheckedChanged(object sender, EventArgs e)
@@ -572,7 +571,7 @@ namespace HumanoidTeachingProgram
             {
                 buttonGetSet.Enabled = true;
                 // Upper and lower selections use complementary masks (0/240/255 and 255/15/0);
-                // each bit presumably selects an actuator for capture.
+                // each bit selects an actuator for capture.
                 EnCP(0, 255 - 15, 255);
             }
         }
@@ -627,7 +626,7 @@ namespace HumanoidTeachingProgram
                 }
                 else
                 {
-                    m_Execute.FeedbackRequest(3, 0);        // Robot zero position
+                    m_Execute.FeedbackRequest((int)Constants.Feedback.RobotZeroPosition, 0);        // Robot zero position
                     return;
                 }
             }
@@ -640,7 +639,7 @@ namespace HumanoidTeachingProgram
                 }
                 else
                 {
-                    m_Execute.FeedbackRequest(4, 0);        // Robot basic setting
+                    m_Execute.FeedbackRequest((int)Constants.Feedback.RobotBasicSetting, 0);        // Robot basic setting
                     return;
                 }
             }
@@ -653,7 +652,7 @@ namespace HumanoidTeachingProgram
                 }
                 else
                 {
-                    m_Execute.FeedbackRequest(5, 0);        // Robot basic pose
+                    m_Execute.FeedbackRequest((int)Constants.Feedback.RobotBasicPose, 0);        // Robot basic pose
                     return;
                 }
             }
@@ -707,14 +706,14 @@ namespace HumanoidTeachingProgram
                 m_nPosCapEn[1] != 0 ||
                 m_nPosCapEn[2] != 0)
             {
-                m_Execute.FeedbackRequest(6, 0);            // Pose capture
+                m_Execute.FeedbackRequest((int)Constants.Feedback.RobotCurrentPose, 0);            // Pose capture
             }
 
             // Real-time feedback is polled whenever RCSR is enabled, even in a tick that also
             // polled pose capture.
             if ((StatusFlags & Constants.Flag.EnRCSR) != Constants.Flag.None)
             {
-                m_Execute.FeedbackRequest(2, 0);            // Real time control
+                m_Execute.FeedbackRequest((int)Constants.Feedback.RobotCurrentStatus, 0);            // Real time control
             }
         }
 
@@ -743,7 +742,7 @@ namespace HumanoidTeachingProgram
             // Real-time feedback polling is paused while the modal dialog owns the serial traffic
             // and resumed when it closes.
             StopRCSR();
-            DialogResult dlgResult = motionDownForm.ShowDialog();
+            motionDownForm.ShowDialog();
             StartRCSR();
         }
 
@@ -756,7 +755,7 @@ namespace HumanoidTeachingProgram
             motionPropertyForm.Location = new Point(B_Loc.X - motionPropertyForm.Width - 20, B_Loc.Y - motionPropertyForm.Height + 130);
 
             StopRCSR();
-            DialogResult dlgResult = motionPropertyForm.ShowDialog();
+            motionPropertyForm.ShowDialog();
             StartRCSR();
         }
 
@@ -785,7 +784,7 @@ namespace HumanoidTeachingProgram
                     DataGridViewRow pickedRow = dataGridView_FMLtn.Rows[MtnCount];
                     if (pickedRow.Selected == true)
                     {
-                        StepInMotionArray[MtnIndex] = m_ActEct[pickedRow.Index + 100].nStepSize;
+                        StepInMotionArray[MtnIndex] = m_ActEct[pickedRow.Index + Constants.nIronLibActBase].nStepSize;
                         MtnIndex++;
                     }
                 }
@@ -801,7 +800,7 @@ namespace HumanoidTeachingProgram
                     {
                         MotionArray.MotionName[MtnIndex] = m_File[1].MotionName[pickedRow.Index];
 
-                        m_ActEct[pickedRow.Index + 100].MotionCopyTo(MotionArray.Motion[MtnIndex]);
+                        m_ActEct[pickedRow.Index + Constants.nIronLibActBase].MotionCopyTo(MotionArray.Motion[MtnIndex]);
                         MtnIndex++;
                     }
                 }
@@ -821,7 +820,7 @@ namespace HumanoidTeachingProgram
                     DataGridViewRow pickedRow = dataGridView_FMtn.Rows[MtnCount];
                     if (pickedRow.Selected == true)
                     {
-                        StepInMotionArray[MtnIndex] = m_ActEct[pickedRow.Index + 0].nStepSize;
+                        StepInMotionArray[MtnIndex] = m_ActEct[pickedRow.Index + Constants.nIronUserActBase].nStepSize;
                         MtnIndex++;
                     }
                 }
@@ -835,7 +834,7 @@ namespace HumanoidTeachingProgram
                     {
                         MotionArray.MotionName[MtnIndex] = m_File[0].MotionName[pickedRow.Index];
 
-                        m_ActEct[pickedRow.Index + 0].MotionCopyTo(MotionArray.Motion[MtnIndex]);
+                        m_ActEct[pickedRow.Index + Constants.nIronUserActBase].MotionCopyTo(MotionArray.Motion[MtnIndex]);
                         MtnIndex++;
                     }
                 }
@@ -857,27 +856,27 @@ namespace HumanoidTeachingProgram
                     // that would pass 199 are dropped. The index may run from the upper range into
                     // the lower one, so each name goes to the list that owns that index.
                     int index = actSel + MtnCnt;
-                    if (index < 200)
+                    if (index < Constants.nIronActMax)
                     {
                         
                         MotionArray.Motion[MtnCnt].MotionCopyTo(m_ActEct[index]);
                         
-                        if (index < 100)
+                        if (index < Constants.nIronLibActBase)
                         {
                             m_File[0].MotionName[index] = MotionArray.MotionName[MtnCnt];
                             dataGridView_FMtn.Rows[index].Cells[0].Value = m_File[0].MotionName[index];
                         }
                         else
                         {
-                            m_File[1].MotionName[index-100] = MotionArray.MotionName[MtnCnt];
-                            dataGridView_FMLtn.Rows[index-100].Cells[0].Value = m_File[1].MotionName[index-100];
+                            m_File[1].MotionName[index-Constants.nIronLibActBase] = MotionArray.MotionName[MtnCnt];
+                            dataGridView_FMLtn.Rows[index-Constants.nIronLibActBase].Cells[0].Value = m_File[1].MotionName[index-Constants.nIronLibActBase];
                         }
                     }
                 }
             }
             // The grid refresh follows actSel, not the last index pasted, so when a paste spans
             // both lists only the starting list is redrawn.
-            if (actSel < 100)
+            if (actSel < Constants.nIronLibActBase)
                 UpdateFileMotionGridView_FMtn(false);
             else
                 UpdateFileMotionGridView_FMLtn(false);
@@ -898,12 +897,12 @@ namespace HumanoidTeachingProgram
         {
             // The left ankle (axis 10) is set to cancel the sum of axes 8 and 9, clamped to ±511,
             // so axes 8 = 100 and 9 = 50 give -150; axis 11 mirrors axis 7 with the sign flipped.
-            int lAnkle = -m_ActEct[actSel].Step[frameSel].nAxPosition[8] - m_ActEct[actSel].Step[frameSel].nAxPosition[9];
+            int nAnkle = -m_ActEct[actSel].Step[frameSel].nAxPosition[8] - m_ActEct[actSel].Step[frameSel].nAxPosition[9];
 
             ///-----------projection limitation begin-------------///
-            if (lAnkle > 511) lAnkle = 511;
-            else if (lAnkle < -511) lAnkle = -511;
-            m_ActEct[actSel].Step[frameSel].nAxPosition[10] = lAnkle;
+            if (nAnkle > Constants.nActuatorPositionAim_Max) nAnkle = Constants.nActuatorPositionAim_Max;
+            else if (nAnkle < Constants.nActuatorPositionAim_Min) nAnkle = Constants.nActuatorPositionAim_Min;
+            m_ActEct[actSel].Step[frameSel].nAxPosition[10] = nAnkle;
             ///-----------projection limitation end----------------///
             m_ActEct[actSel].Step[frameSel].nAxPosition[11] = -m_ActEct[actSel].Step[frameSel].nAxPosition[7];
 
@@ -922,12 +921,12 @@ namespace HumanoidTeachingProgram
         {
             // Right-side form of the same rule: axis 4 = -(axis 2 + axis 3), clamped to ±511, and
             // axis 5 = -axis 1.
-            int lAnkle = -m_ActEct[actSel].Step[frameSel].nAxPosition[2] - m_ActEct[actSel].Step[frameSel].nAxPosition[3];
+            int nAnkle = -m_ActEct[actSel].Step[frameSel].nAxPosition[2] - m_ActEct[actSel].Step[frameSel].nAxPosition[3];
 
             ///-----------projection limitation begin-------------///
-            if (lAnkle > 511) lAnkle = 511;
-            else if (lAnkle < -511) lAnkle = -511;
-            m_ActEct[actSel].Step[frameSel].nAxPosition[4] = lAnkle;
+            if (nAnkle > Constants.nActuatorPositionAim_Max) nAnkle = Constants.nActuatorPositionAim_Max;
+            else if (nAnkle < Constants.nActuatorPositionAim_Min) nAnkle = Constants.nActuatorPositionAim_Min;
+            m_ActEct[actSel].Step[frameSel].nAxPosition[4] = nAnkle;
             ///-----------projection limitation end----------------///
             m_ActEct[actSel].Step[frameSel].nAxPosition[5] = -m_ActEct[actSel].Step[frameSel].nAxPosition[1];
 
@@ -991,7 +990,7 @@ namespace HumanoidTeachingProgram
             motionStep.nRefAngle_Pitch = 0;
             motionStep.nRefAngle_Roll = 0;
 
-            for (int st = 0; st < 24; st++)
+            for (int st = 0; st < Constants.mtMax; st++)
             {
                 motionStep.nAxPosition[st] = m_Robot.nActuator_BasicPosePosition[st];
                 motionStep.bAxTorque[st] = true;
@@ -1000,7 +999,7 @@ namespace HumanoidTeachingProgram
 
             StartSingleStepMove(motionStep);
 
-            DialogResult dlgResult = irRemoteForm.ShowDialog();
+            irRemoteForm.ShowDialog();
 
             // After the dialog closes, the IR sensor functions are turned off and torque is turned
             // on again, whatever state the dialog left.

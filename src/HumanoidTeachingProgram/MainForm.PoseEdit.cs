@@ -11,8 +11,8 @@ namespace HumanoidTeachingProgram
     public partial class MainForm : System.Windows.Forms.Form
     {
         #region Image Processing Functions
-        // Output: image where shall be drawn image_Src
-        // Inputs: image_Spr - a source image, all other parameters are transfer parameters
+        // Returns a new image of the same size: image drawn at (nOffset_X, nOffset_Y) and rotated
+        // by fRotDeg degrees around the centre of the output.
         public static Image TranslateAndRotateImage(Image image, int nOffset_X, int nOffset_Y, float fRotDeg)
         {
             // ------- Create transparent output image -------
@@ -20,7 +20,7 @@ namespace HumanoidTeachingProgram
 
             // ------- Transfer source image into output image -------
             Graphics g = Graphics.FromImage(output);
-            // set Matrix to (0,0) point and make an exception where will be a center of an image
+            // move the origin to the centre of the image
             g.TranslateTransform((float)output.Width / 2, (float)output.Height / 2);
             // rotate img
             g.RotateTransform(fRotDeg);
@@ -75,7 +75,6 @@ namespace HumanoidTeachingProgram
             const int nOffset_UserView_Y = 0;
 
             Bitmap bmp = new Bitmap(Resources.Attitude_Indicator_Background);
-            Point pNewRotationCenterPoint = new Point(bmp.Width / 2, bmp.Height / 2);
 
             Graphics g = Graphics.FromImage(bmp);
 
@@ -84,7 +83,7 @@ namespace HumanoidTeachingProgram
             // Pitch moves the horizon vertically at 225 px per 900 units (pitch 400 gives a 100 px
             // shift), and roll is scaled by 0.1 to degrees (roll 300 rotates 30 degrees). Integer
             // division truncates toward zero, so the shift changes only every 4 units of pitch.
-            Bitmap RoHorizon = (Bitmap)TranslateAndRotateImage(OrgHorizon, nOffset_Horizon_X, nOffset_Horizon_Y + (nPitch * 225) / 900, (float)nRoll * 0.1F);
+            Bitmap RoHorizon = (Bitmap)TranslateAndRotateImage(OrgHorizon, nOffset_Horizon_X, nOffset_Horizon_Y + (nPitch * 225) / 900, nRoll * 0.1F);
             // Crop the rotated horizon
             Rectangle rectCrop = new Rectangle(new Point((OrgHorizon.Width >> 1) + nCropLtX, (OrgHorizon.Height >> 1) + nCropLtY), new Size(nCropWidth, nCropHeight));
             // The crop window is a fixed 140x140 square centred on the horizon image, so the pitch
@@ -126,19 +125,19 @@ namespace HumanoidTeachingProgram
         }
 
         /// <summary>
-        /// Returns the point at distance nTemp from originPoint at fAngle degrees,
+        /// Returns the point at distance nRadius from originPoint at fAngle degrees,
         /// counter-clockwise from the +X axis. Y is negated because screen Y grows downward. For
         /// example, at 90 degrees with radius 47 the point is 47 px straight above the origin.
         /// </summary>
-        public Point Calculate_PointRotation(Point originPoint, int nTemp, float fAngle)
+        public Point Calculate_PointRotation(Point originPoint, int nRadius, float fAngle)
         {
             Point targetPoint = new Point();
-            double fRad = ((double)fAngle * Math.PI) / (180);
+            double fRad = fAngle * Math.PI / 180;
 
             // The cos term is truncated to int before the origin is added, so points can be off by
             // up to one pixel toward the origin.
-            targetPoint.X = ((int)(Math.Cos(fRad) * nTemp) + originPoint.X);
-            targetPoint.Y = -((int)(Math.Sin(fRad) * nTemp) - originPoint.Y);
+            targetPoint.X = ((int)(Math.Cos(fRad) * nRadius) + originPoint.X);
+            targetPoint.Y = -((int)(Math.Sin(fRad) * nRadius) - originPoint.Y);
 
             return targetPoint;
         }
@@ -191,16 +190,16 @@ namespace HumanoidTeachingProgram
 
                 // Draw the ID of the current motor
                 Font font = new Font("Swis721 BlkCn BT", 11, FontStyle.Regular);
-                string stringID = string.Format("ID {0}", motID);
-                int nOffsetUnitToken;
+                string strText = string.Format("ID {0}", motID);
+                int nTextOffsetX;
                 // Two-digit IDs are shifted further left so that the text stays roughly centred
                 // over the dial centre.
                 if (motID > 9) {  // ID 10 and above
-                    nOffsetUnitToken = -19;
+                    nTextOffsetX = -19;
                 } else {                                  // ID 0 ~ 9
-                    nOffsetUnitToken = -15;
+                    nTextOffsetX = -15;
                 }
-                g.DrawString(stringID, font, Brushes.SlateBlue, pNewOriginPoint.X + nOffsetUnitToken, pNewOriginPoint.Y - 25);
+                g.DrawString(strText, font, Brushes.SlateBlue, pNewOriginPoint.X + nTextOffsetX, pNewOriginPoint.Y - 25);
                 font.Dispose();
 
                 // Draw the current value
@@ -210,20 +209,20 @@ namespace HumanoidTeachingProgram
                 g.FillRectangle(MyBrush, pNewOriginPoint.X - 25, pNewOriginPoint.Y - 5, 50, 24);
                 MyBrush.Dispose();
                 font = new Font("Swis721 BlkCn BT", 14, FontStyle.Regular);
-                stringID = string.Format("{0}", nDisplayValue);
+                strText = string.Format("{0}", nDisplayValue);
                 // The left offset grows with the printed width: -8 for one character, -13 for two
                 // ("-5" or "42"), -18 for three ("-42" or "150"), and -23 for four ("-150"), so
                 // the number stays near the centre.
                 if (nDisplayValue < -99) {
-                    nOffsetUnitToken = -23;
+                    nTextOffsetX = -23;
                 } else if (nDisplayValue < -9 || nDisplayValue > 99) {
-                    nOffsetUnitToken = -18;
+                    nTextOffsetX = -18;
                 } else if (nDisplayValue < 0 || nDisplayValue > 9) {
-                    nOffsetUnitToken = -13;
+                    nTextOffsetX = -13;
                 } else {
-                    nOffsetUnitToken = -8;
+                    nTextOffsetX = -8;
                 }
-                g.DrawString(stringID, font, Brushes.DarkSlateBlue, pNewOriginPoint.X + nOffsetUnitToken, pNewOriginPoint.Y - 5);
+                g.DrawString(strText, font, Brushes.DarkSlateBlue, pNewOriginPoint.X + nTextOffsetX, pNewOriginPoint.Y - 5);
                 font.Dispose();
             }
 
@@ -249,16 +248,16 @@ namespace HumanoidTeachingProgram
         {
             // Clamps to the same +/-511 range used when storing step positions, so the dial cannot
             // show a value the step cannot hold.
-            if (Pval < -511) {
-                Pval = -511;
+            if (Pval < Constants.nActuatorPositionAim_Min) {
+                Pval = Constants.nActuatorPositionAim_Min;
             }
-            else if (Pval > 511) {
-                Pval = 511;
+            else if (Pval > Constants.nActuatorPositionAim_Max) {
+                Pval = Constants.nActuatorPositionAim_Max;
             }
 
             // Maps +/-511 linearly onto +/-150 degrees of dial travel; for example, 255 gives
             // about 74.9 degrees. The clamped value is also what is displayed.
-            UpdateJogDial(bSelected, Pval * 150.0f / 511.0f, Pval);
+            UpdateJogDial(bSelected, Pval * 150.0f / Constants.nActuatorPositionAim_Max, Pval);
         }
         #region Helper functions
 
@@ -325,7 +324,7 @@ namespace HumanoidTeachingProgram
         
         #endregion
 
-        #region Button click handler
+        #region Mouse click and move handler
 
         private void motorSetA0_MouseClick(object sender, MouseEventArgs e)
         {
@@ -413,7 +412,7 @@ namespace HumanoidTeachingProgram
 
     #endregion
 
-        #region Click event handler
+        #region Mouse down event handler
 
         private void motorSetA0_MouseDown(object sender, MouseEventArgs e)
         {
@@ -919,11 +918,11 @@ namespace HumanoidTeachingProgram
                 return;
             }
 
-            if (Pval > 511) {
-                Pval = 511;
+            if (Pval > Constants.nActuatorPositionAim_Max) {
+                Pval = Constants.nActuatorPositionAim_Max;
             }
-            else if (Pval < -511) {
-                Pval = -511;
+            else if (Pval < Constants.nActuatorPositionAim_Min) {
+                Pval = Constants.nActuatorPositionAim_Min;
             }
 
             m_ActEct[actSel].Step[stp].nAxPosition[nID] = Pval;
@@ -941,8 +940,8 @@ namespace HumanoidTeachingProgram
             StepSingle.StepCopyTo(m_TxStpSingleStepMove);
             // Slot 4 is the single-step command. Its sent flag is cleared before sending, and the
             // tick counter is started at 1.
-            m_sndTgOn[4] = false;
-            m_Execute.SingleStepMove(m_TxStpSingleStepMove, 4);
+            m_sndTgOn[(int)(Constants.Main.FEEDBACK_CONTROLLER_COMMAND.SingleStepMove)] = false;
+            m_Execute.SingleStepMove(m_TxStpSingleStepMove, (int)(Constants.Main.FEEDBACK_CONTROLLER_COMMAND.SingleStepMove));
             m_nTickCommandSendSingleStepMove = 1;
         }
 
@@ -950,8 +949,8 @@ namespace HumanoidTeachingProgram
         {
             // Slot 5 is the real-time setting command. Its tick counter starts at 10, unlike the
             // single-step move, which starts at 1.
-            m_sndTgOn[5] = false;
-            m_Execute.RealTimeSetting(5);
+            m_sndTgOn[(int)(Constants.Main.FEEDBACK_CONTROLLER_COMMAND.ROBT_RealTimeSetting)] = false;
+            m_Execute.RealTimeSetting((int)(Constants.Main.FEEDBACK_CONTROLLER_COMMAND.ROBT_RealTimeSetting));
             m_nTickCommandSendRealTimeSetting = 10;
         }
 
@@ -963,13 +962,13 @@ namespace HumanoidTeachingProgram
         /// </summary>
         bool Upload_CurrentCoordTo_IK(int nLR)
         {
-            if (nLR == 0) {	// Left Leg
+            if (nLR == Constants.nLeft) {	// Left Leg
                 m_RobotIK.fPos_RollPelvis = m_ActEct[actSel].Step[frameSel].nAxPosition[7];
                 m_RobotIK.fPos_The1 = m_ActEct[actSel].Step[frameSel].nAxPosition[8];
                 m_RobotIK.fPos_The2 = m_ActEct[actSel].Step[frameSel].nAxPosition[9];
                 m_RobotIK.fPos_The3 = m_ActEct[actSel].Step[frameSel].nAxPosition[10];
                 m_RobotIK.fPos_RollAnkle = m_ActEct[actSel].Step[frameSel].nAxPosition[11];
-            } else if (nLR == 1) {
+            } else if (nLR == Constants.nRight) {
                 // Right Leg
                 m_RobotIK.fPos_RollPelvis = m_ActEct[actSel].Step[frameSel].nAxPosition[1];
                 m_RobotIK.fPos_The1 = m_ActEct[actSel].Step[frameSel].nAxPosition[2];
@@ -996,7 +995,7 @@ namespace HumanoidTeachingProgram
         /// </summary>
         bool EmergeIK_XYZOffset(int nLR, double fOffset_X, double fOffset_Y, double fOffset_Z)
         {
-            if (nLR != 0 && nLR != 1) {
+            if (nLR != Constants.nLeft && nLR != Constants.nRight) {
                 return false;
             }
 
@@ -1023,7 +1022,7 @@ namespace HumanoidTeachingProgram
         /// </summary>
         bool RetrieveCurrentCoordFrom_IK(int nLR)
         {
-            if (nLR == 0) {
+            if (nLR == Constants.nLeft) {
                 Set_PoseEdit_NumericUpDown(7, (int)m_RobotIK.fPos_RollPelvis);
                 Set_PoseEdit_NumericUpDown(8, (int)m_RobotIK.fPos_The1);
                 Set_PoseEdit_NumericUpDown(9, (int)m_RobotIK.fPos_The2);
@@ -1036,7 +1035,7 @@ namespace HumanoidTeachingProgram
                         Set_PoseEdit_NumericUpDown(nSymmetryID[i], (int)RetrieveNumericUpDown(i).Value);
                     }
                 }
-            } else if (nLR == 1) {
+            } else if (nLR == Constants.nRight) {
                 Set_PoseEdit_NumericUpDown(1, (int)m_RobotIK.fPos_RollPelvis);
                 Set_PoseEdit_NumericUpDown(2, (int)m_RobotIK.fPos_The1);
                 Set_PoseEdit_NumericUpDown(3, (int)m_RobotIK.fPos_The2);
@@ -1058,42 +1057,42 @@ namespace HumanoidTeachingProgram
         {
             // Pressing a leg handle loads that leg into the IK state before any drag, so that
             // later offsets start from the current step's pose. The return value is ignored.
-            Upload_CurrentCoordTo_IK(0);	// Left Leg
+            Upload_CurrentCoordTo_IK(Constants.nLeft);	// Left Leg
             UpdatePresentStep(false);
             m_enableMsClkMvActuatorPositionChange = true;
         }
 
         private void selectablePictureBox_LegUp_R_MouseDown(object sender, MouseEventArgs e)
         {
-            Upload_CurrentCoordTo_IK(1);	// Right Leg
+            Upload_CurrentCoordTo_IK(Constants.nRight);	// Right Leg
             UpdatePresentStep(false);
             m_enableMsClkMvActuatorPositionChange = true;
         }
 
         private void selectablePictureBox_LegSide_L_MouseDown(object sender, MouseEventArgs e)
         {
-            Upload_CurrentCoordTo_IK(0);	// Left Leg
+            Upload_CurrentCoordTo_IK(Constants.nLeft);	// Left Leg
             UpdatePresentStep(false);
             m_enableMsClkMvActuatorPositionChange = true;
         }
 
         private void selectablePictureBox_LegSide_R_MouseDown(object sender, MouseEventArgs e)
         {
-            Upload_CurrentCoordTo_IK(1);	// Right Leg
+            Upload_CurrentCoordTo_IK(Constants.nRight);	// Right Leg
             UpdatePresentStep(false);
             m_enableMsClkMvActuatorPositionChange = true;
         }
 
         private void selectablePictureBox_LegFront_L_MouseDown(object sender, MouseEventArgs e)
         {
-            Upload_CurrentCoordTo_IK(0);	// Left Leg
+            Upload_CurrentCoordTo_IK(Constants.nLeft);	// Left Leg
             UpdatePresentStep(false);
             m_enableMsClkMvActuatorPositionChange = true;
         }
 
         private void selectablePictureBox_LegFront_R_MouseDown(object sender, MouseEventArgs e)
         {
-            Upload_CurrentCoordTo_IK(1);	// Right Leg
+            Upload_CurrentCoordTo_IK(Constants.nRight);	// Right Leg
             UpdatePresentStep(false);
             m_enableMsClkMvActuatorPositionChange = true;
         }

@@ -26,7 +26,7 @@ namespace HumanoidTeachingProgram
             step.bEnableLED = false; step.bEnablePiezo = false;
             step.nRefAngle_Pitch = 0; step.nRefAngle_Roll = 0;
 
-            for (int i = 0; i < 24; i++)
+            for (int i = 0; i < Constants.mtMax; i++)
             {
                 step.nAxPosition[i] = 0;
                 step.bAxTorque[i] = true;
@@ -35,10 +35,10 @@ namespace HumanoidTeachingProgram
 
             StartSingleStepMove(step);
 
-            DialogResult result = frm.ShowDialog();
+            frm.ShowDialog();
             frm.Dispose();
 
-            if ((actSel >= 0 && actSel < 200) && (frameSel >= 0 && frameSel < 24))
+            if ((actSel >= 0 && actSel < Constants.nIronActMax) && (frameSel >= 0 && frameSel < Constants.nStepSize_Max))
             {
                 m_ActEct[actSel].Step[frameSel].StepCopyTo(step);
 
@@ -60,7 +60,7 @@ namespace HumanoidTeachingProgram
             step.bEnableImage = false; step.bEnableSound = false;
             step.bEnableLED = false; step.bEnablePiezo = false;
             step.nRefAngle_Pitch = 0; step.nRefAngle_Roll = 0;
-            for (int i = 0; i < 24; i++)
+            for (int i = 0; i < Constants.mtMax; i++)
             {
                 step.nAxPosition[i] = m_Robot.nActuator_BasicPosePosition[i];
                 step.bAxTorque[i] = true;
@@ -69,7 +69,7 @@ namespace HumanoidTeachingProgram
 
             StartSingleStepMove(step);
 
-            DialogResult result = frm.ShowDialog();
+            frm.ShowDialog();
             frm.Dispose();
 
             m_Robot.RTS_Tx_FunctionEnable &= ~RobotData.FunctionEnableByte.QuickCompliance;
@@ -101,7 +101,7 @@ namespace HumanoidTeachingProgram
             step.bEnableImage = false; step.bEnableSound = false;
             step.bEnableLED = false; step.bEnablePiezo = false;
             step.nRefAngle_Pitch = 0; step.nRefAngle_Roll = 0;
-            for (int i = 0; i < 24; i++)
+            for (int i = 0; i < Constants.mtMax; i++)
             {
                 step.nAxPosition[i] = m_Robot.nActuator_BasicPosePosition[i];
                 step.bAxTorque[i] = true;
@@ -110,7 +110,7 @@ namespace HumanoidTeachingProgram
 
             StartSingleStepMove(step);
 
-            DialogResult result = frm.ShowDialog();
+            frm.ShowDialog();
             frm.Dispose();
 
             if (m_ActEct[actSel].nStepSize > 0)
@@ -154,7 +154,7 @@ namespace HumanoidTeachingProgram
                     if (i == 0)
                         item.SubItems.Add("Ⅹ");
                     else
-                        item.SubItems.Add(string.Format((m_ActEct[actSel].bRepeatEnable && (i >= m_ActEct[actSel].nRepeat_StartStep && i <= m_ActEct[actSel].nRepeat_EndStep)) ? "○" : "Ⅹ"));
+                        item.SubItems.Add((m_ActEct[actSel].bRepeatEnable && (i >= m_ActEct[actSel].nRepeat_StartStep && i <= m_ActEct[actSel].nRepeat_EndStep)) ? "○" : "Ⅹ");
                     
                     item.SubItems.Add(String.Format("{0:F2} ", 0.01f * (int)m_ActEct[actSel].Step[i].fMoveTime) + resManager.GetString("SECOND", cultureInfo));
                     item.SubItems.Add(String.Format("{0:F2} ", 0.01f * (int)m_ActEct[actSel].Step[i].fStopTime) + resManager.GetString("SECOND", cultureInfo));
@@ -162,7 +162,7 @@ namespace HumanoidTeachingProgram
                     item.SubItems.Add(string.Format("{0:F1}˚", 0.1f * m_ActEct[actSel].Step[i].nRefAngle_Pitch));
                     item.SubItems.Add(string.Format("{0:F1}˚", 0.1f * m_ActEct[actSel].Step[i].nRefAngle_Roll));
 
-                    for (int j = 0; j < 24; j++)
+                    for (int j = 0; j < Constants.mtMax; j++)
                     {
                         item.SubItems.Add(string.Format("{0:0}", m_ActEct[actSel].Step[i].nAxPosition[j]));
                     }
@@ -183,7 +183,7 @@ namespace HumanoidTeachingProgram
             {
                 for (int i = 0; i < listViewMotionStream.Items.Count; i++)
                 {
-                    listViewMotionStream.Items[i].Selected = ((i == frameSel) ? true : false);
+                    listViewMotionStream.Items[i].Selected = (i == frameSel);
                 }
                 listViewMotionStream.EnsureVisible(frameSel);
             }
@@ -218,13 +218,13 @@ namespace HumanoidTeachingProgram
             if (stp == 0)
                 listViewMotionStream.Items[stp].SubItems[1].Text = "Ⅹ";
             else
-                listViewMotionStream.Items[stp].SubItems[1].Text = string.Format(m_ActEct[actSel].bRepeatEnable && (stp >= m_ActEct[actSel].nRepeat_StartStep && stp <= m_ActEct[actSel].nRepeat_EndStep) ? "○" : "Ⅹ");
+                listViewMotionStream.Items[stp].SubItems[1].Text = m_ActEct[actSel].bRepeatEnable && (stp >= m_ActEct[actSel].nRepeat_StartStep && stp <= m_ActEct[actSel].nRepeat_EndStep) ? "○" : "Ⅹ";
             listViewMotionStream.Items[stp].SubItems[2].Text = String.Format("{0:F2} ", 0.01f * (int)m_ActEct[actSel].Step[stp].fMoveTime) + resManager.GetString("SECOND", cultureInfo);
             listViewMotionStream.Items[stp].SubItems[3].Text = String.Format("{0:F2} ", 0.01f * (int)m_ActEct[actSel].Step[stp].fStopTime) + resManager.GetString("SECOND", cultureInfo);
             listViewMotionStream.Items[stp].SubItems[4].Text = string.Format("{0:F1}˚", 0.1f * m_ActEct[actSel].Step[stp].nRefAngle_Pitch);
             listViewMotionStream.Items[stp].SubItems[5].Text = string.Format("{0:F1}˚", 0.1f * m_ActEct[actSel].Step[stp].nRefAngle_Roll);
 
-            for (int i = 0; i < 24; i++)
+            for (int i = 0; i < Constants.mtMax; i++)
             {
                 listViewMotionStream.Items[stp].SubItems[6 + i].Text = string.Format("{0:0}", m_ActEct[actSel].Step[stp].nAxPosition[i]);
             }
@@ -264,9 +264,9 @@ namespace HumanoidTeachingProgram
                     return;
                 if (m_nTickFeedbackRx_NoResponse > 0)
                 {
-                    int vv;
-                    vv = (m_nTickFeedbackRx_NoResponse * toolStripProgressBar_Command.Maximum) / 300 + 10;
-                    toolStripProgressBar_Command.Value = (vv > toolStripProgressBar_Command.Maximum) ? toolStripProgressBar_Command.Maximum : vv;
+                    int nProgress;
+                    nProgress = (m_nTickFeedbackRx_NoResponse * toolStripProgressBar_Command.Maximum) / Constants.nRetryFeedbackRx_NoResponse + 10;
+                    toolStripProgressBar_Command.Value = (nProgress > toolStripProgressBar_Command.Maximum) ? toolStripProgressBar_Command.Maximum : nProgress;
                     if (--m_nTickFeedbackRx_NoResponse == 0)
                     {
                         toolStripButtonSerialClose_Click(sender, e);
@@ -285,14 +285,14 @@ namespace HumanoidTeachingProgram
             if (stp < 0 || stp >= m_ActEct[actSel].nStepSize)
                 return;
 
-            for (int i = 0; i < 24; i++)
+            for (int i = 0; i < Constants.mtMax; i++)
             {
                 m_ActEct[actSel].Step[stp].nAxPosition[i] = m_Robot.nActuator_BasicPosePosition[i];
             }
         }
         private bool NewMotionStreamStep(int nCurStep)
         {
-            if (m_ActEct[actSel].nStepSize >= 24)
+            if (m_ActEct[actSel].nStepSize >= Constants.nStepSize_Max)
                 return false;
 
             if (nCurStep < 0)
@@ -302,14 +302,14 @@ namespace HumanoidTeachingProgram
             {
                 frameSel = 0;
 
-                m_ActEct[actSel].Step[0].fMoveTime = 80; m_ActEct[actSel].Step[0].fStopTime = 0;
+                m_ActEct[actSel].Step[0].fMoveTime = Constants.fDefault_MtnTm; m_ActEct[actSel].Step[0].fStopTime = Constants.fDefault_StTm;
                 m_ActEct[actSel].Step[0].nImage = 0; m_ActEct[actSel].Step[0].nSound = 0;
                 m_ActEct[actSel].Step[0].nLED = 0; m_ActEct[actSel].Step[0].nPiezo = 0;
                 m_ActEct[actSel].Step[0].bEnableImage = false; m_ActEct[actSel].Step[0].bEnableSound = false;
                 m_ActEct[actSel].Step[0].bEnableLED = false; m_ActEct[actSel].Step[0].bEnablePiezo = false;
                 m_ActEct[actSel].Step[0].nRefAngle_Pitch = 0; m_ActEct[actSel].Step[0].nRefAngle_Roll = 0;
 
-                for (int l = 0; l < 24; l++)
+                for (int l = 0; l < Constants.mtMax; l++)
                 {
                     m_ActEct[actSel].Step[0].nAxPosition[l] = m_Robot.nActuator_BasicPosePosition[l];
                     m_ActEct[actSel].Step[0].bAxTorque[l] = true;
@@ -321,8 +321,7 @@ namespace HumanoidTeachingProgram
 
             for (int i = m_ActEct[actSel].nStepSize - 2; i >= nCurStep; i--)
             {
-                int j = i + 1;
-                CopyMotionStreamStep(i, j);
+                CopyMotionStreamStep(i, i + 1);
             }
             return true;
         }
@@ -368,8 +367,7 @@ namespace HumanoidTeachingProgram
 
             for (int i = stp; i < m_ActEct[actSel].nStepSize; i++)
             {
-                int j = i + 1;
-                CopyMotionStreamStep(j, i);
+                CopyMotionStreamStep(i + 1, i);
             }
 
             m_ActEct[actSel].nStepSize--;
@@ -379,7 +377,7 @@ namespace HumanoidTeachingProgram
 
         private void timer_ActuatorControl_Tick(object sender, EventArgs e)
         {
-            for (int i = 0; i < 24; i++)
+            for (int i = 0; i < Constants.mtMax; i++)
             {
                 if (m_bTxRequestActPos[i])
                 {
@@ -459,18 +457,18 @@ namespace HumanoidTeachingProgram
                 EmergeMotionData_ListView_Step(frameSel);
                 try
                 {
-                    int t = 255 - (int)m_ActEct[actSel].Step[frameSel].fMoveTime;
-                    if (t < motorJogMtnTm.Items.Count)
-                        motorJogMtnTm.SelectedIndex = t;
+                    int nIndex = 255 - (int)m_ActEct[actSel].Step[frameSel].fMoveTime;
+                    if (nIndex < motorJogMtnTm.Items.Count)
+                        motorJogMtnTm.SelectedIndex = nIndex;
                     trackBar_MtnTm.Value = (int)m_ActEct[actSel].Step[frameSel].fMoveTime;
                 }
                 catch (Exception)
                 { }
                 try
                 {
-                    int t1 = 255 - (int)m_ActEct[actSel].Step[frameSel].fStopTime;
-                    if (t1 < motorJogStTm.Items.Count)
-                        motorJogStTm.SelectedIndex = t1;
+                    int nIndex = 255 - (int)m_ActEct[actSel].Step[frameSel].fStopTime;
+                    if (nIndex < motorJogStTm.Items.Count)
+                        motorJogStTm.SelectedIndex = nIndex;
                     trackBar_StTm.Value = (int)m_ActEct[actSel].Step[frameSel].fStopTime;
                 }
                 catch (Exception)
@@ -532,7 +530,7 @@ namespace HumanoidTeachingProgram
                 UpdatePresentStep(false);
             }
 
-            // restore originally motioning
+            // show the step's own LED colour on the robot again
             int sel = m_ActEct[actSel].Step[frameSel].nLED;
             if (sel >= 0 && sel < ClrPlt.Length)
             {
@@ -585,8 +583,8 @@ namespace HumanoidTeachingProgram
 
             if (data != null && data.GetDataPresent(typeof(MotionData.MotionStep).FullName))
             {
-                MotionData.MotionStep tmp = (MotionData.MotionStep)data.GetData(typeof(MotionData.MotionStep).FullName);
-                m_ActEct[actSel].StepCopy(tmp, m_ActEct[actSel].Step[frameSel]);
+                MotionData.MotionStep pastedStep = (MotionData.MotionStep)data.GetData(typeof(MotionData.MotionStep).FullName);
+                m_ActEct[actSel].StepCopy(pastedStep, m_ActEct[actSel].Step[frameSel]);
             }
             UpdateMotionData_ListView(false);
             UpdatePresentStep(false);
@@ -601,7 +599,7 @@ namespace HumanoidTeachingProgram
         }
         private void button_StepBasicPose_Click(object sender, EventArgs e)
         {
-            for (int i = 0; i < 24; i++)
+            for (int i = 0; i < Constants.mtMax; i++)
             {
                 m_ActEct[actSel].Step[frameSel].nAxPosition[i] = m_Robot.nActuator_BasicPosePosition[i];
             }
@@ -623,14 +621,14 @@ namespace HumanoidTeachingProgram
             if (!motorJogMtnTm.Focused)
                 return;
 
-            int tmp = 255 - motorJogMtnTm.SelectedIndex;
-            if (tmp > 255)
-                tmp = 255;
-            else if (tmp < 1)
-                tmp = 1;
+            int nMoveTime = 255 - motorJogMtnTm.SelectedIndex;
+            if (nMoveTime > 255)
+                nMoveTime = 255;
+            else if (nMoveTime < 1)
+                nMoveTime = 1;
 
-            m_ActEct[actSel].Step[frameSel].fMoveTime = tmp;
-            trackBar_MtnTm.Value = tmp;
+            m_ActEct[actSel].Step[frameSel].fMoveTime = nMoveTime;
+            trackBar_MtnTm.Value = nMoveTime;
             UpdateMotionData_TotalTimeView(actSel);
 
             StatusFlags |= Constants.Flag.EmergeMotionDataDisplay;
@@ -641,14 +639,14 @@ namespace HumanoidTeachingProgram
             if (!motorJogStTm.Focused)
                 return;
 
-            int tmp = 255 - motorJogStTm.SelectedIndex;
-            if (tmp > 255)
-                tmp = 255;
-            else if (tmp < 0)
-                tmp = 0;
+            int nStopTime = 255 - motorJogStTm.SelectedIndex;
+            if (nStopTime > 255)
+                nStopTime = 255;
+            else if (nStopTime < 0)
+                nStopTime = 0;
 
-            m_ActEct[actSel].Step[frameSel].fStopTime = tmp;
-            trackBar_StTm.Value = tmp;
+            m_ActEct[actSel].Step[frameSel].fStopTime = nStopTime;
+            trackBar_StTm.Value = nStopTime;
             UpdateMotionData_TotalTimeView(actSel);
 
             StatusFlags |= Constants.Flag.EmergeMotionDataDisplay;
@@ -659,17 +657,17 @@ namespace HumanoidTeachingProgram
             if (!trackBar_MtnTm.Focused)
                 return;
 
-            int tmp = trackBar_MtnTm.Value;
-            if (tmp > 255)
-                tmp = 255;
-            else if (tmp < 1)
-                tmp = 1;
+            int nMoveTime = trackBar_MtnTm.Value;
+            if (nMoveTime > 255)
+                nMoveTime = 255;
+            else if (nMoveTime < 1)
+                nMoveTime = 1;
 
-            m_ActEct[actSel].Step[frameSel].fMoveTime = tmp;
+            m_ActEct[actSel].Step[frameSel].fMoveTime = nMoveTime;
 
-            int t = 255 - tmp;
-            if (t >= 0 && t < motorJogMtnTm.Items.Count)
-                motorJogMtnTm.SelectedIndex = t;
+            int nIndex = 255 - nMoveTime;
+            if (nIndex >= 0 && nIndex < motorJogMtnTm.Items.Count)
+                motorJogMtnTm.SelectedIndex = nIndex;
             UpdateMotionData_TotalTimeView(actSel);
 
             StatusFlags |= Constants.Flag.EmergeMotionDataDisplay;
@@ -680,17 +678,17 @@ namespace HumanoidTeachingProgram
             if (!trackBar_StTm.Focused)
                 return;
 
-            int tmp = trackBar_StTm.Value;
-            if (tmp > 255)
-                tmp = 255;
-            else if (tmp < 0)
-                tmp = 0;
+            int nStopTime = trackBar_StTm.Value;
+            if (nStopTime > 255)
+                nStopTime = 255;
+            else if (nStopTime < 0)
+                nStopTime = 0;
 
-            m_ActEct[actSel].Step[frameSel].fStopTime = tmp;
+            m_ActEct[actSel].Step[frameSel].fStopTime = nStopTime;
 
-            int t = 255 - tmp;
-            if (t >= 0 && t < motorJogStTm.Items.Count)
-                motorJogStTm.SelectedIndex = t;
+            int nIndex = 255 - nStopTime;
+            if (nIndex >= 0 && nIndex < motorJogStTm.Items.Count)
+                motorJogStTm.SelectedIndex = nIndex;
             UpdateMotionData_TotalTimeView(actSel);
 
             StatusFlags |= Constants.Flag.EmergeMotionDataDisplay;
@@ -698,12 +696,12 @@ namespace HumanoidTeachingProgram
         }
         private void checkActuatorEnable_CheckedChanged(object sender, EventArgs e)
         {
-            if (motID < 0 || motID >= 24)
+            if (motID < 0 || motID >= Constants.mtMax)
                 return;
 
             if (checkActuatorEnable.Focused)
             {
-                m_ActEct[actSel].Step[frameSel].bAxMove[motID] = (checkActuatorEnable.Checked ? true : false);
+                m_ActEct[actSel].Step[frameSel].bAxMove[motID] = checkActuatorEnable.Checked;
 
                 if (checkPosMr.Checked)
                     m_ActEct[actSel].Step[frameSel].bAxMove[nSymmetryID[motID]] = m_ActEct[actSel].Step[frameSel].bAxMove[motID];
@@ -713,12 +711,12 @@ namespace HumanoidTeachingProgram
         }
         private void checkActuatorTorque_CheckedChanged(object sender, EventArgs e)
         {
-            if (motID < 0 || motID >= 24)
+            if (motID < 0 || motID >= Constants.mtMax)
                 return;
 
             if (checkActuatorTorque.Focused)
             {
-                m_ActEct[actSel].Step[frameSel].bAxTorque[motID] = (checkActuatorTorque.Checked ? true : false);
+                m_ActEct[actSel].Step[frameSel].bAxTorque[motID] = checkActuatorTorque.Checked;
 
                 if (checkPosMr.Checked)
                     m_ActEct[actSel].Step[frameSel].bAxTorque[nSymmetryID[motID]] = m_ActEct[actSel].Step[frameSel].bAxTorque[motID];
@@ -731,16 +729,16 @@ namespace HumanoidTeachingProgram
         {
             try
             {
-                int nFrames;
+                int nMotions;
                 int nStart;
-                if (tabControl_MotionList.SelectedIndex == 1) { nFrames = 100; nStart = 100; }
-                else { nFrames = 100; nStart = 0; }
+                if (tabControl_MotionList.SelectedIndex == 1) { nMotions = Constants.nIronMotionFileMax; nStart = Constants.nIronLibActBase; }
+                else { nMotions = Constants.nIronMotionFileMax; nStart = Constants.nIronUserActBase; }
                 
-                int[] actID = new int[nFrames];
-                Array.Clear(actID, 0, actID.Length);
-                MotionDataFile file = new MotionDataFile(actID);
+                int[] nStepSizes = new int[nMotions];
+                Array.Clear(nStepSizes, 0, nStepSizes.Length);
+                MotionDataFile file = new MotionDataFile(nStepSizes);
 
-                for (int i = 0; i < nFrames; i++)
+                for (int i = 0; i < nMotions; i++)
                 {
                     file.Motion[i].MotionCopyTo(m_ActEct[i+nStart]);
                 }
@@ -779,9 +777,9 @@ namespace HumanoidTeachingProgram
                     if (tabControl_MotionList.SelectedIndex == 1)
                     {
                         // 로드 후 동작 메모리에 저장
-                        for (int i = 0; i < 100; i++)
+                        for (int i = 0; i < Constants.nIronMotionFileMax; i++)
                         {
-                            m_File[1].Motion[i].MotionCopyTo(m_ActEct[i + 100]);
+                            m_File[1].Motion[i].MotionCopyTo(m_ActEct[i + Constants.nIronLibActBase]);
                         }
 
                         //파일 데이터 표시 업데이트
@@ -790,7 +788,7 @@ namespace HumanoidTeachingProgram
                     else
                     {
                         // 로드 후 동작 메모리에 저장
-                        for (int i = 0; i < 100; i++)
+                        for (int i = 0; i < Constants.nIronMotionFileMax; i++)
                         {
                             m_File[0].Motion[i].MotionCopyTo(m_ActEct[i]);
                         }

@@ -37,21 +37,21 @@ namespace HumanoidTeachingProgram {
             m_streamIdx = 0;
 
             int i;
-            int numMoves;
+            int nRows;
             int offset = 0;
             // Motion numbers 100 and above live in the second grid; the same offset is used when
             // reading the motion's name back in TrsMtnProperty.
             if (srcCom.motion_lst_block == 1) {
-                numMoves = srcCom.dataGridView_FMLtn.Rows.Count;
+                nRows = srcCom.dataGridView_FMLtn.Rows.Count;
                 offset = 100;
             } else {
-                numMoves = srcCom.dataGridView_FMtn.Rows.Count;
+                nRows = srcCom.dataGridView_FMtn.Rows.Count;
                 offset = 0;
             }
 
             // Only selected rows are sent, and clearing the execute flag (cancel or failure) stops
             // the loop between packets.
-            for (i = 0; i < numMoves && m_bPROTOCOL_SENDBACKGROUND_EXECUTE; ++i) {
+            for (i = 0; i < nRows && m_bPROTOCOL_SENDBACKGROUND_EXECUTE; ++i) {
                 DataGridViewRow dgr;
                 if (srcCom.motion_lst_block == 1) {
                     dgr = srcCom.dataGridView_FMLtn.Rows[i];
@@ -151,31 +151,31 @@ namespace HumanoidTeachingProgram {
             txdt[15] |= (byte)(srcCom.m_ActEct[mot].bRepeat_LowerPoseConversion ? 16 : 0);
             txdt[15] |= (byte)(srcCom.m_ActEct[mot].bRepeat_UpperPoseConversion ? 32 : 0);
 
-            byte[] str;
+            byte[] nameBytes;
             try {
-                DataGridView dgw;
+                DataGridView dgv;
                 int offset;
                 // Must match the offset rule in backGroundMotionTransfer, or the name would be read
                 // from the wrong grid row.
                 if (mot >= 100) {
-                    dgw = srcCom.dataGridView_FMLtn;
+                    dgv = srcCom.dataGridView_FMLtn;
                     offset = 100;
                 } else {
-                    dgw = srcCom.dataGridView_FMtn;
+                    dgv = srcCom.dataGridView_FMtn;
                     offset = 0;
                 }
-                str = StringToByte(dgw.Rows[mot - offset].Cells[0].Value.ToString());
+                nameBytes = StringToByte(dgv.Rows[mot - offset].Cells[0].Value.ToString());
             }
             catch(Exception) {
                 // A missing or unreadable name is sent as all zero bytes rather than aborting the
                 // packet.
-                str = StringToByte("");
+                nameBytes = StringToByte("");
             }
             
             // Name field is a fixed 60 bytes: longer UTF-8 text is cut off and shorter text is
             // zero-padded.
             for (i = 0; i < 60; ++i) {
-                txdt[16 + i] = (byte)((i < str.Length) ? str[i] : 0);
+                txdt[16 + i] = (byte)((i < nameBytes.Length) ? nameBytes[i] : 0);
             }
 
             //-- Send Packets --//

@@ -45,7 +45,7 @@ namespace HumanoidTeachingProgram
 
                     if (row.Selected == true)
                     {
-                        m_streamMtnNum[k++] = row.Index + 100;
+                        m_streamMtnNum[k++] = row.Index + Constants.nIronLibActBase;
                     }
                 }
             }
@@ -85,7 +85,7 @@ namespace HumanoidTeachingProgram
             else
             {
                 index_max = srcCom.dataGridView_FMLtn.Rows.Count;
-                motion_idx_off = 100;
+                motion_idx_off = Constants.nIronLibActBase;
             }
 
             for (index = 0; index < index_max && m_bPROTOCOL_SENDBACKGROUND_EXECUTE == true; index++)
@@ -112,7 +112,7 @@ namespace HumanoidTeachingProgram
                         srcCom.Delay(1);
                     }
 
-                    while (TrsMtnProperty(motionID, 110) == false && m_bPROTOCOL_SENDBACKGROUND_EXECUTE == true)
+                    while (TrsMtnProperty(motionID, (byte)Constants.SendTag.MotionPropertySave) == false && m_bPROTOCOL_SENDBACKGROUND_EXECUTE == true)
                     {
                         m_bFORMCONTROL_UPDATE = true;
                         m_bFORMCONTROL_ENABLE = false;
@@ -139,7 +139,7 @@ namespace HumanoidTeachingProgram
                             srcCom.Delay(1);
                         }
 
-                        while (TrsMtnStep(motionID, step, 111) == false && m_bPROTOCOL_SENDBACKGROUND_EXECUTE == true)
+                        while (TrsMtnStep(motionID, step, (byte)Constants.SendTag.MotionStepSave) == false && m_bPROTOCOL_SENDBACKGROUND_EXECUTE == true)
                         {
                             m_bFORMCONTROL_UPDATE = true;
                             m_bFORMCONTROL_ENABLE = false;
@@ -196,13 +196,13 @@ namespace HumanoidTeachingProgram
             }
 
             byte[] buffer = new byte[77];
-            byte chksum_ctr;
+            byte i;
             byte chksum_sum = 0;
 
             buffer[0] = 0xFF;
             buffer[1] = 0xFF;
-            buffer[2] = 0xFE;
-            buffer[3] = 110;
+            buffer[2] = Constants.nBroadcastID;
+            buffer[3] = (byte)Constants.SendTag.MotionPropertySave;
             buffer[4] = tag;
             buffer[5] = (byte)mot;
             buffer[6] = (byte)srcCom.m_ActEct[mot].nStepSize;
@@ -225,34 +225,33 @@ namespace HumanoidTeachingProgram
             byte[] sBuf;
             try
             {
-                DataGridView tmpdgv;
-                int index_n, index_zero;
-                if (mot >= 100)
+                DataGridView dgv;
+                int rowOffset;
+                if (mot >= Constants.nIronLibActBase)
                 {
-                    tmpdgv = srcCom.dataGridView_FMLtn;
-                    index_zero = 100;
+                    dgv = srcCom.dataGridView_FMLtn;
+                    rowOffset = Constants.nIronLibActBase;
                 }
                 else
                 {
-                    tmpdgv = srcCom.dataGridView_FMtn;
-                    index_zero = 0;
+                    dgv = srcCom.dataGridView_FMtn;
+                    rowOffset = 0;
                 }
-                index_n = mot - index_zero;
-                sBuf = StringToByte(tmpdgv.Rows[index_n].Cells[0].Value.ToString());
+                sBuf = StringToByte(dgv.Rows[mot - rowOffset].Cells[0].Value.ToString());
             }
             catch (Exception)
             {
                 sBuf = StringToByte("");
             }
 
-            for (chksum_ctr = 0; chksum_ctr < 60; chksum_ctr++)
+            for (i = 0; i < 60; i++)
             {
-                buffer[16 + chksum_ctr] = (chksum_ctr < sBuf.Length) ? sBuf[chksum_ctr] : (byte)0;
+                buffer[16 + i] = (i < sBuf.Length) ? sBuf[i] : (byte)0;
             }
 
-            for (chksum_ctr = 2; chksum_ctr < (buffer.Length - 1); chksum_ctr++)
+            for (i = 2; i < (buffer.Length - 1); i++)
             {
-                chksum_sum += buffer[chksum_ctr];
+                chksum_sum += buffer[i];
             }
 
             buffer[buffer.Length - 1] = srcCom.protocol_checksum(chksum_sum);
@@ -299,13 +298,13 @@ namespace HumanoidTeachingProgram
             }
 
             byte[] buffer = new byte[66];
-            byte chksum_ctr;
+            byte i;
             byte chksum_sum = 0;
 
             buffer[0] = 0xFF;
             buffer[1] = 0xFF;
-            buffer[2] = 0xFE;
-            buffer[3] = 111;
+            buffer[2] = Constants.nBroadcastID;
+            buffer[3] = (byte)Constants.SendTag.MotionStepSave;
             buffer[4] = tag;
             buffer[5] = (byte)mot;
             buffer[6] = (byte)stp;
@@ -324,22 +323,22 @@ namespace HumanoidTeachingProgram
             buffer[15] = srcCom.LB_int16(srcCom.m_ActEct[mot].Step[stp].nRefAngle_Roll);
             buffer[16] = srcCom.HB_int16(srcCom.m_ActEct[mot].Step[stp].nRefAngle_Roll);
 
-            for (chksum_ctr = 0; chksum_ctr < 24; chksum_ctr++)
+            for (i = 0; i < Constants.mtMax; i++)
             {
-                byte tmp0 = srcCom.LB_Aim(srcCom.m_ActEct[mot].Step[stp].nAxPosition[chksum_ctr]);
-                byte tmp1 = srcCom.HB_Aim(
-                                    srcCom.m_ActEct[mot].Step[stp].nAxPosition[chksum_ctr],
-                                    srcCom.m_ActEct[mot].Step[stp].bAxTorque[chksum_ctr],
-                                    srcCom.m_ActEct[mot].Step[stp].bAxMove[chksum_ctr]
+                byte lowByte = srcCom.LB_Aim(srcCom.m_ActEct[mot].Step[stp].nAxPosition[i]);
+                byte highByte = srcCom.HB_Aim(
+                                    srcCom.m_ActEct[mot].Step[stp].nAxPosition[i],
+                                    srcCom.m_ActEct[mot].Step[stp].bAxTorque[i],
+                                    srcCom.m_ActEct[mot].Step[stp].bAxMove[i]
                                     );
 
-                buffer[17 + (chksum_ctr << 1)] = tmp0;
-                buffer[18 + (chksum_ctr << 1)] = tmp1;
+                buffer[17 + (i << 1)] = lowByte;
+                buffer[18 + (i << 1)] = highByte;
             }
 
-            for (chksum_ctr = 2; chksum_ctr < (buffer.Length - 1); chksum_ctr++)
+            for (i = 2; i < (buffer.Length - 1); i++)
             {
-                chksum_sum += buffer[chksum_ctr];
+                chksum_sum += buffer[i];
             }
             buffer[buffer.Length - 1] = srcCom.protocol_checksum(chksum_sum);
 

@@ -41,7 +41,7 @@ namespace HumanoidTeachingProgram {
         private System.Windows.Forms.Timer timExit;
         private PictureBox pictureBoxRobotInfoView;
         #endregion
-        #region Initialise component
+        #region Constructor and closing
         public MotionTestForm(Form parentForm) {
             srcCom = parentForm as MainForm;
             // Close() here runs before the form is shown; construction ends there, so no worker
@@ -87,14 +87,14 @@ namespace HumanoidTeachingProgram {
             Notify_MtnStrPercentage(0, srcCom.m_ActEct[mot].nStepSize + 1);
             // Retries the header until it is acknowledged, the form is closing, or the user
             // declines to continue after the failure message.
-            while (!TrsMtnProperty(mot, 110) && m_bPROTOCOL_THREAD_ENABLE) {
+            while (!TrsMtnProperty(mot, (byte)Constants.SendTag.MotionPropertySave) && m_bPROTOCOL_THREAD_ENABLE) {
                 if (!srcCom.HI_CommunicationFailure_MessageShow()) { m_bPROTOCOL_THREAD_ENABLE = false; return; }
             }
             Notify_MtnStrPercentage(1, srcCom.m_ActEct[mot].nStepSize + 1);
             // Steps are sent only after the header, in order; each one must be acknowledged before
             // the next is sent.
             for (int stp = 0; stp < srcCom.m_ActEct[mot].nStepSize && m_bPROTOCOL_THREAD_ENABLE; stp++) {
-                while (!TrsMtnStep(mot, stp, 111) && m_bPROTOCOL_THREAD_ENABLE) {
+                while (!TrsMtnStep(mot, stp, (byte)Constants.SendTag.MotionStepSave) && m_bPROTOCOL_THREAD_ENABLE) {
                     if (!srcCom.HI_CommunicationFailure_MessageShow()) { m_bPROTOCOL_THREAD_ENABLE = false; return; }
                 }
                 // After the last step this reaches 100 percent, which is what starts the test
@@ -118,8 +118,8 @@ namespace HumanoidTeachingProgram {
 
             txData[0] = 0xFF;
             txData[1] = 0xFF;
-            txData[2] = 0xFE;
-            txData[3] = 110;
+            txData[2] = Constants.nBroadcastID;
+            txData[3] = (byte)Constants.SendTag.MotionPropertySave;
             txData[4] = tag;
             // Single-byte fields: values above 255 are truncated by the casts.
             txData[5] = (Byte)(mot);
@@ -143,21 +143,21 @@ namespace HumanoidTeachingProgram {
             txData[15] |= (srcCom.m_ActEct[mot].bRepeat_UpperPoseConversion) ? (byte)(0x20) : (byte)(0x00);
 
             // Motion name, padded to 60 bytes
-            Byte[] temp;
+            Byte[] nameBytes;
             try {
                 DataGridView dgv;
-                int Limit;
+                int offset;
                 // Indices below 100 are named from the first grid and the rest from the second
                 // grid, offset by 100.
-                if (mot < 100) { dgv = srcCom.dataGridView_FMtn; Limit = 0; } else { dgv = srcCom.dataGridView_FMLtn; Limit = 100; }
-                temp = StringToByte(dgv.Rows[mot - Limit].Cells[0].Value.ToString());
+                if (mot < Constants.nIronLibActBase) { dgv = srcCom.dataGridView_FMtn; offset = 0; } else { dgv = srcCom.dataGridView_FMLtn; offset = Constants.nIronLibActBase; }
+                nameBytes = StringToByte(dgv.Rows[mot - offset].Cells[0].Value.ToString());
             } catch (Exception) {
-                temp = StringToByte("0");
+                nameBytes = StringToByte("0");
             }
             // Names longer than 60 UTF-8 bytes are cut off, and shorter ones are padded with
             // zeros.
             for (cnt = 0; cnt < 60; cnt++) {
-                txData[16 + cnt] = (cnt < temp.Length) ? (byte)temp[cnt] : (byte)0;
+                txData[16 + cnt] = (cnt < nameBytes.Length) ? nameBytes[cnt] : (byte)0;
             }
 
             // The checksum covers every byte from index 2 up to but not including the checksum
@@ -198,8 +198,8 @@ namespace HumanoidTeachingProgram {
 
             txData[0] = 0xFF;
             txData[1] = 0xFF;
-            txData[2] = 0xFE;
-            txData[3] = 111;
+            txData[2] = Constants.nBroadcastID;
+            txData[3] = (byte)Constants.SendTag.MotionStepSave;
             txData[4] = tag;
             txData[5] = (Byte)(mot);
             txData[6] = (Byte)(stp);
@@ -221,7 +221,7 @@ namespace HumanoidTeachingProgram {
             txData[16] = (Byte)(srcCom.HB_int16(srcCom.m_ActEct[mot].Step[stp].nRefAngle_Roll));
             // Servo n occupies bytes 17+2n and 18+2n, which fills exactly up to index 64, just
             // before the checksum.
-            for (cnt = 0; cnt < 24; cnt++) {
+            for (cnt = 0; cnt < Constants.mtMax; cnt++) {
                 Byte LSB = srcCom.LB_Aim(srcCom.m_ActEct[mot].Step[stp].nAxPosition[cnt]);
                 Byte MSB = srcCom.HB_Aim(srcCom.m_ActEct[mot].Step[stp].nAxPosition[cnt],
                                            srcCom.m_ActEct[mot].Step[stp].bAxTorque[cnt],
@@ -265,14 +265,14 @@ namespace HumanoidTeachingProgram {
         }
         /// <summary>
         /// Redraws the whole graph into a new bitmap. Only the red and green series are plotted,
-        /// and the blue array is not used. The vertical range is centred on zero and scaled by the
-        /// height divided by (UtmpMax − UtmpMin).
+        /// and the yaw array is not used. The vertical range is centred on zero and scaled by the
+        /// height divided by (fMax − fMin).
         /// </summary>
-        private void DisRbInfoView(bool bReset, int size, float UtmpMax, float UtmpMin, float[] UtmpRed, float[] UtmpGreen, float[] UtmpBlue) {
+        private void DisRbInfoView(bool bReset, int size, float fMax, float fMin, float[] pitch, float[] roll, float[] yaw) {
             int wd = pictureBoxRobotInfoView.Width,
                 Ht = pictureBoxRobotInfoView.Height;
             if (wd < 1 || Ht < 1) { return; }
-            int nUnit;
+            int nZeroY;
             Bitmap bmpDrawSurface = new Bitmap(wd, Ht);
             Pen PenDraw;
             Graphics GrphDraw = Graphics.FromImage(bmpDrawSurface);
@@ -284,25 +284,25 @@ namespace HumanoidTeachingProgram {
             Size szInfoWindow = new Size(bmpDrawSurface.Width - pnInfoStart.X - 15, bmpDrawSurface.Height - 25 - 55);
             GrphDraw.FillRectangle(Brushes.Black, pnInfoStart.X, pnInfoStart.Y, szInfoWindow.Width, szInfoWindow.Height);
 
-            nUnit = pnInfoStart.Y + (szInfoWindow.Height >> 1);
+            nZeroY = pnInfoStart.Y + (szInfoWindow.Height >> 1);
             PenDraw = new Pen(Color.FromArgb(200, 215, 215, 195));
             for (int cnt = pnInfoStart.X; cnt <= pnInfoStart.X + szInfoWindow.Width - 5; cnt += 10) {
                 GrphDraw.DrawLine(PenDraw,
-                    new Point(cnt, nUnit),
-                    new Point(cnt + 5, nUnit));
+                    new Point(cnt, nZeroY),
+                    new Point(cnt + 5, nZeroY));
             }
-            int nUnitPlus = nUnit - (szInfoWindow.Height >> 2);
-            int nUnitNegt = nUnit + (szInfoWindow.Height >> 2);
+            int nHalfUpY = nZeroY - (szInfoWindow.Height >> 2);
+            int nHalfDownY = nZeroY + (szInfoWindow.Height >> 2);
             PenDraw.Dispose();
             PenDraw = new Pen(Color.FromArgb(200, 110, 110, 110));
             for (int cnt = pnInfoStart.X; cnt <= pnInfoStart.X + szInfoWindow.Width - 5; cnt += 10) {
-                GrphDraw.DrawLine(PenDraw, new Point(cnt, nUnitPlus), new Point(cnt + 5, nUnitPlus));
-                GrphDraw.DrawLine(PenDraw, new Point(cnt, nUnitNegt), new Point(cnt + 5, nUnitNegt));
+                GrphDraw.DrawLine(PenDraw, new Point(cnt, nHalfUpY), new Point(cnt + 5, nHalfUpY));
+                GrphDraw.DrawLine(PenDraw, new Point(cnt, nHalfDownY), new Point(cnt + 5, nHalfDownY));
             }
 
             // Pixels per degree. For example, a 120 px plot over 90 to −90 gives about 0.67 px per
             // degree.
-            Single fUnit = szInfoWindow.Height / (UtmpMax - UtmpMin);
+            Single fUnit = szInfoWindow.Height / (fMax - fMin);
             PenDraw.Dispose();
             PenDraw = new Pen(Color.SpringGreen);
             for (int cnt = 0; cnt < szInfoWindow.Width; cnt++) {
@@ -311,9 +311,9 @@ namespace HumanoidTeachingProgram {
                 if (cnt < size - 1) {
                     GrphDraw.DrawLine(PenDraw,
                         pnInfoStart.X + szInfoWindow.Width - cnt,
-                        nUnit - (int)(UtmpGreen[cnt] * fUnit),
+                        nZeroY - (int)(roll[cnt] * fUnit),
                         pnInfoStart.X + szInfoWindow.Width - cnt - 1,
-                        nUnit - (int)(UtmpGreen[cnt + 1] * fUnit));
+                        nZeroY - (int)(roll[cnt + 1] * fUnit));
                 }
             }
             PenDraw.Dispose();
@@ -322,9 +322,9 @@ namespace HumanoidTeachingProgram {
                 if (cnt < size - 1) {
                     GrphDraw.DrawLine(PenDraw,
                         pnInfoStart.X + szInfoWindow.Width - cnt,
-                        nUnit - (int)(UtmpRed[cnt] * fUnit),
+                        nZeroY - (int)(pitch[cnt] * fUnit),
                         pnInfoStart.X + szInfoWindow.Width - cnt - 1,
-                        nUnit - (int)(UtmpRed[cnt + 1] * fUnit));
+                        nZeroY - (int)(pitch[cnt + 1] * fUnit));
                 }
             }
             PenDraw.Dispose();
@@ -337,43 +337,43 @@ namespace HumanoidTeachingProgram {
 
             PenDraw.Dispose();
             PenDraw = new Pen(Color.FromArgb(200, 255, 255, 150));
-            GrphDraw.DrawLine(PenDraw, pnInfoStart.X - 5, nUnit - (szInfoWindow.Height >> 1), pnInfoStart.X, nUnit - (szInfoWindow.Height >> 1));
-            GrphDraw.DrawLine(PenDraw, pnInfoStart.X - 5, nUnit - (szInfoWindow.Height >> 2), pnInfoStart.X, nUnit - (szInfoWindow.Height >> 2));
-            GrphDraw.DrawLine(PenDraw, pnInfoStart.X - 5, nUnit                             , pnInfoStart.X, nUnit);
-            GrphDraw.DrawLine(PenDraw, pnInfoStart.X - 5, nUnit + (szInfoWindow.Height >> 2), pnInfoStart.X, nUnit + (szInfoWindow.Height >> 2));
-            GrphDraw.DrawLine(PenDraw, pnInfoStart.X - 5, nUnit + (szInfoWindow.Height >> 1), pnInfoStart.X, nUnit + (szInfoWindow.Height >> 1));
+            GrphDraw.DrawLine(PenDraw, pnInfoStart.X - 5, nZeroY - (szInfoWindow.Height >> 1), pnInfoStart.X, nZeroY - (szInfoWindow.Height >> 1));
+            GrphDraw.DrawLine(PenDraw, pnInfoStart.X - 5, nZeroY - (szInfoWindow.Height >> 2), pnInfoStart.X, nZeroY - (szInfoWindow.Height >> 2));
+            GrphDraw.DrawLine(PenDraw, pnInfoStart.X - 5, nZeroY                             , pnInfoStart.X, nZeroY);
+            GrphDraw.DrawLine(PenDraw, pnInfoStart.X - 5, nZeroY + (szInfoWindow.Height >> 2), pnInfoStart.X, nZeroY + (szInfoWindow.Height >> 2));
+            GrphDraw.DrawLine(PenDraw, pnInfoStart.X - 5, nZeroY + (szInfoWindow.Height >> 1), pnInfoStart.X, nZeroY + (szInfoWindow.Height >> 1));
 
             Font fontInfo = new Font("Verdana", 8, FontStyle.Bold);
             SolidBrush sbrushInfo = new SolidBrush(Color.FromArgb(255, 250, 250, 90));
-            String strText = String.Format("+{0:F1}", UtmpMax);
-            GrphDraw.DrawString(strText, fontInfo, sbrushInfo, pnInfoStart.X - 57, nUnit - (szInfoWindow.Height >> 1) - 7);
-            strText = String.Format("+{0:F1}", (UtmpMax / 2));
-            GrphDraw.DrawString(strText, fontInfo, sbrushInfo, pnInfoStart.X - 48, nUnit - (szInfoWindow.Height >> 2) - 7);
+            String strText = String.Format("+{0:F1}", fMax);
+            GrphDraw.DrawString(strText, fontInfo, sbrushInfo, pnInfoStart.X - 57, nZeroY - (szInfoWindow.Height >> 1) - 7);
+            strText = String.Format("+{0:F1}", (fMax / 2));
+            GrphDraw.DrawString(strText, fontInfo, sbrushInfo, pnInfoStart.X - 48, nZeroY - (szInfoWindow.Height >> 2) - 7);
             strText = String.Format("{0:F1}", 0f);
-            GrphDraw.DrawString(strText, fontInfo, sbrushInfo, pnInfoStart.X - 30, nUnit - 7);
-            strText = String.Format("-{0:F1}", (UtmpMax / 2));
-            GrphDraw.DrawString(strText, fontInfo, sbrushInfo, pnInfoStart.X - 42, nUnit + (szInfoWindow.Height >> 2) - 7);
-            strText = String.Format("-{0:F1}", UtmpMax);
-            GrphDraw.DrawString(strText, fontInfo, sbrushInfo, pnInfoStart.X - 51, nUnit + (szInfoWindow.Height >> 1) - 7);
+            GrphDraw.DrawString(strText, fontInfo, sbrushInfo, pnInfoStart.X - 30, nZeroY - 7);
+            strText = String.Format("-{0:F1}", (fMax / 2));
+            GrphDraw.DrawString(strText, fontInfo, sbrushInfo, pnInfoStart.X - 42, nZeroY + (szInfoWindow.Height >> 2) - 7);
+            strText = String.Format("-{0:F1}", fMax);
+            GrphDraw.DrawString(strText, fontInfo, sbrushInfo, pnInfoStart.X - 51, nZeroY + (szInfoWindow.Height >> 1) - 7);
 
             // The time axis counts samples drawn since the reset. A label appears every 50 samples
-            // showing dispMs/10, and the shifts below roughly centre the label text on its tick.
+            // showing nSample/10, and the shifts below roughly centre the label text on its tick.
             if (bReset) { curTmElapse = 0; }
             for (int cnt = 0; cnt < szInfoWindow.Width; cnt++) {
-                int dispMs = curTmElapse - cnt;
-                if ((dispMs % 50 == 0) && (dispMs >= 0)){
-                    strText = String.Format("{0:0}", dispMs / 10);
-                    int Rst = pnInfoStart.X + szInfoWindow.Width - cnt;
-                    int Cen = pnInfoStart.Y + szInfoWindow.Height + 7;
+                int nSample = curTmElapse - cnt;
+                if ((nSample % 50 == 0) && (nSample >= 0)){
+                    strText = String.Format("{0:0}", nSample / 10);
+                    int labelX = pnInfoStart.X + szInfoWindow.Width - cnt;
+                    int labelY = pnInfoStart.Y + szInfoWindow.Height + 7;
 
-                         if (dispMs   > 99999) { Rst -= 18; }
-                    else if (dispMs >  9999) { Rst -= 15; }
-                    else if (dispMs >   999) { Rst -= 12; }
-                    else if (dispMs >    99) { Rst -=  9; }
-                    else if (dispMs >     9) { Rst -=  6; }
-                    else if (dispMs >     0) { Rst -=  3; }
-                    else                     { Rst -=  6; }
-                    GrphDraw.DrawString(strText, fontInfo, sbrushInfo, Rst, Cen);
+                         if (nSample   > 99999) { labelX -= 18; }
+                    else if (nSample >  9999) { labelX -= 15; }
+                    else if (nSample >   999) { labelX -= 12; }
+                    else if (nSample >    99) { labelX -=  9; }
+                    else if (nSample >     9) { labelX -=  6; }
+                    else if (nSample >     0) { labelX -=  3; }
+                    else                      { labelX -=  6; }
+                    GrphDraw.DrawString(strText, fontInfo, sbrushInfo, labelX, labelY);
                     GrphDraw.DrawLine(PenDraw,
                         pnInfoStart.X + szInfoWindow.Width - cnt,
                         pnInfoStart.Y + szInfoWindow.Height,
@@ -387,12 +387,12 @@ namespace HumanoidTeachingProgram {
             fontInfo = new Font("Verdana", 9, FontStyle.Bold);
             sbrushInfo = new SolidBrush(Color.SpringGreen);
             GrphDraw.FillRectangle(sbrushInfo, pnInfoStart.X + 5 + 263, pnInfoStart.Y + szInfoWindow.Height + 29, 13, 13);
-            if (UtmpGreen[0] > 0) { strText = String.Format("Roll Angle +{0:F1}˚", UtmpGreen[0]); } else { strText = String.Format("Roll Angle {0:F1}˚", UtmpGreen[0]); }
+            if (roll[0] > 0) { strText = String.Format("Roll Angle +{0:F1}˚", roll[0]); } else { strText = String.Format("Roll Angle {0:F1}˚", roll[0]); }
             GrphDraw.DrawString(strText, fontInfo, sbrushInfo, pnInfoStart.X + 20 + 263, pnInfoStart.Y + szInfoWindow.Height + 29 - 1);
             sbrushInfo.Dispose();
             sbrushInfo = new SolidBrush(Color.OrangeRed);
             GrphDraw.FillRectangle(sbrushInfo, pnInfoStart.X + 5, pnInfoStart.Y + szInfoWindow.Height + 29, 13, 13);
-            if (UtmpRed[0] > 0) { strText = String.Format("Pitch Angle +{0:F1}˚", UtmpRed[0]); } else { strText = String.Format("Pitch Angle {0:F1}˚", UtmpRed[0]); }
+            if (pitch[0] > 0) { strText = String.Format("Pitch Angle +{0:F1}˚", pitch[0]); } else { strText = String.Format("Pitch Angle {0:F1}˚", pitch[0]); }
             GrphDraw.DrawString(strText, fontInfo, sbrushInfo, pnInfoStart.X + 20, pnInfoStart.Y + szInfoWindow.Height + 29 - 1);
 
             // Set after all drawing is done, so it does not affect this bitmap.
@@ -452,12 +452,12 @@ namespace HumanoidTeachingProgram {
                             break;
                     }
                     // The play command is sent again on every tick while the test is running.
-                    srcCom.m_Execute.MotionPlay(201, 0, 0, 0, 0, 1);
+                    srcCom.m_Execute.MotionPlay((int)Constants.Motion.UserTest, 0, 0, 0, 0, 1);
                     m_nTimeMtnP++;
                 } else {
                     button_MotionStop.BackColor = Color.WhiteSmoke;
                     button_MotionStop.ForeColor = Color.Black;
-                    srcCom.m_Execute.MotionPlay(255, 0, 0, 0, 0, 1);
+                    srcCom.m_Execute.MotionPlay((int)Constants.Motion.Stop, 0, 0, 0, 0, 1);
                 }
 
                 // Graph Info. Display

@@ -9,9 +9,9 @@ namespace HumanoidTeachingProgram
 {
     public partial class MotionUploadForm : Form
     {
-        private const byte MTNPROPERTY_tx = 120;
-        private const byte MTNSTEP_tx = 121;
-        private const long MTN_TiValueSTXx = 95;
+        private const byte MTNPROPERTY_tx = (byte)Constants.SendTag.RequestMotionProperty;
+        private const byte MTNSTEP_tx = (byte)Constants.SendTag.RequestMotionStep;
+        private const long MTN_ACK_WAIT_MS = 95;
 
         private MainForm srcCom;
         private bool m_bPROTOCOL_THREAD_PAUSE;
@@ -44,7 +44,7 @@ namespace HumanoidTeachingProgram
                     {
                         // Rows of the second list map to motion numbers offset by 100, so row 3
                         // becomes motion 103. The same offset later selects m_File[1].
-                        m_streamMtnNum[idx++] = row.Index + 100;
+                        m_streamMtnNum[idx++] = row.Index + Constants.nIronLibActBase;
                     }
                 }
             }
@@ -78,21 +78,21 @@ namespace HumanoidTeachingProgram
             m_streamIdx = 0;
 
             int i;
-            int nRx;
+            int nRows;
             int nDeltaIdx = 0;
             int nCurMtn = 0;
             if (srcCom.motion_lst_block == 1)
             {
-                nRx = srcCom.dataGridView_FMLtn.Rows.Count;
-                nDeltaIdx = 100;
+                nRows = srcCom.dataGridView_FMLtn.Rows.Count;
+                nDeltaIdx = Constants.nIronLibActBase;
             }
             else
             {
-                nRx = srcCom.dataGridView_FMtn.Rows.Count;
+                nRows = srcCom.dataGridView_FMtn.Rows.Count;
                 nDeltaIdx = 0;
             }
             // For Motion Define
-            for (i = 0; i < nRx && m_bPROTOCOL_SENDBACKGROUND_EXECUTE; i++)
+            for (i = 0; i < nRows && m_bPROTOCOL_SENDBACKGROUND_EXECUTE; i++)
             {
                 DataGridViewRow row;
                 if (srcCom.motion_lst_block == 1) row = srcCom.dataGridView_FMLtn.Rows[i];
@@ -108,10 +108,10 @@ namespace HumanoidTeachingProgram
                     // reply to this request.
                     srcCom.m_bOnMotionProperty[nCurMtn] = false;
                     // Motion Define
-                    bool isTransmitting = false;
+                    bool bRetry = false;
                     while (true)
                     {
-                        if (isTransmitting)
+                        if (bRetry)
                         {
                             // Controls are disabled while the retry prompt is up. The status timer
                             // applies this on the UI thread.
@@ -128,7 +128,7 @@ namespace HumanoidTeachingProgram
                         if (TrsMtnPropertyRequest(nCurMtn, MTNPROPERTY_tx)) break;
                         // Cancelled with no reply: there is nothing to wait for.
                         if (!m_bPROTOCOL_SENDBACKGROUND_EXECUTE) return;
-                        isTransmitting = true;
+                        bRetry = true;
                     }
                     while (!srcCom.m_bOnMotionProperty[nCurMtn]) srcCom.Delay(1);
                     srcCom.m_bOnMotionProperty[nCurMtn] = false;
@@ -149,11 +149,11 @@ namespace HumanoidTeachingProgram
                         // Cleared before the request so only a fresh step reply ends the wait
                         // below.
                         srcCom.m_bOnMotionStep[nCurMtn, idxSteps] = false;
-                        // Check download
-                        isTransmitting = false;
+                        // Request the step until it is acknowledged
+                        bRetry = false;
                         while (true)
                         {
-                            if (isTransmitting)
+                            if (bRetry)
                             {
                                 m_bFORMCONTROL_UPDATE = true;
                                 m_bFORMCONTROL_ENABLE = false;
@@ -165,7 +165,7 @@ namespace HumanoidTeachingProgram
                             }
                             if (TrsMtnStepRequest(nCurMtn, idxSteps, MTNSTEP_tx)) break;
                             if (!m_bPROTOCOL_SENDBACKGROUND_EXECUTE) return;
-                            isTransmitting = true;
+                            bRetry = true;
                         }
                         while (!srcCom.m_bOnMotionStep[nCurMtn, idxSteps]) srcCom.Delay(1);
                         srcCom.m_bOnMotionStep[nCurMtn, idxSteps] = false;
@@ -182,15 +182,15 @@ namespace HumanoidTeachingProgram
                     srcCom.ironActRx[nCurMtn].MotionCopyTo(srcCom.m_ActEct[nCurMtn]);
                     // Motions below 100 belong to m_File[0]; 100 and above go to m_File[1] at
                     // index minus 100.
-                    if (nCurMtn < 100)
+                    if (nCurMtn < Constants.nIronLibActBase)
                     {
                         srcCom.m_File[0].MotionName[nCurMtn] = srcCom.m_MotionNameRx[nCurMtn];
                         srcCom.m_ActEct[nCurMtn].MotionCopyTo(srcCom.m_File[0].Motion[nCurMtn]);
                     }
                     else
                     {
-                        srcCom.m_File[1].MotionName[nCurMtn - 100] = srcCom.m_MotionNameRx[nCurMtn];
-                        srcCom.m_ActEct[nCurMtn].MotionCopyTo(srcCom.m_File[1].Motion[nCurMtn - 100]);
+                        srcCom.m_File[1].MotionName[nCurMtn - Constants.nIronLibActBase] = srcCom.m_MotionNameRx[nCurMtn];
+                        srcCom.m_ActEct[nCurMtn].MotionCopyTo(srcCom.m_File[1].Motion[nCurMtn - Constants.nIronLibActBase]);
                     }
                     // Index Incrementation
                     m_streamIdx++;
@@ -198,7 +198,7 @@ namespace HumanoidTeachingProgram
             }
             // After the loop, the grid is refreshed for the row holding the current cell, using
             // the same offset of 100.
-            if (srcCom.motion_lst_block == 1) nCurMtn = srcCom.dataGridView_FMLtn.CurrentCell.RowIndex + 100;
+            if (srcCom.motion_lst_block == 1) nCurMtn = srcCom.dataGridView_FMLtn.CurrentCell.RowIndex + Constants.nIronLibActBase;
             else nCurMtn = srcCom.dataGridView_FMtn.CurrentCell.RowIndex;
             srcCom.UpdateFileMotionGridView_Upload(nCurMtn);
             m_bPROTOCOL_SENDBACKGROUND_EXECUTE = false;
@@ -224,16 +224,16 @@ namespace HumanoidTeachingProgram
             if ((mot < 0) || (mot >= srcCom.m_ActEct.Length)) return false;
             // Send To Serial //
             byte[] TxData = new byte[8];
-            byte i; byte tmpChckSum = 0x00;
-            TxData[0] = (byte)0xFF; TxData[1] = (byte)0xFF; TxData[2] = (byte)0xFE;
+            byte i; byte chkSum = 0x00;
+            TxData[0] = 0xFF; TxData[1] = 0xFF; TxData[2] = Constants.nBroadcastID;
             TxData[3] = MTNPROPERTY_tx;
             TxData[4] = tag;
             TxData[5] = (byte)mot;
             TxData[6] = (byte)0xFF;
             // The checksum is the byte sum, wrapping at 256, of every byte from index 2 up to but
             // not including the checksum byte itself.
-            for (i = 0x02; i < TxData.Length - 1; i++) tmpChckSum += TxData[i];
-            TxData[TxData.Length - 1] = srcCom.protocol_checksum(tmpChckSum);
+            for (i = 0x02; i < TxData.Length - 1; i++) chkSum += TxData[i];
+            TxData[TxData.Length - 1] = srcCom.protocol_checksum(chkSum);
             // Check Tx
             srcCom.m_sndTgOn[tag] = false;
             // Because nRepeat starts at 4 and is post-decremented, the frame is sent up to 5
@@ -244,10 +244,10 @@ namespace HumanoidTeachingProgram
                 // counts toward the retries.
                 try { srcCom.HI.Write(TxData, 0, TxData.Length); }
                 catch (Exception) { srcCom.CheckSPCS(); }
-                // Check RxString
+                // Wait for the acknowledgement
                 Stopwatch stopWatch = new Stopwatch();
                 stopWatch.Start();
-                while (stopWatch.ElapsedMilliseconds < MTN_TiValueSTXx)
+                while (stopWatch.ElapsedMilliseconds < MTN_ACK_WAIT_MS)
                 {
                     srcCom.Delay(1);
                     if (srcCom.m_sndTgOn[tag]) return true;
@@ -264,25 +264,25 @@ namespace HumanoidTeachingProgram
             if ((stp < 0) || (stp >= srcCom.m_ActEct[mot].nStepSize)) return false;
             // Send To Serial //
             byte[] TxData = new byte[9];
-            byte i; byte tmpChckSum = 0x00;
-            TxData[0] = (byte)0xFF; TxData[1] = (byte)0xFF; TxData[2] = (byte)0xFE;
+            byte i; byte chkSum = 0x00;
+            TxData[0] = 0xFF; TxData[1] = 0xFF; TxData[2] = Constants.nBroadcastID;
             TxData[3] = MTNSTEP_tx;
             TxData[4] = tag;
             TxData[5] = (byte)mot;
             TxData[6] = (byte)stp;
             TxData[7] = (byte)0xFF;
-            for (i = 0x02; i < TxData.Length - 1; i++) tmpChckSum += TxData[i];
-            TxData[TxData.Length - 1] = srcCom.protocol_checksum(tmpChckSum);
+            for (i = 0x02; i < TxData.Length - 1; i++) chkSum += TxData[i];
+            TxData[TxData.Length - 1] = srcCom.protocol_checksum(chkSum);
             // Check Tx
             srcCom.m_sndTgOn[tag] = false;
             do
             {
                 try { srcCom.HI.Write(TxData, 0, TxData.Length); }
                 catch (Exception) { srcCom.CheckSPCS(); }
-                // Check RxString
+                // Wait for the acknowledgement
                 Stopwatch stopWatch = new Stopwatch();
                 stopWatch.Start();
-                while (stopWatch.ElapsedMilliseconds < MTN_TiValueSTXx)
+                while (stopWatch.ElapsedMilliseconds < MTN_ACK_WAIT_MS)
                 {
                     srcCom.Delay(1);
                     if (srcCom.m_sndTgOn[tag]) return true;
@@ -346,10 +346,10 @@ namespace HumanoidTeachingProgram
                 // Overall percent equals finished motions plus the current motion's share, divided
                 // by the number of selected motions. Example: 1 of 3 done at 50% gives (100 + 50)
                 // / 3 = 50. This is capped at 100.
-                int nRx = (100 * m_streamIdx + m_nProSingleMtnTx) / m_streamMtnNum.Length;
-                if (nRx > 100) nRx = 100;
-                progressBar_MotionUpload.Value = nRx;
-                label_MotionUploadPercentage.Text = String.Format("{0:0}% Complete", nRx);
+                int nTtlPc = (100 * m_streamIdx + m_nProSingleMtnTx) / m_streamMtnNum.Length;
+                if (nTtlPc > 100) nTtlPc = 100;
+                progressBar_MotionUpload.Value = nTtlPc;
+                label_MotionUploadPercentage.Text = String.Format("{0:0}% Complete", nTtlPc);
                 if (m_streamIdx < m_streamMtnNum.Length) label_MotionUpload.Text = String.Format("Uploading Motions {0:0} of {1:0} ...", m_streamIdx, m_streamMtnNum.Length);
                 else
                 {

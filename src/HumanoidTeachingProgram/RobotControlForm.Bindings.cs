@@ -6,7 +6,6 @@ namespace HumanoidTeachingProgram
 {
 	public partial class RobotControlForm : Form
 	{
-		#region EmergeRobotCtrl_MotionBinding
 		/// <summary>
 		/// Fills the binding combo boxes from m_nCtrlBndMtn. The ten face and function button slots
 		/// start at the offset returned for the current index-finger (L1/L2/R1/R2) combination, so
@@ -26,41 +25,39 @@ namespace HumanoidTeachingProgram
 			// Any stored value of 200 or more is shown as index 200, the highest entry these combo
 			// boxes are filled with. Example: a stored 250 shows as 200.
 			try {
-				controlUserMotionInput_LU.SelectedIndex = ( srcCom.m_nCtrlBndMtn[n]   < 200 )? srcCom.m_nCtrlBndMtn[n]   : 200;
-				controlUserMotionInput_LR.SelectedIndex = ( srcCom.m_nCtrlBndMtn[n+1] < 200 )? srcCom.m_nCtrlBndMtn[n+1] : 200;
-				controlUserMotionInput_LD.SelectedIndex = ( srcCom.m_nCtrlBndMtn[n+2] < 200 )? srcCom.m_nCtrlBndMtn[n+2] : 200;
-				controlUserMotionInput_LL.SelectedIndex = ( srcCom.m_nCtrlBndMtn[n+3] < 200 )? srcCom.m_nCtrlBndMtn[n+3] : 200;
-				controlUserMotionInput_RU.SelectedIndex = ( srcCom.m_nCtrlBndMtn[n+4] < 200 )? srcCom.m_nCtrlBndMtn[n+4] : 200;
-				controlUserMotionInput_RR.SelectedIndex = ( srcCom.m_nCtrlBndMtn[n+5] < 200 )? srcCom.m_nCtrlBndMtn[n+5] : 200;
-				controlUserMotionInput_RD.SelectedIndex = ( srcCom.m_nCtrlBndMtn[n+6] < 200 )? srcCom.m_nCtrlBndMtn[n+6] : 200;
-				controlUserMotionInput_RL.SelectedIndex = ( srcCom.m_nCtrlBndMtn[n+7] < 200 )? srcCom.m_nCtrlBndMtn[n+7] : 200;
-				controlUserMotionInput_F1.SelectedIndex = ( srcCom.m_nCtrlBndMtn[n+8] < 200 )? srcCom.m_nCtrlBndMtn[n+8] : 200;
-				controlUserMotionInput_F2.SelectedIndex = ( srcCom.m_nCtrlBndMtn[n+9] < 200 )? srcCom.m_nCtrlBndMtn[n+9] : 200;
+				controlUserMotionInput_LU.SelectedIndex = ( srcCom.m_nCtrlBndMtn[n]   < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[n]   : Constants.nIronActMax;
+				controlUserMotionInput_LR.SelectedIndex = ( srcCom.m_nCtrlBndMtn[n+1] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[n+1] : Constants.nIronActMax;
+				controlUserMotionInput_LD.SelectedIndex = ( srcCom.m_nCtrlBndMtn[n+2] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[n+2] : Constants.nIronActMax;
+				controlUserMotionInput_LL.SelectedIndex = ( srcCom.m_nCtrlBndMtn[n+3] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[n+3] : Constants.nIronActMax;
+				controlUserMotionInput_RU.SelectedIndex = ( srcCom.m_nCtrlBndMtn[n+4] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[n+4] : Constants.nIronActMax;
+				controlUserMotionInput_RR.SelectedIndex = ( srcCom.m_nCtrlBndMtn[n+5] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[n+5] : Constants.nIronActMax;
+				controlUserMotionInput_RD.SelectedIndex = ( srcCom.m_nCtrlBndMtn[n+6] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[n+6] : Constants.nIronActMax;
+				controlUserMotionInput_RL.SelectedIndex = ( srcCom.m_nCtrlBndMtn[n+7] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[n+7] : Constants.nIronActMax;
+				controlUserMotionInput_F1.SelectedIndex = ( srcCom.m_nCtrlBndMtn[n+8] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[n+8] : Constants.nIronActMax;
+				controlUserMotionInput_F2.SelectedIndex = ( srcCom.m_nCtrlBndMtn[n+9] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[n+9] : Constants.nIronActMax;
 				
 				// Joystick directions run clockwise from up. Left is at slots 51-58 and right at
 				// 61-68, so the eight slots of each stick never overlap the other stick.
-				controlUserMotion_LeftJoystick_U.SelectedIndex  = ( srcCom.m_nCtrlBndMtn[51] < 200 )? srcCom.m_nCtrlBndMtn[51] : 200;
-				controlUserMotion_LeftJoystick_UR.SelectedIndex = ( srcCom.m_nCtrlBndMtn[52] < 200 )? srcCom.m_nCtrlBndMtn[52] : 200;
-				controlUserMotion_LeftJoystick_R.SelectedIndex  = ( srcCom.m_nCtrlBndMtn[53] < 200 )? srcCom.m_nCtrlBndMtn[53] : 200;
-				controlUserMotion_LeftJoystick_DR.SelectedIndex = ( srcCom.m_nCtrlBndMtn[54] < 200 )? srcCom.m_nCtrlBndMtn[54] : 200;
-				controlUserMotion_LeftJoystick_D.SelectedIndex  = ( srcCom.m_nCtrlBndMtn[55] < 200 )? srcCom.m_nCtrlBndMtn[55] : 200;
-				controlUserMotion_LeftJoystick_DL.SelectedIndex = ( srcCom.m_nCtrlBndMtn[56] < 200 )? srcCom.m_nCtrlBndMtn[56] : 200;
-				controlUserMotion_LeftJoystick_L.SelectedIndex  = ( srcCom.m_nCtrlBndMtn[57] < 200 )? srcCom.m_nCtrlBndMtn[57] : 200;
-				controlUserMotion_LeftJoystick_UL.SelectedIndex = ( srcCom.m_nCtrlBndMtn[58] < 200 )? srcCom.m_nCtrlBndMtn[58] : 200;
+				controlUserMotion_LeftJoystick_U.SelectedIndex  = ( srcCom.m_nCtrlBndMtn[51] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[51] : Constants.nIronActMax;
+				controlUserMotion_LeftJoystick_UR.SelectedIndex = ( srcCom.m_nCtrlBndMtn[52] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[52] : Constants.nIronActMax;
+				controlUserMotion_LeftJoystick_R.SelectedIndex  = ( srcCom.m_nCtrlBndMtn[53] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[53] : Constants.nIronActMax;
+				controlUserMotion_LeftJoystick_DR.SelectedIndex = ( srcCom.m_nCtrlBndMtn[54] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[54] : Constants.nIronActMax;
+				controlUserMotion_LeftJoystick_D.SelectedIndex  = ( srcCom.m_nCtrlBndMtn[55] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[55] : Constants.nIronActMax;
+				controlUserMotion_LeftJoystick_DL.SelectedIndex = ( srcCom.m_nCtrlBndMtn[56] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[56] : Constants.nIronActMax;
+				controlUserMotion_LeftJoystick_L.SelectedIndex  = ( srcCom.m_nCtrlBndMtn[57] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[57] : Constants.nIronActMax;
+				controlUserMotion_LeftJoystick_UL.SelectedIndex = ( srcCom.m_nCtrlBndMtn[58] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[58] : Constants.nIronActMax;
 				
-				controlUserMotion_RightJoystick_U.SelectedIndex  = ( srcCom.m_nCtrlBndMtn[61] < 200 )? srcCom.m_nCtrlBndMtn[61] : 200;
-				controlUserMotion_RightJoystick_UR.SelectedIndex = ( srcCom.m_nCtrlBndMtn[62] < 200 )? srcCom.m_nCtrlBndMtn[62] : 200;
-				controlUserMotion_RightJoystick_R.SelectedIndex  = ( srcCom.m_nCtrlBndMtn[63] < 200 )? srcCom.m_nCtrlBndMtn[63] : 200;
-				controlUserMotion_RightJoystick_DR.SelectedIndex = ( srcCom.m_nCtrlBndMtn[64] < 200 )? srcCom.m_nCtrlBndMtn[64] : 200;
-				controlUserMotion_RightJoystick_D.SelectedIndex  = ( srcCom.m_nCtrlBndMtn[65] < 200 )? srcCom.m_nCtrlBndMtn[65] : 200;
-				controlUserMotion_RightJoystick_DL.SelectedIndex = ( srcCom.m_nCtrlBndMtn[66] < 200 )? srcCom.m_nCtrlBndMtn[66] : 200;
-				controlUserMotion_RightJoystick_L.SelectedIndex  = ( srcCom.m_nCtrlBndMtn[67] < 200 )? srcCom.m_nCtrlBndMtn[67] : 200;
-				controlUserMotion_RightJoystick_UL.SelectedIndex = ( srcCom.m_nCtrlBndMtn[68] < 200 )? srcCom.m_nCtrlBndMtn[68] : 200;
+				controlUserMotion_RightJoystick_U.SelectedIndex  = ( srcCom.m_nCtrlBndMtn[61] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[61] : Constants.nIronActMax;
+				controlUserMotion_RightJoystick_UR.SelectedIndex = ( srcCom.m_nCtrlBndMtn[62] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[62] : Constants.nIronActMax;
+				controlUserMotion_RightJoystick_R.SelectedIndex  = ( srcCom.m_nCtrlBndMtn[63] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[63] : Constants.nIronActMax;
+				controlUserMotion_RightJoystick_DR.SelectedIndex = ( srcCom.m_nCtrlBndMtn[64] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[64] : Constants.nIronActMax;
+				controlUserMotion_RightJoystick_D.SelectedIndex  = ( srcCom.m_nCtrlBndMtn[65] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[65] : Constants.nIronActMax;
+				controlUserMotion_RightJoystick_DL.SelectedIndex = ( srcCom.m_nCtrlBndMtn[66] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[66] : Constants.nIronActMax;
+				controlUserMotion_RightJoystick_L.SelectedIndex  = ( srcCom.m_nCtrlBndMtn[67] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[67] : Constants.nIronActMax;
+				controlUserMotion_RightJoystick_UL.SelectedIndex = ( srcCom.m_nCtrlBndMtn[68] < Constants.nIronActMax )? srcCom.m_nCtrlBndMtn[68] : Constants.nIronActMax;
 			} catch ( Exception ee ) { }
 		}
-		#endregion
 		
-		#region timerIronActionUpdateTick
 		/// <summary>
 		/// Waits for the flag raised when the motion list is received. The controls are enabled and
 		/// the periodic command sending starts only once the received index has reached 199.
@@ -71,7 +68,7 @@ namespace HumanoidTeachingProgram
 				// The flag is cleared first, so one update is handled once even when the index has
 				// not yet reached 199.
 				m_bIRON_MOTION_LIST_UPDATE = false;
-				if ( m_nIndexIronActionRx == 199 ) {
+				if ( m_nIndexIronActionRx == Constants.nMotion_Max ) {
 					EnTtlFormControls();
 					DisRbRealTimeAdjustControl_Status();
 					DisRbMotionGridView();
@@ -88,14 +85,12 @@ namespace HumanoidTeachingProgram
 				}
 			}
 		}
-		#endregion
 		
 		private void dataGridViewIronAction_CellClick(object sender, DataGridViewCellEventArgs e) {
 		}
 		private void dataGridViewIronAction_CellEnter(object sender, DataGridViewCellEventArgs e) {
 		}
 
-		#region controlUserMotionInput_LU_SelectedIndexChanged
 		/// <summary>
 		/// Each handler writes the chosen index back to the slot that EmergeRobotCtrl_MotionBinding
 		/// read it from. Button slots use the same offset plus 0-9, and joystick slots use the same
@@ -209,9 +204,7 @@ namespace HumanoidTeachingProgram
 		{
 			try { srcCom.m_nCtrlBndMtn[68] = controlUserMotion_RightJoystick_UL.SelectedIndex; } catch ( Exception ee ) { }
 		}
-		#endregion
 		
-		#region Load_BndMtn_Reg
 		/// <summary>
 		/// Reads all 70 binding slots, 0-69, from the registry. Any value outside 0..200 is
 		/// replaced by 200, so a missing or corrupt entry falls back to the same value the combo
@@ -219,26 +212,23 @@ namespace HumanoidTeachingProgram
 		/// </summary>
 		private void Load_BndMtn_Reg()
 		{
-			for ( int i = 0; i < 70; i++ ) {
+			for ( int i = 0; i < Constants.nCtrlIronActMax; i++ ) {
 				srcCom.m_nCtrlBndMtn[i] = srcCom.RxIntReg( System.String.Format( "Ctrl Binding Motion {0:0}", i ) );
-				if (( srcCom.m_nCtrlBndMtn[i] < 0 ) || ( srcCom.m_nCtrlBndMtn[i] > 200 )) srcCom.m_nCtrlBndMtn[i] = 200;
+				if (( srcCom.m_nCtrlBndMtn[i] < 0 ) || ( srcCom.m_nCtrlBndMtn[i] > Constants.nIronActMax )) srcCom.m_nCtrlBndMtn[i] = Constants.nIronActMax;
 			}
 		}
-		#endregion
-		#region Save_BndMtnToRegistry
+		
 		/// <summary>
 		/// Uses the same key names as Load_BndMtn_Reg ("Ctrl Binding Motion 0" to "Ctrl Binding
 		/// Motion 69"). Renaming the keys in one method without the other breaks the round trip.
 		/// </summary>
 		private void Save_BndMtnToRegistry()
 		{
-			for ( int i = 0; i < 70; i++ ) {
+			for ( int i = 0; i < Constants.nCtrlIronActMax; i++ ) {
 				srcCom.TxIntReg( System.String.Format( "Ctrl Binding Motion {0:0}", i ), srcCom.m_nCtrlBndMtn[i] );
 			}
 		}
-		#endregion
 		
-		#region Load_RealTimeAdjustReg
 		private void Load_RealTimeAdjustReg()
 		{
 			int		i;
@@ -256,27 +246,24 @@ namespace HumanoidTeachingProgram
 			// 100, and function-enable bits 128.
 			Set_CommandPerSecond( (( nRegistry2Load[0] < 10 )	   ||  ( nRegistry2Load[0] > 100 ))	? 40  : nRegistry2Load[0] );
 			Set_MotionSpeedRate(  (( nRegistry2Load[1] < 50 )	   ||  ( nRegistry2Load[1] > 150 )) ? 100 : nRegistry2Load[1] );
-			Set_FunctionEnable(	  (( nRegistry2Load[2] < 0 ) 	   ||  ( nRegistry2Load[2] > 255 )) ? 128 : nRegistry2Load[2]  );
+			Set_FunctionEnable(	  (( nRegistry2Load[2] < 0 ) 	   ||  ( nRegistry2Load[2] > 255 )) ? (int)RobotData.FunctionEnableByte.TotalTorque : nRegistry2Load[2]  );
 		}
-		#endregion
-		#region Save_RealTimeAdjustTo_Registry
+		
 		private void Save_RealTimeAdjustTo_Registry()
 		{
 			int		i;
-			int[]	nRegistry2Load = new int[3];
+			int[]	nRegistry2Save = new int[3];
 			
 			// Entry order must match Load_RealTimeAdjustReg: 0 = commands per second, 1 = speed
 			// rate, 2 = function-enable bits.
-			nRegistry2Load[0] = RetrieveCommandPerSecond();
-			nRegistry2Load[1] = RetrieveMotionSpeedRate();
-			nRegistry2Load[2] = RetrieveFunctionEnable();
-			for ( i = 0; i < nRegistry2Load.Length; i++ ) {
-				srcCom.TxIntReg( String.Format( "Ctrl RT Setting {0:0}", i ), nRegistry2Load[i] );
+			nRegistry2Save[0] = RetrieveCommandPerSecond();
+			nRegistry2Save[1] = RetrieveMotionSpeedRate();
+			nRegistry2Save[2] = RetrieveFunctionEnable();
+			for ( i = 0; i < nRegistry2Save.Length; i++ ) {
+				srcCom.TxIntReg( String.Format( "Ctrl RT Setting {0:0}", i ), nRegistry2Save[i] );
 			}
 		}
-		#endregion
 
-		#region motorJogMotionSpeedRate_SelectedItemChanged
 		private void motorJogMotionSpeedRate_SelectedItemChanged(object sender, EventArgs e)
 		{
 			int	n;
@@ -295,8 +282,7 @@ namespace HumanoidTeachingProgram
 			trackBar_MotionSpeedRate.Value = ( n > trackBar_MotionSpeedRate.Maximum ) ? trackBar_MotionSpeedRate.Maximum : ( n < trackBar_MotionSpeedRate.Minimum ) ? trackBar_MotionSpeedRate.Minimum : n;
 			srcCom.StartRobotRealTimeSetting();
 		}
-		#endregion
-		#region trackBar_MotionSpeedRate_ValueChanged
+		
 		private void trackBar_MotionSpeedRate_ValueChanged(object sender, EventArgs e)
 		{
 			int	n, m;
@@ -314,8 +300,7 @@ namespace HumanoidTeachingProgram
 			if (( m >= 0 ) && ( m < motorJogMotionSpeedRate.Items.Count )) motorJogMotionSpeedRate.SelectedIndex = m;
 			srcCom.StartRobotRealTimeSetting();
 		}
-		#endregion
-		#region DisRbRealTimeAdjustControl_Status
+		
 		private void DisRbRealTimeAdjustControl_Status() {
 			int		n;
 			
@@ -331,13 +316,11 @@ namespace HumanoidTeachingProgram
 			// These only set the Checked state. The Click handlers do not fire for programmatic
 			// changes, and they also return early when the box is unfocused, so no setting is sent
 			// from here.
-			checkBalanceControl.Checked  = (( srcCom.m_Robot.RTS_Tx_FunctionEnable & RobotData.FunctionEnableByte.BalanceControl ) == 0 ) ? false : true;
-			checkAutoRecovery.Checked    = (( srcCom.m_Robot.RTS_Tx_FunctionEnable & RobotData.FunctionEnableByte.AutoRecovery )   == 0 ) ? false : true;
-			checkTotalTorque.Checked     = (( srcCom.m_Robot.RTS_Tx_FunctionEnable & RobotData.FunctionEnableByte.TotalTorque )    == 0 ) ? false : true;
+			checkBalanceControl.Checked  = (( srcCom.m_Robot.RTS_Tx_FunctionEnable & RobotData.FunctionEnableByte.BalanceControl ) != 0 );
+			checkAutoRecovery.Checked    = (( srcCom.m_Robot.RTS_Tx_FunctionEnable & RobotData.FunctionEnableByte.AutoRecovery )   != 0 );
+			checkTotalTorque.Checked     = (( srcCom.m_Robot.RTS_Tx_FunctionEnable & RobotData.FunctionEnableByte.TotalTorque )    != 0 );
 		}
-		#endregion
 
-		#region checkBalanceControl_Click
 		private void checkBalanceControl_Click(object sender, EventArgs e)
 		{
 			// By the time Click fires, Checked already holds the new state. The bit is set or
@@ -364,9 +347,7 @@ namespace HumanoidTeachingProgram
 			checkTotalTorque.ForeColor = ( checkTotalTorque.Checked )? Color.Black : Color.SlateGray;
 			srcCom.StartRobotRealTimeSetting();
 		}
-		#endregion
 		
-		#region motorSetCommandPerSecond_ValueChanged
 		private void motorSetCommandPerSecond_ValueChanged(object sender, EventArgs e)
 		{
 			if ( motorSetCommandPerSecond.Focused == false ) return;
@@ -385,9 +366,7 @@ namespace HumanoidTeachingProgram
 		private int RetrieveCommandPerSecond() {
 			return (int)motorSetCommandPerSecond.Value;
 		}
-		#endregion
 		
-		#region Set_MotionSpeedRate
 		private void Set_MotionSpeedRate( int nSpeedRate )
 		{
 			// The rate sent to the robot is kept to 50..150 so it fits in a byte. The track bar
@@ -402,19 +381,18 @@ namespace HumanoidTeachingProgram
 		{
 			return srcCom.m_Robot.nRTS_Tx_MotionSpeedRate;
 		}
-		#endregion		
-		#region Set_FunctionEnable
+		
 		private void Set_FunctionEnable( int nFunctionEnable ) {
 			// The integer is cast to the flag enum without masking. Each check box shows one bit,
 			// and the remaining bits are kept as they are and saved back unchanged.
 			srcCom.m_Robot.RTS_Tx_FunctionEnable = (RobotData.FunctionEnableByte)nFunctionEnable;
-			checkBalanceControl.Checked = ( 0 == ( srcCom.m_Robot.RTS_Tx_FunctionEnable & RobotData.FunctionEnableByte.BalanceControl ) ) ? false : true;
+			checkBalanceControl.Checked = ( 0 != ( srcCom.m_Robot.RTS_Tx_FunctionEnable & RobotData.FunctionEnableByte.BalanceControl ) );
 			checkBalanceControl.Text = srcCom.resManager.GetString( checkBalanceControl.Checked? "FUNCTIONBALANCECONTROLON": "FUNCTIONBALANCECONTROLOFF", srcCom.cultureInfo );
 			checkBalanceControl.ForeColor = ( checkBalanceControl.Checked )? Color.Black : Color.SlateGray;
-			checkAutoRecovery.Checked = ( 0 == ( srcCom.m_Robot.RTS_Tx_FunctionEnable & RobotData.FunctionEnableByte.AutoRecovery ) ) ? false : true;
+			checkAutoRecovery.Checked = ( 0 != ( srcCom.m_Robot.RTS_Tx_FunctionEnable & RobotData.FunctionEnableByte.AutoRecovery ) );
 			checkAutoRecovery.Text = srcCom.resManager.GetString( checkAutoRecovery.Checked? "FUNCTIONRECOVERYON": "FUNCTIONRECOVERYOFF", srcCom.cultureInfo );
 			checkAutoRecovery.ForeColor = ( checkAutoRecovery.Checked )? Color.Black : Color.SlateGray;
-			checkTotalTorque.Checked = ( 0 == ( srcCom.m_Robot.RTS_Tx_FunctionEnable & RobotData.FunctionEnableByte.TotalTorque ) ) ? false : true;
+			checkTotalTorque.Checked = ( 0 != ( srcCom.m_Robot.RTS_Tx_FunctionEnable & RobotData.FunctionEnableByte.TotalTorque ) );
 			checkTotalTorque.Text = srcCom.resManager.GetString( checkTotalTorque.Checked? "FUNCTIONTOTALTORQUEON": "FUNCTIONTOTALTORQUEOFF", srcCom.cultureInfo );
 			checkTotalTorque.ForeColor = ( checkTotalTorque.Checked )? Color.Black : Color.SlateGray;
 		}
@@ -422,19 +400,17 @@ namespace HumanoidTeachingProgram
 		{
 			return (int)srcCom.m_Robot.RTS_Tx_FunctionEnable;
 		}
-		#endregion
 
-		#region timer_DisRbCtrl_Tick
 		private void timer_DisRbCtrl_Tick(object sender, EventArgs e)
 		{
 			Point	posThePictureBox;
-			Point	posPcTblMouse	= new Point();
+			Point	posMouseInPictureBox	= new Point();
 			
 			// The mouse position is converted from screen coordinates to coordinates relative to
 			// the picture box's top-left corner.
 			posThePictureBox	= pictureBoxUserRobotCtrl.PointToScreen( Point.Empty );
-			posPcTblMouse.X		= Control.MousePosition.X - posThePictureBox.X;
-			posPcTblMouse.Y		= Control.MousePosition.Y - posThePictureBox.Y;
+			posMouseInPictureBox.X		= Control.MousePosition.X - posThePictureBox.X;
+			posMouseInPictureBox.Y		= Control.MousePosition.Y - posThePictureBox.Y;
 			
 			// Input is read before DisRbCtrl draws the pressed buttons and joystick knobs, so each
 			// tick shows the current state of that tick.
@@ -442,8 +418,7 @@ namespace HumanoidTeachingProgram
 			DisRbCtrl( m_nInputUserPushed, m_posJoystickKnob_Follow_L, m_posJoystickKnob_Follow_R, m_bJoystickActivated_L, m_bJoystickActivated_R );
 			// The view is updated as active only while the received motion index is 199, the same
 			// condition that enables the controls in timerIronActionUpdateTick.
-			UpdateCtrlView( ( m_nIndexIronActionRx == 199 ) );
+			UpdateCtrlView( ( m_nIndexIronActionRx == Constants.nMotion_Max ) );
 		}
-		#endregion
 	}
 }

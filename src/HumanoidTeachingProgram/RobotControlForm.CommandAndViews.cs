@@ -20,7 +20,7 @@ namespace HumanoidTeachingProgram
 			//-------------------------------------------------------
 			// 전송 데이터 갱신
 			//-------------------------------------------------------
-			int nMotionIndex = 0xff; // 에러의 의한 마지막 모션 실행을 방지하고자 값을 무효화.
+			int nMotionIndex = (int)Constants.Motion.Stop; // 에러의 의한 마지막 모션 실행을 방지하고자 값을 무효화.
 
 			// Normal Button 에 대한 기능 갱신.
 			switch ((Constants.CtrlNormalButton)m_nInputUserPushed)
@@ -64,8 +64,8 @@ namespace HumanoidTeachingProgram
 			}
 
 			// The "no motion" entry, index 200, and above are sent as 255.
-			if (nMotionIndex >= 200)
-				nMotionIndex = 255;
+			if (nMotionIndex >= Constants.nIronActMax)
+				nMotionIndex = (int)Constants.Motion.Stop;
 			
 			//-----------------------------------------------------
 			// 인터페이스 정보를 셋팅
@@ -73,28 +73,28 @@ namespace HumanoidTeachingProgram
 			m_streamMotion = nMotionIndex;
 			// Knob offset -50..50 maps to -127..127 and is clamped outside that range. An offset
 			// of 25 gives 75*254/100-127 = 63.
-			m_streamAnalog_LV = (int)map(m_posJoystickKnob_Follow_L.Y, -50, 50, -127, 127);
-			m_streamAnalog_LH = (int)map(m_posJoystickKnob_Follow_L.X, -50, 50, -127, 127);
-			m_streamAnalog_RV = (int)map(m_posJoystickKnob_Follow_R.Y, -50, 50, -127, 127);
-			m_streamAnalog_RH = (int)map(m_posJoystickKnob_Follow_R.X, -50, 50, -127, 127);
+			m_streamAnalog_LV = map(m_posJoystickKnob_Follow_L.Y, -50, 50, -127, 127);
+			m_streamAnalog_LH = map(m_posJoystickKnob_Follow_L.X, -50, 50, -127, 127);
+			m_streamAnalog_RV = map(m_posJoystickKnob_Follow_R.Y, -50, 50, -127, 127);
+			m_streamAnalog_RH = map(m_posJoystickKnob_Follow_R.X, -50, 50, -127, 127);
 			if (checkTotalTorque.Checked == false)
 			{
 				// With total torque unchecked, 200 replaces any chosen motion. The analog values
 				// are still sent.
-				m_streamMotion = 200;
+				m_streamMotion = (int)Constants.Motion.TorqueOff;
 			}
 			
 			//-----------------------------------------------------
 			// 동작을 로봇으로 전송 실행 및 'Command Acknowledge' 가 있으면 동작.
 			//-----------------------------------------------------
 			srcCom.m_Execute.MotionPlay(m_streamMotion, m_streamAnalog_LV, m_streamAnalog_LH, m_streamAnalog_RV, m_streamAnalog_RH, 1);
-			// Protocol CommandIronsActionRx 에 대하여 로봇이 응답을 모션을 마치고 응답을 함.
+			// Protocol MotionPlay 에 대하여 로봇이 응답을 모션을 마치고 응답을 함.
 			// 응답을 응시하여 반복 전송할 수 있도록 Bit-Field 의 OnIronActionCommandAck 를 두고 Ack 가 오면 1회성 동작함.
 
-			if (((Constants.Flag)srcCom.StatusFlags & Constants.Flag.OnIronActionCommandAck) != 0)
+			if ((srcCom.StatusFlags & Constants.Flag.OnIronActionCommandAck) != 0)
 			{
-				// IRON 로봇의 CommandIronsActionRx() 명령에 대한 응답인 Ack 가 있으므로 반복 동작되지 않도록 내부 시스템 변수를 초기화.
-				srcCom.StatusFlags &= ~(Constants.Flag)Constants.Flag.OnIronActionCommandAck;
+				// IRON 로봇의 MotionPlay() 명령에 대한 응답인 Ack 가 있으므로 반복 동작되지 않도록 내부 시스템 변수를 초기화.
+				srcCom.StatusFlags &= ~Constants.Flag.OnIronActionCommandAck;
 				// Old angles are updated only when an Ack arrives, so this is the change between
 				// acknowledged replies, not between timer ticks.
 				int nDifferential_Pitch = Math.Abs(srcCom.conAngPitch - m_nOld_Pitch);
@@ -240,17 +240,17 @@ namespace HumanoidTeachingProgram
 					// Millisecond/125 is 0..7, giving eight 125 ms frames per second. Frame 7 is
 					// blank.
 					switch (DateTime.Now.Millisecond / 125) {
-						case 0: strMotion += string.Format(".    "); break;
-						case 1: strMotion += string.Format("..   "); break;
-						case 2: strMotion += string.Format("...  "); break;
-						case 3: strMotion += string.Format(" ... "); break;
-						case 4: strMotion += string.Format("  ..."); break;
-						case 5: strMotion += string.Format("   .."); break;
-						case 6: strMotion += string.Format("    ."); break;
-						default: strMotion += string.Format("     "); break;
+						case 0: strMotion += ".    "; break;
+						case 1: strMotion += "..   "; break;
+						case 2: strMotion += "...  "; break;
+						case 3: strMotion += " ... "; break;
+						case 4: strMotion += "  ..."; break;
+						case 5: strMotion += "   .."; break;
+						case 6: strMotion += "    ."; break;
+						default: strMotion += "     "; break;
 					}
 					// Load progress over 199 motions. An index of 100 shows 50%.
-					strMotion += string.Format(" {0:0}%", m_nIndexIronActionRx * 100 / 199);
+					strMotion += string.Format(" {0:0}%", m_nIndexIronActionRx * 100 / Constants.nMotion_Max);
 				}
 				else {
 					strMotion = srcCom.resManager.GetString("CONTROLLER_MOTION_LOADING_FAILED", srcCom.cultureInfo);
@@ -259,7 +259,7 @@ namespace HumanoidTeachingProgram
 						button_Close.Enabled = true;
 				}
 
-				strMotDescription = string.Format("");
+				strMotDescription = "";
 				nColorAlpha = 200;
 				oNormalColor = Color.Beige;
 			}
@@ -267,8 +267,8 @@ namespace HumanoidTeachingProgram
 				switch ((Constants.Motion)m_streamMotion) {
 					case Constants.Motion.TorqueOff:
 						// 전체 토크 OFF 일 때에.
-						strMotion = string.Format("TORQUE OFF");
-						strMotDescription = string.Format("");
+						strMotion = "TORQUE OFF";
+						strMotDescription = "";
 						nColorAlpha = 190;
 						oNormalColor = Color.Crimson;
 						break;
@@ -286,8 +286,8 @@ namespace HumanoidTeachingProgram
 							m_nTickFadeAway--;
 						}
 						else {
-							strMotion = string.Format("STAND BY");
-							strMotDescription = string.Format("");
+							strMotion = "STAND BY";
+							strMotDescription = "";
 							nColorAlpha = 105;
 							oNormalColor = Color.DarkGray;
 						}
@@ -337,15 +337,15 @@ namespace HumanoidTeachingProgram
 			if (strMotDescription != "")
 			{
 				// +사각형 표시
-				Pen pRevList = new Pen(Color.FromArgb(nColorAlpha, Color.WhiteSmoke));
+				Pen pBorder = new Pen(Color.FromArgb(nColorAlpha, Color.WhiteSmoke));
 				gViewMain.DrawRectangle(
-					pRevList,
+					pBorder,
 					(oCenterView.X - ((int)szStringMotDescription.Width >> 1)) - 4,
 					oCenterView.Y + 4,
 					((int)szStringMotDescription.Width) + 8,
 					((int)szStringMotDescription.Height) + 2
 				);
-				pRevList.Dispose();
+				pBorder.Dispose();
 			}
 
 			gViewMain.InterpolationMode = InterpolationMode.HighQualityBicubic;
@@ -371,18 +371,18 @@ namespace HumanoidTeachingProgram
 			nInfoList[1] = nPitchStability > 100 ? 100 : nPitchStability < 0 ? 0 : nPitchStability;
 			nInfoList[2] = nRollStability > 100 ? 100 : nRollStability < 0 ? 0 : nRollStability;
 
-			Bitmap bmRevView = new Bitmap(pictureBoxRobotInfoView.Width, pictureBoxRobotInfoView.Height);
-			Point oViewArea = new Point(bmRevView.Width / 2, bmRevView.Height / 2);
+			Bitmap bmInfoView = new Bitmap(pictureBoxRobotInfoView.Width, pictureBoxRobotInfoView.Height);
+			Point oViewArea = new Point(bmInfoView.Width / 2, bmInfoView.Height / 2);
 			Pen pLineDraw;
 
-			Graphics gRevList = Graphics.FromImage(bmRevView);
+			Graphics gInfoView = Graphics.FromImage(bmInfoView);
 			SolidBrush oBackColor = new SolidBrush(Color.FromArgb(0xff, 5, 35, 45));
-			gRevList.FillRectangle(
+			gInfoView.FillRectangle(
 				oBackColor,
 				0,
 				0,
-				bmRevView.Width,
-				bmRevView.Height
+				bmInfoView.Width,
+				bmInfoView.Height
 			);
 			oBackColor.Dispose();
 
@@ -392,24 +392,24 @@ namespace HumanoidTeachingProgram
 			// the height.
 			int nBarHeight = pictureBoxRobotInfoView.Height >> 3;
 
-			if (nBarWidth < 1 || nBarHeight < 1) { gRevList.Dispose(); bmRevView.Dispose(); return; }
+			if (nBarWidth < 1 || nBarHeight < 1) { gInfoView.Dispose(); bmInfoView.Dispose(); return; }
 
 			Size szBar = new Size(nBarWidth, nBarHeight);
 			// 왼쪽 상단 부터 아래로 순서대로 3행에 대한 실 Bar의 Pos를 준비
 			int[] barLevelPos = new int[3] { pictureBoxRobotInfoView.Height * 2 / 10, pictureBoxRobotInfoView.Height * 5 / 10, pictureBoxRobotInfoView.Height * 8 / 10 };
-			int[] nBarCurentWidth = new int[3];
+			int[] nBarCurrentWidth = new int[3];
 
 			Font fViewMiddle = new Font("Verdana", 9, FontStyle.Bold);
 			Font fViewSmall = new Font("Verdana", 7, FontStyle.Regular);
 			Font fViewBig = new Font("Swis721 BlkCn BT", 14, FontStyle.Regular);
 
-			string[] str1 = new string[3] { "Battery", "Pitch", "Roll" };
-			string[] str2 = new string[3] { "Remaining", "Stability", "Stability" };
+			string[] strInfoTitle = new string[3] { "Battery", "Pitch", "Roll" };
+			string[] strInfoSubtitle = new string[3] { "Remaining", "Stability", "Stability" };
 
 			for (int i = 0; i < 3; i++) {
 
 				// Fill is proportional to the value. 50% on a 200 px bar fills 100 px.
-				nBarCurentWidth[i] = nInfoList[i] * szBar.Width / 100;
+				nBarCurrentWidth[i] = nInfoList[i] * szBar.Width / 100;
 				Point oInfoPos = new Point(112, barLevelPos[i] - (nBarHeight >> 1));
 
 				SolidBrush oCurrentColor;
@@ -422,7 +422,7 @@ namespace HumanoidTeachingProgram
 										nColorTable[2] > 255 ? 255 :(nColorTable[2]<0?0: nColorTable[2])));
 
 				oBackColor = new SolidBrush(Color.FromArgb(0xff, 10, 10, 10));
-				gRevList.FillRectangle(
+				gInfoView.FillRectangle(
 					oBackColor,
 					oInfoPos.X,
 					oInfoPos.Y,
@@ -432,16 +432,16 @@ namespace HumanoidTeachingProgram
 
 				oBackColor.Dispose();
 
-				gRevList.FillRectangle(
+				gInfoView.FillRectangle(
 					oCurrentColor,
 					oInfoPos.X,
 					oInfoPos.Y,
-					nBarCurentWidth[i],
+					nBarCurrentWidth[i],
 					szBar.Height
 				);
 
 				pLineDraw = new Pen(Color.FromArgb(0xff, 0xD2, 0xD2, 0xD2));
-				gRevList.DrawRectangle(
+				gInfoView.DrawRectangle(
 					pLineDraw,
 					oInfoPos.X,
 					oInfoPos.Y,
@@ -449,7 +449,7 @@ namespace HumanoidTeachingProgram
 					szBar.Height
 				);
 
-				gRevList.DrawLine(
+				gInfoView.DrawLine(
 					pLineDraw,
 					oInfoPos.X,
 					oInfoPos.Y - 5,
@@ -457,31 +457,31 @@ namespace HumanoidTeachingProgram
 					oInfoPos.Y + szBar.Height + 5
 				);
 
-				gRevList.DrawString(
-					str1[i],
+				gInfoView.DrawString(
+					strInfoTitle[i],
 					fViewMiddle,
 					oCurrentColorWhite,
 					5,
 					oInfoPos.Y
 				);
 
-				gRevList.DrawString(
-					str2[i],
+				gInfoView.DrawString(
+					strInfoSubtitle[i],
 					fViewSmall,
 					oCurrentColorWhite,
 					5,
 					oInfoPos.Y + 13
 				);
 
-				string strDist = string.Format("{0:0}%", nInfoList[i]);
+				string strPercent = string.Format("{0:0}%", nInfoList[i]);
 
-				SizeF szStringDist = gRevList.MeasureString(strDist, fViewBig);
+				SizeF szStringPercent = gInfoView.MeasureString(strPercent, fViewBig);
 
-				gRevList.DrawString(
-					strDist,
+				gInfoView.DrawString(
+					strPercent,
 					fViewBig,
 					oCurrentColor,
-					112 - (int)szStringDist.Width,
+					112 - (int)szStringPercent.Width,
 					oInfoPos.Y
 				);
 				oCurrentColor.Dispose();
@@ -491,11 +491,11 @@ namespace HumanoidTeachingProgram
 			fViewMiddle.Dispose();
 			fViewSmall.Dispose();
 			fViewBig.Dispose();
-			gRevList.InterpolationMode = InterpolationMode.HighQualityBicubic;
-			MainForm.ReplaceImage(pictureBoxRobotInfoView, bmRevView);
-			pictureBoxRobotInfoView.Height = bmRevView.Height;
-			pictureBoxRobotInfoView.Width = bmRevView.Width;
-			gRevList.Dispose();
+			gInfoView.InterpolationMode = InterpolationMode.HighQualityBicubic;
+			MainForm.ReplaceImage(pictureBoxRobotInfoView, bmInfoView);
+			pictureBoxRobotInfoView.Height = bmInfoView.Height;
+			pictureBoxRobotInfoView.Width = bmInfoView.Width;
+			gInfoView.Dispose();
 		}
 
 		/// <summary>

@@ -22,7 +22,7 @@ namespace HumanoidTeachingProgram
             // While either stick is being dragged, no face button is shown as pushed. Code 255
             // matches no case below, so the default branch resets every button.
             if (bActivatedStick_L | bActivatedStick_R)
-                nPushedButton = 255;
+                nPushedButton = (int)Constants.CtrlNormalButton.None;
 
             switch ((Constants.CtrlNormalButton)nPushedButton)
             {
@@ -203,14 +203,14 @@ namespace HumanoidTeachingProgram
         {
             // The cursor is taken from the global MousePosition rather than e.Location, converted
             // into coordinates relative to the control.
-            Point posCursorToUC = new Point(pictureBoxUserRobotCtrl.PointToScreen(Point.Empty).X, pictureBoxUserRobotCtrl.PointToScreen(Point.Empty).Y);
-            Point m_posCursor = new Point(MousePosition.X - posCursorToUC.X, MousePosition.Y - posCursorToUC.Y);
+            Point posControlOnScreen = pictureBoxUserRobotCtrl.PointToScreen(Point.Empty);
+            Point posCursor = new Point(MousePosition.X - posControlOnScreen.X, MousePosition.Y - posControlOnScreen.Y);
 
             // Input is processed only while the left button is held and the cursor lies inside the
             // control. Width and height are exclusive bounds, so a drag that leaves the box stops
             // updating.
             if ((Control.MouseButtons & MouseButtons.Left) != 0 &&
-                    m_posCursor.X >= 0 && m_posCursor.X < pictureBoxUserRobotCtrl.Size.Width && m_posCursor.Y >= 0 && m_posCursor.Y < pictureBoxUserRobotCtrl.Size.Height)
+                    posCursor.X >= 0 && posCursor.X < pictureBoxUserRobotCtrl.Size.Width && posCursor.Y >= 0 && posCursor.Y < pictureBoxUserRobotCtrl.Size.Height)
             {
                 EmergeRobotCtrlUserInput();
                 DisRbCtrl(m_nInputUserPushed, m_posJoystickKnob_Follow_L, m_posJoystickKnob_Follow_R, m_bJoystickActivated_L, m_bJoystickActivated_R);
@@ -219,13 +219,13 @@ namespace HumanoidTeachingProgram
 
         private void pictureBoxUserRobotCtrl_MouseUp(object sender, MouseEventArgs e)
         {
-            Point posCursorToUC = new Point(pictureBoxUserRobotCtrl.PointToScreen(Point.Empty).X, pictureBoxUserRobotCtrl.PointToScreen(Point.Empty).Y);
-            Point m_posCursor = new Point(MousePosition.X - posCursorToUC.X, MousePosition.Y - posCursorToUC.Y);
+            Point posControlOnScreen = pictureBoxUserRobotCtrl.PointToScreen(Point.Empty);
+            Point posCursor = new Point(MousePosition.X - posControlOnScreen.X, MousePosition.Y - posControlOnScreen.Y);
 
             // Control.MouseButtons is read live, so after the left button is released this test
             // normally fails. The final state is then not recomputed here.
             if ((Control.MouseButtons & MouseButtons.Left) != 0 &&
-                    m_posCursor.X >= 0 && m_posCursor.X < pictureBoxUserRobotCtrl.Size.Width && m_posCursor.Y >= 0 && m_posCursor.Y < pictureBoxUserRobotCtrl.Size.Height)
+                    posCursor.X >= 0 && posCursor.X < pictureBoxUserRobotCtrl.Size.Width && posCursor.Y >= 0 && posCursor.Y < pictureBoxUserRobotCtrl.Size.Height)
             {
                 EmergeRobotCtrlUserInput();
                 DisRbCtrl(m_nInputUserPushed, m_posJoystickKnob_Follow_L, m_posJoystickKnob_Follow_R, m_bJoystickActivated_L, m_bJoystickActivated_R);
@@ -302,16 +302,15 @@ namespace HumanoidTeachingProgram
 
                 // 60 for the right stick and 50 for the left are compared against the stored
                 // pushed code. Any other code counts as a direction and gets the highlighted arc.
-                // Note that the flag is true when the code differs from that value.
-                bool bDirectonSameAsLatest = ((bIsRightJoystick ? m_nInputRightJoystickPushed : m_nInputLeftJoystickPushed) == (bIsRightJoystick ? 60 : 50)) ? false : true;
+                bool bDirectionPushed = (bIsRightJoystick ? m_nInputRightJoystickPushed : m_nInputLeftJoystickPushed) != (bIsRightJoystick ? (int)Constants.CtrlJoystickButton.R_None : (int)Constants.CtrlJoystickButton.L_None);
 
                 pen.Dispose();
-                pen = new Pen(Color.FromArgb((nBrightGain > 255) ? 255 : nBrightGain, bDirectonSameAsLatest ? Color.DeepSkyBlue : Color.DodgerBlue), 3F);
+                pen = new Pen(Color.FromArgb((nBrightGain > 255) ? 255 : nBrightGain, bDirectionPushed ? Color.DeepSkyBlue : Color.DodgerBlue), 3F);
                 graphics.DrawEllipse(pen, 3, 3, newBitmap.Width - 6, newBitmap.Height - 6);
 
-                if (bDirectonSameAsLatest)      // Beautifying Effect
+                if (bDirectionPushed)      // Beautifying Effect
                 {
-                    bDirectonSameAsLatest = true;
+                    bDirectionPushed = true;
                     pen.Dispose();
                     pen = new Pen(Color.FromArgb(130, Color.OrangeRed), 8F);   // Border Color
 
@@ -405,7 +404,7 @@ namespace HumanoidTeachingProgram
             double position_aim_y = posAim.Y;
             double position_current_y = posCurrent.Y;
 
-            double fDistance = (double)(position_aim_x - position_current_x);
+            double fDistance = position_aim_x - position_current_x;
             // The cast to int truncates toward zero, so motion stalls within 1/fGain units of the
             // target without the step below.
             int nSpeed = (int)(fGain * fDistance);
@@ -417,7 +416,7 @@ namespace HumanoidTeachingProgram
 
             ////Trim Y
 
-            fDistance = (double)(position_aim_y - position_current_y);
+            fDistance = position_aim_y - position_current_y;
             nSpeed = (int)(fGain * fDistance);
 
             posCurrent.Y += nSpeed;
@@ -434,17 +433,14 @@ namespace HumanoidTeachingProgram
         {
             dataGridViewIronAction.Rows.Clear();
 
-            for (int nLoop = 0; nLoop < 200; nLoop++)
+            for (int nLoop = 0; nLoop < Constants.nIronActMax; nLoop++)
             {
                 dataGridViewIronAction.Rows.Add(new object[] {
                     srcCom.ironActRx[nLoop].nStepSize > 0 ? srcCom.m_MotionNameRx[nLoop] : "",
-                    srcCom.ironActRx[nLoop].nStepSize > 0 && srcCom.ironActRx[nLoop].nNextMotion != 255 ? srcCom.ironActRx[nLoop].nNextMotion.ToString() : "-"
+                    srcCom.ironActRx[nLoop].nStepSize > 0 && srcCom.ironActRx[nLoop].nNextMotion != (int)Constants.Motion.Stop ? srcCom.ironActRx[nLoop].nNextMotion.ToString() : "-"
                 });
 
-                DataGridViewCellStyle rowHeaderStyle = new DataGridViewCellStyle();
-                // The new style object is replaced at once by the header cell's own style, so the
-                // edit applies to that cell's style.
-                rowHeaderStyle = dataGridViewIronAction.Rows[nLoop].HeaderCell.Style;
+                DataGridViewCellStyle rowHeaderStyle = dataGridViewIronAction.Rows[nLoop].HeaderCell.Style;
                 rowHeaderStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 rowHeaderStyle.Padding = new Padding(0);
                 dataGridViewIronAction.Rows[nLoop].HeaderCell.Style = rowHeaderStyle;
@@ -452,7 +448,7 @@ namespace HumanoidTeachingProgram
 
                 // Filled slots below 100 are khaki and those from 100 up are pink, which splits
                 // the table into two halves by colour.
-                dataGridViewIronAction.Rows[nLoop].DefaultCellStyle.BackColor = (srcCom.ironActRx[nLoop].nStepSize > 0) ? ((nLoop < 100) ? Color.Khaki : Color.LightPink) : Color.WhiteSmoke;
+                dataGridViewIronAction.Rows[nLoop].DefaultCellStyle.BackColor = (srcCom.ironActRx[nLoop].nStepSize > 0) ? ((nLoop < Constants.nIronLibActBase) ? Color.Khaki : Color.LightPink) : Color.WhiteSmoke;
             }
 
             try
@@ -504,10 +500,9 @@ namespace HumanoidTeachingProgram
             for (int nLoopCandidates = 0; nLoopCandidates < cbCtrlCandidates.Length; nLoopCandidates++)
             {
                 cbCtrlCandidates[nLoopCandidates].Items.Clear();
-                for (int nLoopStep = 0; nLoopStep < 200; nLoopStep++)
+                for (int nLoopMotion = 0; nLoopMotion < Constants.nIronActMax; nLoopMotion++)
                 {
-                    string strTemp = String.Format("[{0:0}] ", nLoopStep) + srcCom.m_MotionNameRx[nLoopStep];
-                    cbCtrlCandidates[nLoopCandidates].Items.Add(strTemp);
+                    cbCtrlCandidates[nLoopCandidates].Items.Add(String.Format("[{0:0}] ", nLoopMotion) + srcCom.m_MotionNameRx[nLoopMotion]);
                 }
 
                 // This entry must be added last so its index is 200, just past the motion slots.

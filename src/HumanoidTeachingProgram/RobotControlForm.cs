@@ -34,9 +34,9 @@ namespace HumanoidTeachingProgram
         /// 255 marks "nothing pushed" until the first input is read. Later values come from
         /// RobotData.UserInputPushedList.
         /// </summary>
-        public int  m_nInputUserPushed = 255;
-        public int  m_nInputLeftJoystickPushed = 50;
-        public int  m_nInputRightJoystickPushed = 60;
+        public int  m_nInputUserPushed = (int)RobotData.UserInputPushedList.NONE;
+        public int  m_nInputLeftJoystickPushed = (int)RobotData.UserInputPushedList.LEFT_JOYSTICK_NONE;
+        public int  m_nInputRightJoystickPushed = (int)RobotData.UserInputPushedList.RIGHT_JOYSTICK_NONE;
         /// <summary>
         /// Polled each loop by backGroundJoystickKnobControl. Clearing it in FormClosing lets that
         /// loop end.
@@ -61,8 +61,8 @@ namespace HumanoidTeachingProgram
 
         public int  m_nCommandTxPeriod = 20;
 
-        public int  m_streamMotion = 255;
-        public int  m_streamMotion_FadeAway = 255;
+        public int  m_streamMotion = (int)Constants.Motion.Stop;
+        public int  m_streamMotion_FadeAway = (int)Constants.Motion.Stop;
         public int  m_streamAnalog_LV, m_streamAnalog_LH, m_streamAnalog_RV, m_streamAnalog_RH;
         public int  m_nTickFadeAway;
 
@@ -190,8 +190,8 @@ namespace HumanoidTeachingProgram
         {
             srcCom = parentForm as MainForm;
 
-            System.Threading.Thread t0 = new System.Threading.Thread(new System.Threading.ThreadStart(this.backGroundJoystickKnobControl));
-            System.Threading.Thread t4 = new System.Threading.Thread(new System.Threading.ThreadStart(backGroundIronActionRx));            
+            System.Threading.Thread threadJoystickKnob = new System.Threading.Thread(new System.Threading.ThreadStart(this.backGroundJoystickKnobControl));
+            System.Threading.Thread threadIronActionRx = new System.Threading.Thread(new System.Threading.ThreadStart(backGroundIronActionRx));            
 
             InitializeComponent();
             //---------------
@@ -211,8 +211,8 @@ namespace HumanoidTeachingProgram
             InitializeLowPassMeanPitchDifferential();
             InitializeLowPassMeanRollDifferential();
          
-            t0.Start();
-            t4.Start();           
+            threadJoystickKnob.Start();
+            threadIronActionRx.Start();           
             
             timer_DisRbCtrl.Start();
             timerIronActionDisplay.Start();
@@ -336,7 +336,7 @@ namespace HumanoidTeachingProgram
         /// </summary>
         private bool ReceiveIronActionProperty(int mot)
         {
-            int nTickInterval = 135, nMaxiumRetryCount = 4;
+            int nTickInterval = 135, nMaximumRetryCount = 4;
 
             if(mot < 0 || mot >= (int)BondingMotion.Max)   return false;
 
@@ -347,7 +347,7 @@ namespace HumanoidTeachingProgram
             {
                 try
                 {
-                    srcCom.m_Execute.RequestMotionProperty(120, (byte)mot);
+                    srcCom.m_Execute.RequestMotionProperty(120, mot);
                 }
                 catch (Exception) { srcCom.CheckSPCS(); }
 
@@ -359,7 +359,7 @@ namespace HumanoidTeachingProgram
                     srcCom.Delay(1);
                     if (srcCom.m_bOnMotionProperty[mot])     return true;
                 }
-            } while ((nMaxiumRetryCount--) > 0);
+            } while ((nMaximumRetryCount--) > 0);
 
             return false;
         }//IRON ACTION PROPERTY RX FUNCTION
@@ -371,10 +371,10 @@ namespace HumanoidTeachingProgram
         /// </summary>
         private bool ReceiveIronActionStep(int mot, int stp)
         {
-            int nTickInterval = 135, nMaxiumRetryCount = 5;
+            int nTickInterval = 135, nMaximumRetryCount = 5;
 
             if (mot < 0 || mot >= (int)BondingMotion.Max)        return false;
-            if (stp < 0 || stp >= (int)RobotData.nMotionStpMax)  return false;
+            if (stp < 0 || stp >= RobotData.nMotionStpMax)  return false;
 
             srcCom.m_bOnMotionStep[mot, stp] = false;
 
@@ -382,7 +382,7 @@ namespace HumanoidTeachingProgram
             {
                 try
                 {
-                    srcCom.m_Execute.RequestMotionStep(120, (byte)mot, (byte)stp);
+                    srcCom.m_Execute.RequestMotionStep(120, mot, stp);
                 }
                 catch (Exception) {
                     srcCom.CheckSPCS();
@@ -396,7 +396,7 @@ namespace HumanoidTeachingProgram
                     srcCom.Delay(1);
                     if (srcCom.m_bOnMotionStep[mot, stp])        return true;
                 }
-            } while ((nMaxiumRetryCount--) > 0);
+            } while ((nMaximumRetryCount--) > 0);
 
             return false;
         }//IRON ACTION STEP RX FUNCTION
@@ -535,7 +535,7 @@ namespace HumanoidTeachingProgram
             }
             #endregion
 
-            #region LEFT-USERINPUT
+            #region BUTTON-USERINPUT
             Point mouseGlobalCoordXY   = pictureBoxInput_LU.PointToScreen(Point.Empty),
                   mouseGlobalCoordXYCi = new Point(mouseGlobalCoordXY.X + (pictureBoxInput_LU.Width >> 1),
                                                    mouseGlobalCoordXY.Y + (pictureBoxInput_LU.Height >> 1));
@@ -648,7 +648,7 @@ namespace HumanoidTeachingProgram
             // An offset beyond the radius is scaled back onto the circle edge, keeping its
             // direction. For example, with diameter 100 and offset (60,-80), the distance is 100 >
             // 50, giving knob (30,-40) and output (76,101).
-            if ((double)(nControlAreaDiameter >> 1) < nDistanceMouseKnobFromControlAreaCi)
+            if ((nControlAreaDiameter >> 1) < nDistanceMouseKnobFromControlAreaCi)
             {
                 double  nKnobx = (double)(nControlAreaDiameter >> 1) * knobPosition.X / nDistanceMouseKnobFromControlAreaCi,
                         nKnoby = (double)(nControlAreaDiameter >> 1) * knobPosition.Y / nDistanceMouseKnobFromControlAreaCi;
@@ -680,26 +680,26 @@ namespace HumanoidTeachingProgram
         {
             double nDistanceMouseKnobFromControlArea     = Math.Sqrt((double)(knobPosition.X * knobPosition.X)
                                                                     + (double)(knobPosition.Y * knobPosition.Y)),
-                   radian                                = 180 * Math.Atan2(knobPosition.Y, knobPosition.X) / Math.PI;//[deg].
+                   fAngleDeg                             = 180 * Math.Atan2(knobPosition.Y, knobPosition.X) / Math.PI;//[deg].
 
-            double nRadianDegreeControlRangeOfEachButton = 45,//[deg].
-                   nRadianOriginDeg                      = 90 + nRadianDegreeControlRangeOfEachButton / 2,
-                   nRadianDegreeStep                     = nRadianOriginDeg - radian;
+            double fSectorDeg = 45,//[deg].
+                   fOriginDeg = 90 + fSectorDeg / 2,
+                   fSector    = fOriginDeg - fAngleDeg;
 
             // Wrapping keeps the step in the range 0 to 360. After dividing by 45, the index stays
             // between 0 and 7, so every case below is reachable. For example, right (angle 0)
             // gives 112.5/45 = 2.5, which is sector 2 (R). Down-left (angle -135) gives 247.5/45 =
             // 5.5, which is sector 5 (DL).
-            if (nRadianDegreeStep < 0) nRadianDegreeStep += 360;
+            if (fSector < 0) fSector += 360;
             
-                 nRadianDegreeStep /= nRadianDegreeControlRangeOfEachButton;
+            fSector /= fSectorDeg;
 
             if (bIsRightJoystick)
             {
                 // Because the stick value is limited to the circle, its length is at most about
                 // 127. So this test passes only in the outer band, from 120 to 127.
                 if ((int)nDistanceMouseKnobFromControlArea >= nTempThresholdInputPushed)
-                switch((int)nRadianDegreeStep)
+                switch((int)fSector)
                 {
                     case 0:  m_nInputRightJoystickPushed = (int)RobotData.UserInputPushedList.RIGHT_JOYSTICK_U ;break;
                     case 1:  m_nInputRightJoystickPushed = (int)RobotData.UserInputPushedList.RIGHT_JOYSTICK_UR;break;
@@ -715,7 +715,7 @@ namespace HumanoidTeachingProgram
             }
 
             if ((int)nDistanceMouseKnobFromControlArea >= nTempThresholdInputPushed) 
-            switch ((int)nRadianDegreeStep)
+            switch ((int)fSector)
             {
                 case 0: m_nInputLeftJoystickPushed = (int)RobotData.UserInputPushedList.LEFT_JOYSTICK_U;  break;
                 case 1: m_nInputLeftJoystickPushed = (int)RobotData.UserInputPushedList.LEFT_JOYSTICK_UR; break;

@@ -69,11 +69,11 @@ namespace HumanoidTeachingProgram
 
             do
             {
-                string[] listViewItem = new string[4];
+                string[] rowValues = new string[4];
                 // Clear the flag before each request so the wait below only ends on the reply to
                 // this request. If no reply arrives within about 1 s, the load stops and says so.
                 this.srcCom.IrRemoteReceivedFlag = false;
-                this.srcCom.m_Execute.RequestIrRemoteCodeTable(0x83, loadCount);//0x83 = Request IR-remote format
+                this.srcCom.m_Execute.RequestIrRemoteCodeTable((int)Constants.SendTag.RequestIrRemoteCodeTable, loadCount);
 
                 int nWaitCount = 100;
                 while (!this.srcCom.IrRemoteReceivedFlag && nWaitCount-- > 0)
@@ -88,37 +88,37 @@ namespace HumanoidTeachingProgram
 
                 if (srcCom.irRemoteCode != uint.MaxValue)
                 {
-                    listViewItem[0] = srcCom.irRemoteCodeNameStr;
-                    listViewItem[1] = srcCom.irRemoteCode.ToString();
-                    listViewItem[2] = srcCom.irRemoteMotion.ToString();
+                    rowValues[0] = srcCom.irRemoteCodeNameStr;
+                    rowValues[1] = srcCom.irRemoteCode.ToString();
+                    rowValues[2] = srcCom.irRemoteMotion.ToString();
 
                     // Motion 255 means stop, ids 0 to 199 are real motions with names, and any
                     // other id is shown as "Invalid".
-                    if (srcCom.irRemoteMotion == 255)
+                    if (srcCom.irRemoteMotion == (int)Constants.Motion.Stop)
                     {
-                        listViewItem[3] = "MOTION STOP";
+                        rowValues[3] = "MOTION STOP";
                     }
-                    else if (srcCom.irRemoteMotion < 200)
+                    else if (srcCom.irRemoteMotion < Constants.nIronActMax)
                     {
                         // The motion name is requested only when it is not already held. The wait
                         // then runs until the name is in m_bOnMotionProperty.
                         if (!this.srcCom.m_bOnMotionProperty[srcCom.irRemoteMotion])
                         {
-                            this.srcCom.m_Execute.RequestMotionProperty(120, srcCom.irRemoteMotion);
+                            this.srcCom.m_Execute.RequestMotionProperty((int)Constants.SendTag.RequestMotionProperty, srcCom.irRemoteMotion);
                         }
 
                         while (!this.srcCom.m_bOnMotionProperty[srcCom.irRemoteMotion])
                         {
                             srcCom.Delay(10);
                         }
-                        listViewItem[3] = this.srcCom.m_MotionNameRx[srcCom.irRemoteMotion];
+                        rowValues[3] = this.srcCom.m_MotionNameRx[srcCom.irRemoteMotion];
                     }
                     else
                     {
-                        listViewItem[3] = "Invalid";
+                        rowValues[3] = "Invalid";
                     }
 
-                    this.dataGridView_IrRemoteCode.Rows.Add(listViewItem);
+                    this.dataGridView_IrRemoteCode.Rows.Add(rowValues);
                 }
                 
                 // loadCount is a byte, but the loop stops at 50 so it never wraps.
@@ -148,7 +148,7 @@ namespace HumanoidTeachingProgram
         private void button_getIRcode_Click(object sender, EventArgs e)
         {
             this.srcCom.IrRemoteReceivedFlag = false;
-            this.srcCom.m_Execute.RequestIrRemoteCodeTable(0x83, 0xff);
+            this.srcCom.m_Execute.RequestIrRemoteCodeTable((int)Constants.SendTag.RequestIrRemoteCodeTable, 0xff);
             while (!this.srcCom.IrRemoteReceivedFlag)
             {
                 srcCom.Delay(10);
@@ -185,24 +185,24 @@ namespace HumanoidTeachingProgram
             // is not a number from 0 to 255 out of the cell.
             if ((e.RowIndex > 0) && (e.ColumnIndex == 2))
             {
-                byte num = Convert.ToByte(this.dataGridView_IrRemoteCode.Rows[e.RowIndex].Cells[2].Value);
-                if (num == 0xff)
+                byte motionId = Convert.ToByte(this.dataGridView_IrRemoteCode.Rows[e.RowIndex].Cells[2].Value);
+                if (motionId == (int)Constants.Motion.Stop)
                 {
                     this.dataGridView_IrRemoteCode.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].Value = "MOTION STOP";
                 }
-                else if (num < 200)
+                else if (motionId < Constants.nIronActMax)
                 {
-                    if (!this.srcCom.m_bOnMotionProperty[num])
+                    if (!this.srcCom.m_bOnMotionProperty[motionId])
                     {
-                        this.srcCom.m_Execute.RequestMotionProperty(120, num);
+                        this.srcCom.m_Execute.RequestMotionProperty((int)Constants.SendTag.RequestMotionProperty, motionId);
                     }
 
-                    while (!this.srcCom.m_bOnMotionProperty[num])
+                    while (!this.srcCom.m_bOnMotionProperty[motionId])
                     {
                         srcCom.Delay(10);
                     }
 
-                    this.dataGridView_IrRemoteCode.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].Value = this.srcCom.m_MotionNameRx[num];
+                    this.dataGridView_IrRemoteCode.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].Value = this.srcCom.m_MotionNameRx[motionId];
                 }
                 else
                 {
@@ -232,8 +232,8 @@ namespace HumanoidTeachingProgram
         private void button_SaveIRcode_Click(object sender, EventArgs e)
         {
             byte i = 0;
-            uint IRcode = uint.MaxValue;
-            byte moType = 0xff;
+            uint irCode = uint.MaxValue;
+            byte motionId = 0xff;
             string irCodeName = null;
 
             button_SaveIRcode.Enabled = false;
@@ -264,26 +264,26 @@ namespace HumanoidTeachingProgram
                     // loop ends.
                     if (string.IsNullOrEmpty(this.dataGridView_IrRemoteCode.Rows[i].Cells[1].Value.ToString()))
                     {
-                        IRcode = uint.MaxValue;
+                        irCode = uint.MaxValue;
                     }
                     else
                     {
-                        IRcode = Convert.ToUInt32(this.dataGridView_IrRemoteCode.Rows[i].Cells[1].Value);
+                        irCode = Convert.ToUInt32(this.dataGridView_IrRemoteCode.Rows[i].Cells[1].Value);
                     }
                 }
                 catch (NullReferenceException)
                 {
-                    IRcode = uint.MaxValue;
+                    irCode = uint.MaxValue;
                 }
 
-                moType = Convert.ToByte(this.dataGridView_IrRemoteCode.Rows[i].Cells[2].Value);
+                motionId = Convert.ToByte(this.dataGridView_IrRemoteCode.Rows[i].Cells[2].Value);
 
 
                 // Each store waits for the robot's acknowledgement before the next row is sent.
-                if (IRcode != uint.MaxValue)
+                if (irCode != uint.MaxValue)
                 {
                     this.srcCom.IrRemoteReceivedFlag = false;
-                    this.srcCom.m_Execute.StoreIrRemoteCodeTable(130, i, IRcode, moType, irCodeName);
+                    this.srcCom.m_Execute.StoreIrRemoteCodeTable((int)Constants.SendTag.StoreIrRemoteCodeTable, i, irCode, motionId, irCodeName);
 
                     while (!this.srcCom.IrRemoteReceivedFlag)
                     {
@@ -292,12 +292,12 @@ namespace HumanoidTeachingProgram
                 }
 
                 i = (byte)(i + 1);
-            } while ((IRcode != uint.MaxValue) && (i < this.dataGridView_IrRemoteCode.RowCount));
+            } while ((irCode != uint.MaxValue) && (i < this.dataGridView_IrRemoteCode.RowCount));
             // A row with an empty code was not sent, so the end marker takes its slot.
-            if (IRcode == uint.MaxValue) i = (byte)(i - 1);
+            if (irCode == uint.MaxValue) i = (byte)(i - 1);
             
             this.srcCom.IrRemoteReceivedFlag = false;
-            this.srcCom.m_Execute.StoreIrRemoteCodeTable(130, i, uint.MaxValue, 0xff, irCodeName);
+            this.srcCom.m_Execute.StoreIrRemoteCodeTable((int)Constants.SendTag.StoreIrRemoteCodeTable, i, uint.MaxValue, 0xff, irCodeName);
 
             while (!this.srcCom.IrRemoteReceivedFlag)
             {

@@ -58,7 +58,7 @@ namespace HumanoidTeachingProgram
             // loop below then throws.
             this.srcCom             = parentForm as MainForm;
             InitializeComponent();
-            for(int k = 0; k < 24; k++)
+            for(int k = 0; k < Constants.mtMax; k++)
             {
                 // Like EmergeBasicPoseControl, called next, this skips stored values outside the
                 // spinner's range, which would throw.
@@ -67,11 +67,11 @@ namespace HumanoidTeachingProgram
                     this.RetrieveNumericUpDown(k).Value = nPosition;
             }
             EmergeBasicPoseControl();
-        }// Prologue;
+        }// RobotBasicPoseForm;
 
         private void RobotBasicPoseForm_Load(object sender, EventArgs e)
         {
-            for(int i = 0; i < 24; i++)
+            for(int i = 0; i < Constants.mtMax; i++)
             {
                 toolTip_BasicPose.SetToolTip(this.RetrieveNumericUpDown(i), string.Format("ID {0:0}", i));
             }
@@ -107,7 +107,7 @@ namespace HumanoidTeachingProgram
         private void EmergeBasicPoseControl()
         {
             UpdateBasicPoseEditControl_Status();
-            for(int i = 0; i < 24; i++)
+            for(int i = 0; i < Constants.mtMax; i++)
             {
                 int nPosition    = srcCom.m_Robot.nActuator_BasicPosePosition[i];
                 // Out-of-range stored values are left unshown rather than clamped, so that spinner
@@ -121,16 +121,16 @@ namespace HumanoidTeachingProgram
 
         private void UpdateBasicPoseEditControl_Status()
         {
-            Color act = Color.Aquamarine;
-            Color dct = Color.PowderBlue;
-            for (int i = 0; i < 24; i++)
+            Color selectedColor = Color.Aquamarine;
+            Color normalColor = Color.PowderBlue;
+            for (int i = 0; i < Constants.mtMax; i++)
             {
                 // Spinners for inactive actuators are hidden, but the save still writes all 24
                 // values, including the hidden ones.
                 this.RetrieveNumericUpDown(i).Visible       = srcCom.m_Robot.bActuator_Activation[i];
                 // Only the spinner last clicked is highlighted; motID starts at 255, so nothing is
                 // highlighted until the first click.
-                this.RetrieveNumericUpDown(i).BackColor     = (motID == i) ? act : dct;
+                this.RetrieveNumericUpDown(i).BackColor     = (motID == i) ? selectedColor : normalColor;
             }
         }// UpdateBasicPoseEditControl_Status;
 
@@ -541,13 +541,13 @@ namespace HumanoidTeachingProgram
 
         private void button_LoadBasicPose_From_CurrentStep_Click(object sender, EventArgs e)
         {
-            for(int i = 0; i < 24; i++)
+            for(int i = 0; i < Constants.mtMax; i++)
             {
                 int nPosition = srcCom.m_ActEct[srcCom.actSel].Step[srcCom.frameSel].nAxPosition[i];
                 // Step positions can fall outside the spinner range, and assigning an out-of-range
                 // Value throws, so the value is clamped first; for example 600 becomes 511 and
                 // -700 becomes -511.
-                RetrieveNumericUpDown(i).Value = nPosition > 511 ? 511 : nPosition < -511 ? -511 : nPosition;
+                RetrieveNumericUpDown(i).Value = nPosition > Constants.nActuatorPositionAim_Max ? Constants.nActuatorPositionAim_Max : nPosition < Constants.nActuatorPositionAim_Min ? Constants.nActuatorPositionAim_Min : nPosition;
                 // Setting Value from code does not give the spinner focus, so its ValueChanged
                 // handler skips the move; the servo is driven here directly instead.
                 srcCom.m_Execute.MoveActuator_PositionAim(i, (int)RetrieveNumericUpDown(i).Value);
@@ -556,12 +556,12 @@ namespace HumanoidTeachingProgram
 
         private void button_SaveBasicPose_Click(object sender, EventArgs e)
         {
-            for(int i = 0; i < 24; i++)
+            for(int i = 0; i < Constants.mtMax; i++)
             {
                 int nPosition = (int)RetrieveNumericUpDown(i).Value;
                 // The spinner range already holds values to -511..511, so this clamp keeps the
                 // stored pose in that range even if the bounds set at creation are changed.
-                srcCom.m_Robot.nActuator_BasicPosePosition[i] = nPosition > 511 ? 511 : nPosition < -511 ? -511 : nPosition;
+                srcCom.m_Robot.nActuator_BasicPosePosition[i] = nPosition > Constants.nActuatorPositionAim_Max ? Constants.nActuatorPositionAim_Max : nPosition < Constants.nActuatorPositionAim_Min ? Constants.nActuatorPositionAim_Min : nPosition;
             }
             StartSaveRobotBasicPose();
         }// button_SaveBasicPose_Click;
@@ -576,7 +576,7 @@ namespace HumanoidTeachingProgram
             // Five ticks allowed before the communication-failure prompt; the timer tick counts
             // this down.
             m_nTickFeedbackRequestRobotBasicPose     = 5;
-            srcCom.m_Execute.FeedbackRequest(5, 0);
+            srcCom.m_Execute.FeedbackRequest((int)Constants.Feedback.RobotBasicPose, 0);
             // Every top-level control is disabled until a reply arrives or the user gives up, so
             // no edit or second command can overlap the request.
             DisTotalFormControls();
@@ -589,7 +589,7 @@ namespace HumanoidTeachingProgram
             // sent; any earlier acknowledgement must not count as confirming this save.
             srcCom.StatusFlags                         &= ~Constants.Flag.OnRobotCommandAck;
             m_nTickSaveRobotBasicPose                = 5;
-            srcCom.m_Execute.SaveBasicPose(103);
+            srcCom.m_Execute.SaveBasicPose((int)Constants.SendTag.BasicPoseSave);
             DisTotalFormControls();
             timerRobotBasicPoseSave.Start();
         }// StartSaveRobotBasicPose;
@@ -610,7 +610,7 @@ namespace HumanoidTeachingProgram
             {
                 // Each tick without a reply sends the request again. With a 250 ms interval and 5
                 // ticks, the user is asked after about 1.25 s of silence.
-                srcCom.m_Execute.FeedbackRequest(5, 5);
+                srcCom.m_Execute.FeedbackRequest((int)Constants.Feedback.RobotBasicPose, 5);
                 if(--m_nTickFeedbackRequestRobotBasicPose == 0)
                 {
                     // Accepting the retry starts a fresh round of 5 ticks and keeps the controls
@@ -646,7 +646,7 @@ namespace HumanoidTeachingProgram
             {
                 // Each tick without an acknowledgement sends the save again. With a 150 ms
                 // interval and 5 ticks, the user is asked after about 0.75 s.
-                srcCom.m_Execute.SaveBasicPose(103);
+                srcCom.m_Execute.SaveBasicPose((int)Constants.SendTag.BasicPoseSave);
                 if(--m_nTickSaveRobotBasicPose == 0)
                 {
                     // Same retry rule as the feedback request: yes restarts a full 5-tick round,
@@ -671,7 +671,7 @@ namespace HumanoidTeachingProgram
         {
             // On close every servo returns to the stored basic pose, dropping live edits that were
             // never saved.
-            for(int i = 0; i < 24; i++)
+            for(int i = 0; i < Constants.mtMax; i++)
             {
                 srcCom.m_Execute.MoveActuator_PositionAim(i, srcCom.m_Robot.nActuator_BasicPosePosition[i]);
             }
@@ -695,13 +695,10 @@ namespace HumanoidTeachingProgram
         {
             nud.BackColor                   = backColor;
             nud.Cursor                      = Cursors.Default;
-            nud.Font                        = new Font("Swis721 BlkCn BT", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            nud.Font                        = new Font("Swis721 BlkCn BT", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             nud.Location                    = location;
-            nud.Maximum                     = new decimal(new int[] { 511, 0, 0, 0 });
-            // decimal(int[]) takes {lo, mid, hi, flags}; flags -2147483648 sets only the sign bit,
-            // so this is -511 and every spinner spans -511..511. Clamps elsewhere in this form
-            // repeat these bounds and must change with them.
-            nud.Minimum                     = new decimal(new int[] { 511, 0, 0, -2147483648 });
+            nud.Maximum                     = Constants.nActuatorPositionAim_Max;
+            nud.Minimum                     = Constants.nActuatorPositionAim_Min;
             nud.Name                        = name;
             nud.Size                        = new Size(54, 25);
             nud.TabIndex                    = tabIndex;
@@ -746,7 +743,7 @@ namespace HumanoidTeachingProgram
             this.timerRobotBasicPoseSave = new Timer(this.components);
             this.toolTip_BasicPose = new ToolTip(this.components);
             ((ISupportInitialize)(this.pictureBox_BasicPose)).BeginInit();
-            for (int i = 23; i >= 0; i--)
+            for (int i = Constants.mtMax - 1; i >= 0; i--)
                 ((ISupportInitialize)(this.RetrieveNumericUpDown(i))).BeginInit();
             this.SuspendLayout();
             // 
@@ -853,7 +850,7 @@ namespace HumanoidTeachingProgram
             this.Controls.Add(this.button_Close);
             this.Controls.Add(this.button_SaveBasicPose);
             this.Controls.Add(this.button_LoadBasicPose_From_CurrentStep);
-            for (int i = 23; i >= 0; i--)
+            for (int i = Constants.mtMax - 1; i >= 0; i--)
                 this.Controls.Add(this.RetrieveNumericUpDown(i));
             this.Controls.Add(this.pictureBox_BasicPose);
             this.Font = new Font("Arial", 9F);
@@ -864,7 +861,7 @@ namespace HumanoidTeachingProgram
             this.Text = "Robot Basic Pose";
             this.Load += new EventHandler(this.RobotBasicPoseForm_Load);
             ((ISupportInitialize)(this.pictureBox_BasicPose)).EndInit();
-            for (int i = 23; i >= 0; i--)
+            for (int i = Constants.mtMax - 1; i >= 0; i--)
                 ((ISupportInitialize)(this.RetrieveNumericUpDown(i))).EndInit();
             this.ResumeLayout(false);
         }// InitializeComponent;

@@ -35,7 +35,7 @@ namespace HumanoidTeachingProgram
         /// capture mask.
         /// </summary>
         public byte[] m_nPosCapEn = new byte[3] { 0, 0, 0 };        // Zero-Position 캡쳐 사용
-        public int[] nActuator_ZeroPosition_Backup = new int[24];  // Zero-Position Backup
+        public int[] nActuator_ZeroPosition_Backup = new int[Constants.mtMax];  // Zero-Position Backup
 
 
         public RobotBasicSettingForm(Form parentForm)
@@ -47,7 +47,7 @@ namespace HumanoidTeachingProgram
             // Actuator 조정
             {
                 // Actuator 선택 콤보박스에 리스트 추가
-                for (int i = 23; i >= 0; i--)
+                for (int i = Constants.mtMax - 1; i >= 0; i--)
                 {
                     // IDs are added from 23 down to 0, so list index i holds servo ID 23 - i. The
                     // selection handler and EmergeZeroPositionControl both rely on this reversed
@@ -59,49 +59,48 @@ namespace HumanoidTeachingProgram
                 if (srcCom.m_Robot.nRobotID >= motorSetRobotID.Minimum
                     && srcCom.m_Robot.nRobotID <= motorSetRobotID.Maximum)
                 {
-                    motorSetRobotID.Value = (decimal)srcCom.m_Robot.nRobotID;
+                    motorSetRobotID.Value = srcCom.m_Robot.nRobotID;
                 }
             }
 
             // 로봇 기본
             {
                 // Battery Full Voltage
-                int nVoltageIndex;
+                int nListIndex;
                 for (int nIndex = 0xff; nIndex >= 40; nIndex--)
                 {
-                    motorJogBatteryFullVoltage.Items.Add(string.Format("{0:F1} V", (float)nIndex * 0.1f));
+                    motorJogBatteryFullVoltage.Items.Add(string.Format("{0:F1} V", nIndex * 0.1f));
                 }
                 // The full-voltage list runs from 0xff down to 40 in 0.1 V steps, so the item
                 // index is 255 minus the raw byte: a stored 126 gives index 129, shown as "12.6
                 // V". A byte outside 40..255 is clamped to the last or the first item rather than
                 // throwing.
-                nVoltageIndex = 255 - srcCom.m_Robot.nBatteryFullVoltage;
-                motorJogBatteryFullVoltage.SelectedIndex = nVoltageIndex > (motorJogBatteryFullVoltage.Items.Count - 1) ? motorJogBatteryFullVoltage.Items.Count - 1
-                                                                 : nVoltageIndex < 0 ? 0
-                                                                                     : nVoltageIndex;
+                nListIndex = 255 - srcCom.m_Robot.nBatteryFullVoltage;
+                motorJogBatteryFullVoltage.SelectedIndex = nListIndex > (motorJogBatteryFullVoltage.Items.Count - 1) ? motorJogBatteryFullVoltage.Items.Count - 1
+                                                                 : nListIndex < 0 ? 0
+                                                                                  : nListIndex;
 
                 // 배터리 경고전압
                 for (int nIndex = 0xff; nIndex >= 40; nIndex--)
                 {
-                    motorJogBatteryLowWarningVoltage.Items.Add(string.Format("{0:F1} V", (float)nIndex * 0.1f));
+                    motorJogBatteryLowWarningVoltage.Items.Add(string.Format("{0:F1} V", nIndex * 0.1f));
                 }
-                nVoltageIndex = 255 - srcCom.m_Robot.nBatteryLowWarningVoltage;
-                motorJogBatteryLowWarningVoltage.SelectedIndex = nVoltageIndex > (motorJogBatteryLowWarningVoltage.Items.Count - 1) ? motorJogBatteryLowWarningVoltage.Items.Count - 1
-                                                                    : nVoltageIndex < 0 ? 0
-                                                                                        : nVoltageIndex;
+                nListIndex = 255 - srcCom.m_Robot.nBatteryLowWarningVoltage;
+                motorJogBatteryLowWarningVoltage.SelectedIndex = nListIndex > (motorJogBatteryLowWarningVoltage.Items.Count - 1) ? motorJogBatteryLowWarningVoltage.Items.Count - 1
+                                                                    : nListIndex < 0 ? 0
+                                                                                     : nListIndex;
 
                 // 동작속도비율
                 for (int nIndex = 150; nIndex >= 50; nIndex--)
                 {
-                    motorJogMotionSpeedRate.Items.Add(string.Format("{0:F2} x", (float)nIndex * 0.01f));
+                    motorJogMotionSpeedRate.Items.Add(string.Format("{0:F2} x", nIndex * 0.01f));
                 }
                 // The speed list runs from 150 down to 50 in 0.01 steps, so index = 150 - raw; a
-                // stored 100 gives index 50, shown as "1.00 x". The variable name is reused from
-                // the voltage code; it holds a list index here.
-                nVoltageIndex = 150 - srcCom.m_Robot.nMotionSpeedRate;
-                motorJogMotionSpeedRate.SelectedIndex = nVoltageIndex > (motorJogMotionSpeedRate.Items.Count - 1) ? motorJogMotionSpeedRate.Items.Count - 1
-                                                                   : nVoltageIndex < 0 ? 0
-                                                                                       : nVoltageIndex;
+                // stored 100 gives index 50, shown as "1.00 x".
+                nListIndex = 150 - srcCom.m_Robot.nMotionSpeedRate;
+                motorJogMotionSpeedRate.SelectedIndex = nListIndex > (motorJogMotionSpeedRate.Items.Count - 1) ? motorJogMotionSpeedRate.Items.Count - 1
+                                                                   : nListIndex < 0 ? 0
+                                                                                    : nListIndex;
             }
 
             // 밸런스 제어
@@ -124,10 +123,10 @@ namespace HumanoidTeachingProgram
                 // The angle list runs from 90 down to 1, so index = 90 - raw; a stored 30 gives
                 // index 60, shown as "± 30 ˚". A raw value of 0 would give index 90, which is
                 // clamped to the last item, ± 1.
-                int nRecoveryAngle = 90 - srcCom.m_Robot.nAutoRecovery_TriggerAngle;
-                motorJogAutoRecoveryTriggerAngle.SelectedIndex = nRecoveryAngle > (motorJogAutoRecoveryTriggerAngle.Items.Count - 1) ? motorJogAutoRecoveryTriggerAngle.Items.Count - 1
-                                                                    : nRecoveryAngle < 0 ? 0
-                                                                                        : nRecoveryAngle;
+                int nAngleIndex = 90 - srcCom.m_Robot.nAutoRecovery_TriggerAngle;
+                motorJogAutoRecoveryTriggerAngle.SelectedIndex = nAngleIndex > (motorJogAutoRecoveryTriggerAngle.Items.Count - 1) ? motorJogAutoRecoveryTriggerAngle.Items.Count - 1
+                                                                    : nAngleIndex < 0 ? 0
+                                                                                     : nAngleIndex;
 
                 motorSetFrontDownRecoveryMotion.Value = srcCom.m_Robot.nAutoRecovery_FrontDownMotion;
                 motorSetRearDownRecoveryMotion.Value = srcCom.m_Robot.nAutoRecovery_RearDownMotion;
@@ -145,7 +144,7 @@ namespace HumanoidTeachingProgram
             // The tooltip margin constant is reused here as the retry count and as the delay per
             // retry, so each version query waits 10 polls of 10 ms.
             nWaitCount = m_nToolTip_Margin;
-            for (int nIndex = 0; nIndex < 24; nIndex++)
+            for (int nIndex = 0; nIndex < Constants.mtMax; nIndex++)
             {
                 toolTip_BasicSetting.SetToolTip(RetrieveNumericUpDown(nIndex), string.Format("ID {0:0}", nIndex));
 
@@ -294,7 +293,7 @@ namespace HumanoidTeachingProgram
             {
                 trackBar_DirectionTest.Value = 0;
                 m_nTickMovementTest = 0;
-                if (nActivatedID >= 0 && nActivatedID < 24)
+                if (nActivatedID >= 0 && nActivatedID < Constants.mtMax)
                 {
                     srcCom.m_Execute.MoveActuator_PositionReal(nActivatedID, srcCom.m_Robot.nActuator_ZeroPosition[nActivatedID]);
                     srcCom.m_Execute.MoveActuator_PositionReal(nActivatedID, srcCom.m_Robot.nActuator_ZeroPosition[nActivatedID]);
@@ -314,7 +313,7 @@ namespace HumanoidTeachingProgram
         /// </summary>
         private void EmergeZeroPositionControl()
         {
-            for (int nIndex = 0; nIndex < 24; nIndex++)
+            for (int nIndex = 0; nIndex < Constants.mtMax; nIndex++)
             {
                 int nZeroPosition = srcCom.m_Robot.nActuator_ZeroPosition[nIndex];
                 if (srcCom.m_Robot.bActuator_Activation[nIndex])
@@ -322,8 +321,8 @@ namespace HumanoidTeachingProgram
                     // Limits are widened before the value is written so that a stored zero outside
                     // the box's current range can still be shown. A disabled servo keeps its
                     // pinned range, so out-of-range values are skipped for it.
-                    RetrieveNumericUpDown(nIndex).Minimum = 0;
-                    RetrieveNumericUpDown(nIndex).Maximum = 1023;
+                    RetrieveNumericUpDown(nIndex).Minimum = Constants.nActuatorPositionReal_Min;
+                    RetrieveNumericUpDown(nIndex).Maximum = Constants.nActuatorPositionReal_Max;
                 }
 
                 if (nZeroPosition >= RetrieveNumericUpDown(nIndex).Minimum
@@ -332,7 +331,7 @@ namespace HumanoidTeachingProgram
                     RetrieveNumericUpDown(nIndex).Value = nZeroPosition;
                 }
             }
-            for (int nIndex = 0; nIndex < 24; nIndex++)
+            for (int nIndex = 0; nIndex < Constants.mtMax; nIndex++)
             {
                 // While a servo is in capture mode its box is locked and recoloured; its value is
                 // filled from m_Robot by the first pass.
@@ -367,12 +366,12 @@ namespace HumanoidTeachingProgram
                     }
                 }
             }
-            for (int nIndex = 0; nIndex < 24; nIndex++)
+            for (int nIndex = 0; nIndex < Constants.mtMax; nIndex++)
             {
                 if (srcCom.m_Robot.bActuator_Activation[nIndex])
                 {
-                    RetrieveNumericUpDown(nIndex).Maximum = 1023;
-                    RetrieveNumericUpDown(nIndex).Minimum = 0;
+                    RetrieveNumericUpDown(nIndex).Maximum = Constants.nActuatorPositionReal_Max;
+                    RetrieveNumericUpDown(nIndex).Minimum = Constants.nActuatorPositionReal_Min;
                 }
                 else
                 {
@@ -385,7 +384,7 @@ namespace HumanoidTeachingProgram
             }
 
             // 리모컨 선택
-            if (nActivatedID >= 0 && nActivatedID < 24)
+            if (nActivatedID >= 0 && nActivatedID < Constants.mtMax)
             {
                 // Converts the servo ID back to its list index under the reversed order: with 24
                 // items, ID 0 sits at index 23 and ID 23 at index 0.
@@ -401,7 +400,7 @@ namespace HumanoidTeachingProgram
             }
 
             // ENABLE 체크
-            if (nActivatedID >= 0 && nActivatedID < 24)
+            if (nActivatedID >= 0 && nActivatedID < Constants.mtMax)
             {
                 motorJogSelectedID.Enabled = true;
                 checkEnable.Enabled = true;
@@ -464,26 +463,26 @@ namespace HumanoidTeachingProgram
             if (srcCom.m_Robot.nRobotID >= motorSetRobotID.Minimum
                 && srcCom.m_Robot.nRobotID <= motorSetRobotID.Maximum)
             {
-                motorSetRobotID.Value = (decimal)srcCom.m_Robot.nRobotID;
+                motorSetRobotID.Value = srcCom.m_Robot.nRobotID;
             }
 
             // Battery Full Voltage
-            int nVoltageIndex = 255 - srcCom.m_Robot.nBatteryFullVoltage;
-            motorJogBatteryFullVoltage.SelectedIndex = nVoltageIndex > (motorJogBatteryFullVoltage.Items.Count - 1) ? motorJogBatteryFullVoltage.Items.Count - 1
-                                                             : nVoltageIndex < 0 ? 0
-                                                                                 : nVoltageIndex;
+            int nListIndex = 255 - srcCom.m_Robot.nBatteryFullVoltage;
+            motorJogBatteryFullVoltage.SelectedIndex = nListIndex > (motorJogBatteryFullVoltage.Items.Count - 1) ? motorJogBatteryFullVoltage.Items.Count - 1
+                                                             : nListIndex < 0 ? 0
+                                                                              : nListIndex;
 
             // 배터리 경고전압
-            nVoltageIndex = 255 - srcCom.m_Robot.nBatteryLowWarningVoltage;
-            motorJogBatteryLowWarningVoltage.SelectedIndex = nVoltageIndex > (motorJogBatteryLowWarningVoltage.Items.Count - 1) ? motorJogBatteryLowWarningVoltage.Items.Count - 1
-                                                                : nVoltageIndex < 0 ? 0
-                                                                                    : nVoltageIndex;
+            nListIndex = 255 - srcCom.m_Robot.nBatteryLowWarningVoltage;
+            motorJogBatteryLowWarningVoltage.SelectedIndex = nListIndex > (motorJogBatteryLowWarningVoltage.Items.Count - 1) ? motorJogBatteryLowWarningVoltage.Items.Count - 1
+                                                                : nListIndex < 0 ? 0
+                                                                                 : nListIndex;
 
             // 동작속도비율
-            nVoltageIndex = 150 - srcCom.m_Robot.nMotionSpeedRate;
-            motorJogMotionSpeedRate.SelectedIndex = nVoltageIndex > (motorJogMotionSpeedRate.Items.Count - 1) ? motorJogMotionSpeedRate.Items.Count - 1
-                                                               : nVoltageIndex < 0 ? 0
-                                                                                   : nVoltageIndex;
+            nListIndex = 150 - srcCom.m_Robot.nMotionSpeedRate;
+            motorJogMotionSpeedRate.SelectedIndex = nListIndex > (motorJogMotionSpeedRate.Items.Count - 1) ? motorJogMotionSpeedRate.Items.Count - 1
+                                                               : nListIndex < 0 ? 0
+                                                                                : nListIndex;
 
             // 밸런스 제어
             checkBalanceControlEnable.Checked = (srcCom.m_Robot.FunctionEnable & RobotData.FunctionEnableByte.BalanceControl) != 0;
@@ -495,10 +494,10 @@ namespace HumanoidTeachingProgram
             checkAutoRecoveryEnable.Checked = (srcCom.m_Robot.FunctionEnable & RobotData.FunctionEnableByte.AutoRecovery) != 0;
 
             // 기동각도 SELECTION
-            nVoltageIndex = 90 - srcCom.m_Robot.nAutoRecovery_TriggerAngle;
-            motorJogAutoRecoveryTriggerAngle.SelectedIndex = nVoltageIndex > (motorJogAutoRecoveryTriggerAngle.Items.Count - 1) ? motorJogAutoRecoveryTriggerAngle.Items.Count - 1
-                                                                : nVoltageIndex < 0 ? 0
-                                                                                    : nVoltageIndex;
+            nListIndex = 90 - srcCom.m_Robot.nAutoRecovery_TriggerAngle;
+            motorJogAutoRecoveryTriggerAngle.SelectedIndex = nListIndex > (motorJogAutoRecoveryTriggerAngle.Items.Count - 1) ? motorJogAutoRecoveryTriggerAngle.Items.Count - 1
+                                                                : nListIndex < 0 ? 0
+                                                                                 : nListIndex;
 
             motorSetFrontDownRecoveryMotion.Value = srcCom.m_Robot.nAutoRecovery_FrontDownMotion;
             motorSetRearDownRecoveryMotion.Value = srcCom.m_Robot.nAutoRecovery_RearDownMotion;
@@ -660,7 +659,7 @@ namespace HumanoidTeachingProgram
         }
         private void checkEnable_CheckedChanged(object sender, EventArgs e)
         {
-            if (nActivatedID < 0 || nActivatedID >= 24) { return; }
+            if (nActivatedID < 0 || nActivatedID >= Constants.mtMax) { return; }
             // Focus distinguishes a user click from the programmatic Checked assignment in
             // EmergeZeroPositionControl. Without this check, redrawing the panel would write the value
             // back and recurse.
@@ -708,7 +707,7 @@ namespace HumanoidTeachingProgram
             // 5 retries of the 250 ms timer allow about 1.25 s before the failure prompt.
             m_nTickFeedbackRequestRobotZeroPosition = 5;
 
-            srcCom.m_Execute.FeedbackRequest(3, 0);
+            srcCom.m_Execute.FeedbackRequest((int)Constants.Feedback.RobotZeroPosition, 0);
             DisTotalFormControls();
             timer_FeedbackRequest.Start();
         }
@@ -733,11 +732,11 @@ namespace HumanoidTeachingProgram
             // same choice is repeated on each retry in timerRobotZeroPositionSave_Tick.
             if (checkBox_FactoryZero.Checked == true)
             {
-                srcCom.m_Execute.SaveZeroPosition(132, 132);
+                srcCom.m_Execute.SaveZeroPosition((int)Constants.SendTag.FactoryZeroPositionSave, (int)Constants.SendTag.FactoryZeroPositionSave);
             }
             else
             {
-                srcCom.m_Execute.SaveZeroPosition(101, 101);
+                srcCom.m_Execute.SaveZeroPosition((int)Constants.SendTag.ZeroPositionSave, (int)Constants.SendTag.ZeroPositionSave);
             }
             DisTotalFormControls();
             timerRobotZeroPositionSave.Start();
@@ -750,7 +749,7 @@ namespace HumanoidTeachingProgram
             // 5 retries of the 150 ms timer allow about 0.75 s before the failure prompt.
             m_nTickSaveRobotBasicSetting = 5;
 
-            srcCom.m_Execute.SaveBasicSetting(102);
+            srcCom.m_Execute.SaveBasicSetting((int)Constants.SendTag.BasicSettingSave);
             DisTotalFormControls();
             timerRobotBasicSettingSave.Start();
         }
@@ -762,7 +761,7 @@ namespace HumanoidTeachingProgram
             // 5 retries of the 250 ms timer allow about 1.25 s before the failure prompt.
             m_nTickRobotFactoryReset = 5;
 
-            srcCom.m_Execute.FactoryReset(100);
+            srcCom.m_Execute.FactoryReset((int)Constants.SendTag.FactoryReset);
             DisTotalFormControls();
             timerRobotFactoryReset.Start();
         }
@@ -787,7 +786,7 @@ namespace HumanoidTeachingProgram
 
                 m_nTickFeedbackRequestRobotBasicSetting = 5;
 
-                srcCom.m_Execute.FeedbackRequest(4, 101);
+                srcCom.m_Execute.FeedbackRequest((int)Constants.Feedback.RobotBasicSetting, 101);
             }
             else if ((srcCom.StatusFlags & Constants.Flag.OnRobotBasicSetting) > 0)
             {
@@ -802,7 +801,7 @@ namespace HumanoidTeachingProgram
             // Zero-Position Return Feedback을 받지 못하는 상황
             else if (m_nTickFeedbackRequestRobotZeroPosition > 0)
             {
-                srcCom.m_Execute.FeedbackRequest(3, 0);
+                srcCom.m_Execute.FeedbackRequest((int)Constants.Feedback.RobotZeroPosition, 0);
                 if (--m_nTickFeedbackRequestRobotZeroPosition == 0)
                 {
                     // When the retries run out, the user is asked. A true result restarts the
@@ -827,7 +826,7 @@ namespace HumanoidTeachingProgram
             else if (m_nTickFeedbackRequestRobotBasicSetting > 0)
             {
                 // Retries send argument 0, whereas the first request sent 101.
-                srcCom.m_Execute.FeedbackRequest(4, 0);
+                srcCom.m_Execute.FeedbackRequest((int)Constants.Feedback.RobotBasicSetting, 0);
                 if (--m_nTickFeedbackRequestRobotBasicSetting == 0)
                 {
                     if (srcCom.HI_CommunicationFailure_MessageShow() == true)
@@ -870,11 +869,11 @@ namespace HumanoidTeachingProgram
             {
                 if (checkBox_FactoryZero.Checked == true)
                 {
-                    srcCom.m_Execute.SaveZeroPosition(132, 132);
+                    srcCom.m_Execute.SaveZeroPosition((int)Constants.SendTag.FactoryZeroPositionSave, (int)Constants.SendTag.FactoryZeroPositionSave);
                 }
                 else
                 {
-                    srcCom.m_Execute.SaveZeroPosition(101, 101);
+                    srcCom.m_Execute.SaveZeroPosition((int)Constants.SendTag.ZeroPositionSave, (int)Constants.SendTag.ZeroPositionSave);
                 }
                 if (--m_nTickSaveRobotZeroPosition == 0)
                 {
@@ -915,7 +914,7 @@ namespace HumanoidTeachingProgram
             }
             else if (m_nTickSaveRobotBasicSetting > 0)
             {
-                srcCom.m_Execute.SaveBasicSetting(102);
+                srcCom.m_Execute.SaveBasicSetting((int)Constants.SendTag.BasicSettingSave);
                 if (--m_nTickSaveRobotBasicSetting == 0)
                 {
                     if (srcCom.HI_CommunicationFailure_MessageShow() == true)
@@ -954,7 +953,7 @@ namespace HumanoidTeachingProgram
             }
             else if (m_nTickRobotFactoryReset > 0)
             {
-                srcCom.m_Execute.FactoryReset(100);
+                srcCom.m_Execute.FactoryReset((int)Constants.SendTag.FactoryReset);
                 if (--m_nTickRobotFactoryReset == 0)
                 {
                     if (srcCom.HI_CommunicationFailure_MessageShow() == true)
@@ -1036,7 +1035,7 @@ namespace HumanoidTeachingProgram
                 m_nTickMovementTest--;
 
                 // 방향 검증이 활성화 되어 있음
-                if (nActivatedID >= 0 && nActivatedID < 24)
+                if (nActivatedID >= 0 && nActivatedID < Constants.mtMax)
                 {
                     // Target is the stored zero plus the slider offset, with the sign flipped for
                     // reversed servos. For example, zero 512 with slider 20 gives 532 when normal
@@ -1061,11 +1060,11 @@ namespace HumanoidTeachingProgram
             // is started.
             if ((srcCom.m_nZeroCapEn[0] | srcCom.m_nZeroCapEn[1] | srcCom.m_nZeroCapEn[2]) != 0)
             {
-                srcCom.m_Execute.FeedbackRequest(8, 0);
+                srcCom.m_Execute.FeedbackRequest((int)Constants.Feedback.RobotCurrentZero, 0);
                 timer_FeedbackRequest.Start();
             }
 
-            for (int nIndex = 0; nIndex < 24; nIndex++)
+            for (int nIndex = 0; nIndex < Constants.mtMax; nIndex++)
             {
                 if (srcCom.IsZeroCaptureEnable(nIndex))
                 {
@@ -1090,9 +1089,9 @@ namespace HumanoidTeachingProgram
         }
         private void button_FactoryReset_Click(object sender, EventArgs e)
         {
-            string strQuestion = string.Format(srcCom.resManager.GetString("FACTORY_DEFAULT_Adjust1", srcCom.cultureInfo)
-                                               + Environment.NewLine
-                                               + srcCom.resManager.GetString("FACTORY_DEFAULT_Adjust2", srcCom.cultureInfo));
+            string strQuestion = srcCom.resManager.GetString("FACTORY_DEFAULT_Adjust1", srcCom.cultureInfo)
+                                 + Environment.NewLine
+                                 + srcCom.resManager.GetString("FACTORY_DEFAULT_Adjust2", srcCom.cultureInfo);
             // The reset is sent only after the user confirms with Yes.
             if (DialogResult.Yes == MessageBox.Show(strQuestion, "Restore Factory Default Settings", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))
             {
@@ -1102,12 +1101,12 @@ namespace HumanoidTeachingProgram
         // Actuator 방향
         private void radioButton_DirectionNormal_CheckedChanged(object sender, EventArgs e)
         {
-            if (nActivatedID < 0 || nActivatedID >= 24) { return; }
+            if (nActivatedID < 0 || nActivatedID >= Constants.mtMax) { return; }
             if (radioButton_DirectionNormal.Checked) { srcCom.m_Robot.bActuator_Direction[nActivatedID] = true; }
         }
         private void radioButton_DirectionReverse_CheckedChanged(object sender, EventArgs e)
         {
-            if (nActivatedID < 0 || nActivatedID >= 24) { return; }
+            if (nActivatedID < 0 || nActivatedID >= Constants.mtMax) { return; }
             if (radioButton_DirectionReverse.Checked) { srcCom.m_Robot.bActuator_Direction[nActivatedID] = false; }
         }
         // Actuator 제로위치
@@ -1291,9 +1290,9 @@ namespace HumanoidTeachingProgram
 
             int nValue = (int)motorSetRobotID.Value;
             // Matches the designer range of 0..253, so the byte cast below cannot wrap.
-            if (nValue < 0 || nValue > 253)
+            if (nValue < Constants.nRobotID_Min || nValue > Constants.nRobotID_Max)
             {
-                MessageBox.Show(string.Format(srcCom.resManager.GetString("ID_RANGE_ERROR", srcCom.cultureInfo))
+                MessageBox.Show(srcCom.resManager.GetString("ID_RANGE_ERROR", srcCom.cultureInfo)
                               , srcCom.resManager.GetString("RANGE_ERROR_TITLE", srcCom.cultureInfo)
                               , MessageBoxButtons.OK
                               , MessageBoxIcon.Information);
@@ -1321,7 +1320,7 @@ namespace HumanoidTeachingProgram
             int nValue = (int)motorSetBalance_PID_Kp.Value;
             if (nValue < 0 || nValue > 255)
             {
-                MessageBox.Show(string.Format(srcCom.resManager.GetString("BYTE_VALUE_RANGE_ERROR", srcCom.cultureInfo))
+                MessageBox.Show(srcCom.resManager.GetString("BYTE_VALUE_RANGE_ERROR", srcCom.cultureInfo)
                               , srcCom.resManager.GetString("RANGE_ERROR_TITLE", srcCom.cultureInfo)
                               , MessageBoxButtons.OK
                               , MessageBoxIcon.Information);
@@ -1348,7 +1347,7 @@ namespace HumanoidTeachingProgram
             int nValue = (int)motorSetBalance_PID_Ki.Value;
             if (nValue < 0 || nValue > 255)
             {
-                MessageBox.Show(string.Format(srcCom.resManager.GetString("BYTE_VALUE_RANGE_ERROR", srcCom.cultureInfo))
+                MessageBox.Show(srcCom.resManager.GetString("BYTE_VALUE_RANGE_ERROR", srcCom.cultureInfo)
                               , srcCom.resManager.GetString("RANGE_ERROR_TITLE", srcCom.cultureInfo)
                               , MessageBoxButtons.OK
                               , MessageBoxIcon.Information);
@@ -1375,7 +1374,7 @@ namespace HumanoidTeachingProgram
             int nValue = (int)motorSetBalance_PID_Kd.Value;
             if (nValue < 0 || nValue > 255)
             {
-                MessageBox.Show(string.Format(srcCom.resManager.GetString("BYTE_VALUE_RANGE_ERROR", srcCom.cultureInfo))
+                MessageBox.Show(srcCom.resManager.GetString("BYTE_VALUE_RANGE_ERROR", srcCom.cultureInfo)
                               , srcCom.resManager.GetString("RANGE_ERROR_TITLE", srcCom.cultureInfo)
                               , MessageBoxButtons.OK
                               , MessageBoxIcon.Information);
@@ -1401,9 +1400,9 @@ namespace HumanoidTeachingProgram
             if (string.IsNullOrEmpty(motorSetFrontDownRecoveryMotion.Text)) { motorSetFrontDownRecoveryMotion.Text = "0"; }
 
             int nValue = (int)motorSetFrontDownRecoveryMotion.Value;
-            if (nValue < 0 || nValue > 199)
+            if (nValue < Constants.nMotion_Min || nValue > Constants.nMotion_Max)
             {
-                MessageBox.Show(string.Format(srcCom.resManager.GetString("MOTION_RANGE_ERROR", srcCom.cultureInfo))
+                MessageBox.Show(srcCom.resManager.GetString("MOTION_RANGE_ERROR", srcCom.cultureInfo)
                               , srcCom.resManager.GetString("RANGE_ERROR_TITLE", srcCom.cultureInfo)
                               , MessageBoxButtons.OK
                               , MessageBoxIcon.Information);
@@ -1429,9 +1428,9 @@ namespace HumanoidTeachingProgram
             if (string.IsNullOrEmpty(motorSetRearDownRecoveryMotion.Text)) { motorSetRearDownRecoveryMotion.Text = "0"; }
 
             int nValue = (int)motorSetRearDownRecoveryMotion.Value;
-            if (nValue < 0 || nValue > 199)
+            if (nValue < Constants.nMotion_Min || nValue > Constants.nMotion_Max)
             {
-                MessageBox.Show(string.Format(srcCom.resManager.GetString("MOTION_RANGE_ERROR", srcCom.cultureInfo))
+                MessageBox.Show(srcCom.resManager.GetString("MOTION_RANGE_ERROR", srcCom.cultureInfo)
                               , srcCom.resManager.GetString("RANGE_ERROR_TITLE", srcCom.cultureInfo)
                               , MessageBoxButtons.OK
                               , MessageBoxIcon.Information);
@@ -1570,7 +1569,7 @@ namespace HumanoidTeachingProgram
         /// </summary>
         private void MoveActuator_PositionZero()
         {
-            for (int nIndex = 0; nIndex < 24; nIndex++)
+            for (int nIndex = 0; nIndex < Constants.mtMax; nIndex++)
             {
                 bool bCapture = false;
 
@@ -1578,7 +1577,7 @@ namespace HumanoidTeachingProgram
                 // 2 for 16-23. ID 10, for example, is bit 2 of byte 1.
                 if (nIndex < 8)
                 {
-                    if ((srcCom.m_nZeroCapEn[0] & (1 << (nIndex)) & 0xff) != 0) { bCapture = true; }
+                    if ((srcCom.m_nZeroCapEn[0] & (1 << nIndex)) != 0)          { bCapture = true; }
                 }
                 else if (nIndex < 16)
                 {

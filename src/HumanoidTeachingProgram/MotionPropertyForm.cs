@@ -58,7 +58,7 @@ namespace HumanoidTeachingProgram
             // 2.50배속 ~ 1.00배속 까지 속도 향상 비율(=가속도율)을 지정
             for (int i = 250; i >= 100; i--)
             {
-                // Item index i holds the rate 250 - i, so the list runs from index 0 = "2.50 x"
+                // Rate i is added at index 250 - i, so the list runs from index 0 = "2.50 x"
                 // down to index 150 = "1.00 x", 151 items in all. The handlers rely on this with
                 // idx = 250 - rate. For example, a rate of 175 maps to index 75, which shows "1.75
                 // x".
@@ -137,9 +137,9 @@ namespace HumanoidTeachingProgram
             try
             {
                 // The stored rate maps to a list index as 250 - rate; a rate of 120 gives index
-                // 30, which is "1.20 x". A rate above 250 gives a negative index, and the
-                // SelectedIndex setter rejects it; the empty catch swallows that and leaves the
-                // selection as it was.
+                // 30, which is "1.20 x". A rate outside 100..250 has already made the TrackBar
+                // assignment above throw, so the index here is always 0..150 and the empty catch
+                // is never reached.
                 int idx = 250 - srcCom.m_ActEct[srcCom.actSel].nRepeat_AccelRate;
                 if (idx < this.motorJogRepeatAccelRate.Items.Count)
                 {
@@ -196,8 +196,8 @@ namespace HumanoidTeachingProgram
                     // The box is cleared before the store below, so a motion that is too short is
                     // saved with repeat off.
                     checkMotionRepeat_Enable.Checked = false;
-                    MessageBox.Show(string.Format("동작의 스텝 크기가 2 이상인 경우에만 동작 구간 반복이 가능합니다." +
-                                                    System.Environment.NewLine + "스텝 크기를 조정하시기 바랍니다."), "알림",
+                    MessageBox.Show("동작의 스텝 크기가 2 이상인 경우에만 동작 구간 반복이 가능합니다." +
+                                                    System.Environment.NewLine + "스텝 크기를 조정하시기 바랍니다.", "알림",
                                                     MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
@@ -355,7 +355,7 @@ namespace HumanoidTeachingProgram
 			 * 데이터 갱신
 			 * -------------------------------------------------------------------------------- */
             // 보정 처리
-            int cstep = (int)this.motorSetRepeatStartStep.Value;
+            int sstep = (int)this.motorSetRepeatStartStep.Value;
             // The end step is read from the motion rather than from the other control, so the
             // stored pair keeps start <= end whenever the end was clamped earlier.
             int estep = srcCom.m_ActEct[srcCom.actSel].nRepeat_EndStep;
@@ -364,15 +364,15 @@ namespace HumanoidTeachingProgram
             // it always wins. First the start is capped at the last step (nStepSize - 1), then at
             // the current end step. For example, with nStepSize 10 and an end step of 5, a typed
             // start of 8 becomes 5.
-            if (cstep > (mStepSize - 1)) { cstep = mStepSize - 1; }
-            if (cstep > estep) { cstep = estep; }
-            if (cstep < 1) { cstep = 1; }
+            if (sstep > (mStepSize - 1)) { sstep = mStepSize - 1; }
+            if (sstep > estep) { sstep = estep; }
+            if (sstep < 1) { sstep = 1; }
             // The clamped value is written back to the control. If it differs from what the user
             // entered, ValueChanged fires once more with the corrected number and then settles.
-            this.motorSetRepeatStartStep.Value = (cstep > this.motorSetRepeatStartStep.Maximum) ? this.motorSetRepeatStartStep.Maximum
-                                                : (cstep < this.motorSetRepeatStartStep.Minimum) ? this.motorSetRepeatStartStep.Minimum : cstep;
+            this.motorSetRepeatStartStep.Value = (sstep > this.motorSetRepeatStartStep.Maximum) ? this.motorSetRepeatStartStep.Maximum
+                                                : (sstep < this.motorSetRepeatStartStep.Minimum) ? this.motorSetRepeatStartStep.Minimum : sstep;
             // 변경된 시작 프레임 번호 적용
-            srcCom.m_ActEct[srcCom.actSel].nRepeat_StartStep = cstep;
+            srcCom.m_ActEct[srcCom.actSel].nRepeat_StartStep = sstep;
 			/* --------------------------------------------------------------------------
 		     * End of [데이터 갱신]
              * ============================================================================ */

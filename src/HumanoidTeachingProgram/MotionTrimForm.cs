@@ -12,12 +12,12 @@ namespace HumanoidTeachingProgram
         /// Per-joint offset, indexed by actuator ID 0..23 and matching the grid row index. The
         /// buttons keep it within -511..511.
         /// </summary>
-        public int[] m_nMtnTrmOffset = new int[24];
+        public int[] m_nMtnTrmOffset = new int[Constants.mtMax];
         /// <summary>
         /// Per-joint scale factor with 1.0 meaning no change. The buttons keep it roughly within
         /// 0.50..1.50.
         /// </summary>
-        public float[] m_fMtnTrmScale = new float[24];
+        public float[] m_fMtnTrmScale = new float[Constants.mtMax];
 
         public MotionTrimForm(Form parentForm)
         {
@@ -49,17 +49,14 @@ namespace HumanoidTeachingProgram
         private void UpdateActuatorSelect_DataGridView()
         {
             dataGridView_ActuatorSelect.Rows.Clear();
-            for (int i = 0; i < 24; i++)
+            for (int i = 0; i < Constants.mtMax; i++)
             {
                 dataGridView_ActuatorSelect.Rows.Add(new object[] {m_nMtnTrmOffset[i].ToString(),
                                                                     String.Format("{0:F2}", m_fMtnTrmScale[i])}
                                                                     );
 
                 //預設置中
-                System.Windows.Forms.DataGridViewCellStyle rh = new System.Windows.Forms.DataGridViewCellStyle();
-                // The header cell's own style object is fetched and reassigned, so the freshly
-                // created style above is discarded.
-                rh = dataGridView_ActuatorSelect.Rows[i].HeaderCell.Style;
+                System.Windows.Forms.DataGridViewCellStyle rh = dataGridView_ActuatorSelect.Rows[i].HeaderCell.Style;
                 rh.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
                 rh.Padding = new Padding(0);
                 dataGridView_ActuatorSelect.Rows[i].HeaderCell.Style = rh;
@@ -103,27 +100,27 @@ namespace HumanoidTeachingProgram
         {
             // The preview is skipped when no motion (0..199) or step (0..23) is selected. The trim
             // values still change in that case; they just aren't shown on the robot.
-            if (srcCom.actSel < 0 || srcCom.actSel >= 200 ||
-                    srcCom.frameSel < 0 || srcCom.frameSel >= 24)
+            if (srcCom.actSel < 0 || srcCom.actSel >= Constants.nIronActMax ||
+                    srcCom.frameSel < 0 || srcCom.frameSel >= Constants.nStepSize_Max)
                 return;
 
-            int actTemp = srcCom.m_ActEct[srcCom.actSel].Step[srcCom.frameSel].nAxPosition[nID];
+            int nTrimmedPos = srcCom.m_ActEct[srcCom.actSel].Step[srcCom.frameSel].nAxPosition[nID];
             // Scale is applied before the offset, so the offset is never scaled. Example: a
             // recorded position of 200 with scale 1.10 and offset -5 gives (int)(200*1.10) = 220,
             // then 215. The cast truncates toward zero, so -205 * 1.10 = -225.5 becomes -225, not
             // -226.
-            actTemp = (int)(((float)actTemp) * m_fMtnTrmScale[nID]);
-            actTemp += m_nMtnTrmOffset[nID];
+            nTrimmedPos = (int)(nTrimmedPos * m_fMtnTrmScale[nID]);
+            nTrimmedPos += m_nMtnTrmOffset[nID];
 
             // Only this one joint is sent to the robot, and the result is clamped to -511..511 as
             // it is sent. The per-step arrays in the motion are left untouched until Apply.
-            srcCom.m_Execute.MoveActuator_PositionAim(nID, (actTemp < -511) ? -511 : ((actTemp > 511) ? 511 : actTemp));
+            srcCom.m_Execute.MoveActuator_PositionAim(nID, (nTrimmedPos < Constants.nActuatorPositionAim_Min) ? Constants.nActuatorPositionAim_Min : ((nTrimmedPos > Constants.nActuatorPositionAim_Max) ? Constants.nActuatorPositionAim_Max : nTrimmedPos));
         }
 
         private void Move_TempTrim_StepPose()
         {
-            if (srcCom.actSel < 0 || srcCom.actSel >= 200 ||
-                    srcCom.frameSel < 0 || srcCom.frameSel >= 24)
+            if (srcCom.actSel < 0 || srcCom.actSel >= Constants.nIronActMax ||
+                    srcCom.frameSel < 0 || srcCom.frameSel >= Constants.nStepSize_Max)
                 return;
 
             // A standalone step is built for the preview, with every joint's torque and move flags
@@ -134,16 +131,16 @@ namespace HumanoidTeachingProgram
             step.nImage = 0; step.nSound = 0; step.nLED = 0; step.nPiezo = 0;
             step.bEnableImage = false; step.bEnableSound = false; step.bEnableLED = false; step.bEnablePiezo = false;
             step.nRefAngle_Pitch = 0; step.nRefAngle_Roll = 0;
-            for (int i = 0; i < 24; i++)
+            for (int i = 0; i < Constants.mtMax; i++)
             {
-                int actTemp = srcCom.m_ActEct[srcCom.actSel].Step[srcCom.frameSel].nAxPosition[i];
+                int nTrimmedPos = srcCom.m_ActEct[srcCom.actSel].Step[srcCom.frameSel].nAxPosition[i];
                 // This uses the same scale, then offset, then clamp order as Move_TempTrimActPos
                 // and button_Apply_Click. Keep all three in step, or the live preview won't match
                 // what Apply writes.
-                actTemp = (int)(((float)actTemp) * m_fMtnTrmScale[i]);
-                actTemp += m_nMtnTrmOffset[i];
+                nTrimmedPos = (int)(nTrimmedPos * m_fMtnTrmScale[i]);
+                nTrimmedPos += m_nMtnTrmOffset[i];
 
-                step.nAxPosition[i] = (actTemp < -511) ? -511 : ((actTemp > 511) ? 511 : actTemp);
+                step.nAxPosition[i] = (nTrimmedPos < Constants.nActuatorPositionAim_Min) ? Constants.nActuatorPositionAim_Min : ((nTrimmedPos > Constants.nActuatorPositionAim_Max) ? Constants.nActuatorPositionAim_Max : nTrimmedPos);
                 step.bAxTorque[i] = true;
                 step.bAxMove[i] = true;
             }
@@ -160,12 +157,12 @@ namespace HumanoidTeachingProgram
             // position cannot be recovered by trimming back.
             for (int i = 0; i < srcCom.m_ActEct[srcCom.actSel].nStepSize; i++)
             {
-                for (int j = 0; j < 24; j++)
+                for (int j = 0; j < Constants.mtMax; j++)
                 {
-                    int actTemp = srcCom.m_ActEct[srcCom.actSel].Step[i].nAxPosition[j];
-                    actTemp = (int)(((float)actTemp) * m_fMtnTrmScale[j]);
-                    actTemp += m_nMtnTrmOffset[j];
-                    srcCom.m_ActEct[srcCom.actSel].Step[i].nAxPosition[j] = (actTemp < -511) ? -511 : ((actTemp > 511) ? 511 : actTemp);
+                    int nTrimmedPos = srcCom.m_ActEct[srcCom.actSel].Step[i].nAxPosition[j];
+                    nTrimmedPos = (int)(nTrimmedPos * m_fMtnTrmScale[j]);
+                    nTrimmedPos += m_nMtnTrmOffset[j];
+                    srcCom.m_ActEct[srcCom.actSel].Step[i].nAxPosition[j] = (nTrimmedPos < Constants.nActuatorPositionAim_Min) ? Constants.nActuatorPositionAim_Min : ((nTrimmedPos > Constants.nActuatorPositionAim_Max) ? Constants.nActuatorPositionAim_Max : nTrimmedPos);
                 }
             }
 
@@ -338,8 +335,8 @@ namespace HumanoidTeachingProgram
                 }
             }
 
-            int[] selID_RLeg = { 3, 9 };
-            foreach (var selID in selID_RLeg)
+            int[] selID_Knee = { 3, 9 };
+            foreach (var selID in selID_Knee)
             {
                 // The check is against -510 because this step is 2. An offset of -510 stays put
                 // rather than reaching -512. An offset of -509 becomes -511.
@@ -372,8 +369,8 @@ namespace HumanoidTeachingProgram
                 }
             }
 
-            int[] selID_RLeg = { 3, 9 };
-            foreach (var selID in selID_RLeg)
+            int[] selID_Knee = { 3, 9 };
+            foreach (var selID in selID_Knee)
             {
                 // The check is against 510 because this step is 2. An offset of 509 becomes 511;
                 // 510 stays put rather than reaching 512.
@@ -495,20 +492,20 @@ namespace HumanoidTeachingProgram
 
             // Joints 2 and 4 move in opposite directions by 1 each. Each joint is checked against
             // its own limit, so one can stop at ±511 while the other keeps moving.
-            int selID_PitchL = 2;
-            if (m_nMtnTrmOffset[selID_PitchL] > -511)
+            int selID_HipPitch = 2;
+            if (m_nMtnTrmOffset[selID_HipPitch] > -511)
             {
-                m_nMtnTrmOffset[selID_PitchL]--;
-                dataGridView_ActuatorSelect.Rows[selID_PitchL].Cells[0].Value = (m_nMtnTrmOffset[selID_PitchL]).ToString();
-                Move_TempTrimActPos(selID_PitchL);
+                m_nMtnTrmOffset[selID_HipPitch]--;
+                dataGridView_ActuatorSelect.Rows[selID_HipPitch].Cells[0].Value = (m_nMtnTrmOffset[selID_HipPitch]).ToString();
+                Move_TempTrimActPos(selID_HipPitch);
             }
 
-            int selID_PitchRLeg = 4;
-            if (m_nMtnTrmOffset[selID_PitchRLeg] < 511)
+            int selID_AnklePitch = 4;
+            if (m_nMtnTrmOffset[selID_AnklePitch] < 511)
             {
-                m_nMtnTrmOffset[selID_PitchRLeg]++;
-                dataGridView_ActuatorSelect.Rows[selID_PitchRLeg].Cells[0].Value = (m_nMtnTrmOffset[selID_PitchRLeg]).ToString();
-                Move_TempTrimActPos(selID_PitchRLeg);
+                m_nMtnTrmOffset[selID_AnklePitch]++;
+                dataGridView_ActuatorSelect.Rows[selID_AnklePitch].Cells[0].Value = (m_nMtnTrmOffset[selID_AnklePitch]).ToString();
+                Move_TempTrimActPos(selID_AnklePitch);
             }
         }
 
@@ -517,20 +514,20 @@ namespace HumanoidTeachingProgram
             dataGridView_ActuatorSelect.ClearSelection();
             dataGridView_ActuatorSelect.CurrentCell = null;
 
-            int selID_PitchL = 2;
-            if (m_nMtnTrmOffset[selID_PitchL] < 511)
+            int selID_HipPitch = 2;
+            if (m_nMtnTrmOffset[selID_HipPitch] < 511)
             {
-                m_nMtnTrmOffset[selID_PitchL]++;
-                dataGridView_ActuatorSelect.Rows[selID_PitchL].Cells[0].Value = (m_nMtnTrmOffset[selID_PitchL]).ToString();
-                Move_TempTrimActPos(selID_PitchL);
+                m_nMtnTrmOffset[selID_HipPitch]++;
+                dataGridView_ActuatorSelect.Rows[selID_HipPitch].Cells[0].Value = (m_nMtnTrmOffset[selID_HipPitch]).ToString();
+                Move_TempTrimActPos(selID_HipPitch);
             }
 
-            int selID_PitchRLeg = 4;
-            if (m_nMtnTrmOffset[selID_PitchRLeg] > -511)
+            int selID_AnklePitch = 4;
+            if (m_nMtnTrmOffset[selID_AnklePitch] > -511)
             {
-                m_nMtnTrmOffset[selID_PitchRLeg]--;
-                dataGridView_ActuatorSelect.Rows[selID_PitchRLeg].Cells[0].Value = (m_nMtnTrmOffset[selID_PitchRLeg]).ToString();
-                Move_TempTrimActPos(selID_PitchRLeg);
+                m_nMtnTrmOffset[selID_AnklePitch]--;
+                dataGridView_ActuatorSelect.Rows[selID_AnklePitch].Cells[0].Value = (m_nMtnTrmOffset[selID_AnklePitch]).ToString();
+                Move_TempTrimActPos(selID_AnklePitch);
             }
         }
 
@@ -541,20 +538,20 @@ namespace HumanoidTeachingProgram
 
             // Joints 1 and 5 move in opposite directions. Each joint is clamped on its own, the
             // same way as the forward trim.
-            int selID_Roll = 1;
-            if (m_nMtnTrmOffset[selID_Roll] > -511)
+            int selID_HipRoll = 1;
+            if (m_nMtnTrmOffset[selID_HipRoll] > -511)
             {
-                m_nMtnTrmOffset[selID_Roll]--;
-                dataGridView_ActuatorSelect.Rows[selID_Roll].Cells[0].Value = (m_nMtnTrmOffset[selID_Roll]).ToString();
-                Move_TempTrimActPos(selID_Roll);
+                m_nMtnTrmOffset[selID_HipRoll]--;
+                dataGridView_ActuatorSelect.Rows[selID_HipRoll].Cells[0].Value = (m_nMtnTrmOffset[selID_HipRoll]).ToString();
+                Move_TempTrimActPos(selID_HipRoll);
             }
 
-            int selID_RollRLeg = 5;
-            if (m_nMtnTrmOffset[selID_RollRLeg] < 511)
+            int selID_AnkleRoll = 5;
+            if (m_nMtnTrmOffset[selID_AnkleRoll] < 511)
             {
-                m_nMtnTrmOffset[selID_RollRLeg]++;
-                dataGridView_ActuatorSelect.Rows[selID_RollRLeg].Cells[0].Value = (m_nMtnTrmOffset[selID_RollRLeg]).ToString();
-                Move_TempTrimActPos(selID_RollRLeg);
+                m_nMtnTrmOffset[selID_AnkleRoll]++;
+                dataGridView_ActuatorSelect.Rows[selID_AnkleRoll].Cells[0].Value = (m_nMtnTrmOffset[selID_AnkleRoll]).ToString();
+                Move_TempTrimActPos(selID_AnkleRoll);
             }
         }
 
@@ -563,20 +560,20 @@ namespace HumanoidTeachingProgram
             dataGridView_ActuatorSelect.ClearSelection();
             dataGridView_ActuatorSelect.CurrentCell = null;
 
-            int selID_Roll = 1;
-            if (m_nMtnTrmOffset[selID_Roll] < 511)
+            int selID_HipRoll = 1;
+            if (m_nMtnTrmOffset[selID_HipRoll] < 511)
             {
-                m_nMtnTrmOffset[selID_Roll]++;
-                dataGridView_ActuatorSelect.Rows[selID_Roll].Cells[0].Value = (m_nMtnTrmOffset[selID_Roll]).ToString();
-                Move_TempTrimActPos(selID_Roll);
+                m_nMtnTrmOffset[selID_HipRoll]++;
+                dataGridView_ActuatorSelect.Rows[selID_HipRoll].Cells[0].Value = (m_nMtnTrmOffset[selID_HipRoll]).ToString();
+                Move_TempTrimActPos(selID_HipRoll);
             }
 
-            int selID_RollRLeg = 5;
-            if (m_nMtnTrmOffset[selID_RollRLeg] > -511)
+            int selID_AnkleRoll = 5;
+            if (m_nMtnTrmOffset[selID_AnkleRoll] > -511)
             {
-                m_nMtnTrmOffset[selID_RollRLeg]--;
-                dataGridView_ActuatorSelect.Rows[selID_RollRLeg].Cells[0].Value = (m_nMtnTrmOffset[selID_RollRLeg]).ToString();
-                Move_TempTrimActPos(selID_RollRLeg);
+                m_nMtnTrmOffset[selID_AnkleRoll]--;
+                dataGridView_ActuatorSelect.Rows[selID_AnkleRoll].Cells[0].Value = (m_nMtnTrmOffset[selID_AnkleRoll]).ToString();
+                Move_TempTrimActPos(selID_AnkleRoll);
             }
         }
 
@@ -586,20 +583,20 @@ namespace HumanoidTeachingProgram
             dataGridView_ActuatorSelect.CurrentCell = null;
 
             // This mirrors the left-foot forward trim, using joints 8 and 10.
-            int selID_PitchR = 8;
-            if (m_nMtnTrmOffset[selID_PitchR] > -511)
+            int selID_HipPitch = 8;
+            if (m_nMtnTrmOffset[selID_HipPitch] > -511)
             {
-                m_nMtnTrmOffset[selID_PitchR]--;
-                dataGridView_ActuatorSelect.Rows[selID_PitchR].Cells[0].Value = (m_nMtnTrmOffset[selID_PitchR]).ToString();
-                Move_TempTrimActPos(selID_PitchR);
+                m_nMtnTrmOffset[selID_HipPitch]--;
+                dataGridView_ActuatorSelect.Rows[selID_HipPitch].Cells[0].Value = (m_nMtnTrmOffset[selID_HipPitch]).ToString();
+                Move_TempTrimActPos(selID_HipPitch);
             }
 
-            int selID_PitchLLeg = 10;
-            if (m_nMtnTrmOffset[selID_PitchLLeg] < 511)
+            int selID_AnklePitch = 10;
+            if (m_nMtnTrmOffset[selID_AnklePitch] < 511)
             {
-                m_nMtnTrmOffset[selID_PitchLLeg]++;
-                dataGridView_ActuatorSelect.Rows[selID_PitchLLeg].Cells[0].Value = (m_nMtnTrmOffset[selID_PitchLLeg]).ToString();
-                Move_TempTrimActPos(selID_PitchLLeg);
+                m_nMtnTrmOffset[selID_AnklePitch]++;
+                dataGridView_ActuatorSelect.Rows[selID_AnklePitch].Cells[0].Value = (m_nMtnTrmOffset[selID_AnklePitch]).ToString();
+                Move_TempTrimActPos(selID_AnklePitch);
             }
         }
 
@@ -608,20 +605,20 @@ namespace HumanoidTeachingProgram
             dataGridView_ActuatorSelect.ClearSelection();
             dataGridView_ActuatorSelect.CurrentCell = null;
 
-            int selID_PitchR = 8;
-            if (m_nMtnTrmOffset[selID_PitchR] < 511)
+            int selID_HipPitch = 8;
+            if (m_nMtnTrmOffset[selID_HipPitch] < 511)
             {
-                m_nMtnTrmOffset[selID_PitchR]++;
-                dataGridView_ActuatorSelect.Rows[selID_PitchR].Cells[0].Value = (m_nMtnTrmOffset[selID_PitchR]).ToString();
-                Move_TempTrimActPos(selID_PitchR);
+                m_nMtnTrmOffset[selID_HipPitch]++;
+                dataGridView_ActuatorSelect.Rows[selID_HipPitch].Cells[0].Value = (m_nMtnTrmOffset[selID_HipPitch]).ToString();
+                Move_TempTrimActPos(selID_HipPitch);
             }
 
-            int selID_PitchLLeg = 10;
-            if (m_nMtnTrmOffset[selID_PitchLLeg] > -511)
+            int selID_AnklePitch = 10;
+            if (m_nMtnTrmOffset[selID_AnklePitch] > -511)
             {
-                m_nMtnTrmOffset[selID_PitchLLeg]--;
-                dataGridView_ActuatorSelect.Rows[selID_PitchLLeg].Cells[0].Value = (m_nMtnTrmOffset[selID_PitchLLeg]).ToString();
-                Move_TempTrimActPos(selID_PitchLLeg);
+                m_nMtnTrmOffset[selID_AnklePitch]--;
+                dataGridView_ActuatorSelect.Rows[selID_AnklePitch].Cells[0].Value = (m_nMtnTrmOffset[selID_AnklePitch]).ToString();
+                Move_TempTrimActPos(selID_AnklePitch);
             }
         }
 
@@ -631,20 +628,20 @@ namespace HumanoidTeachingProgram
             dataGridView_ActuatorSelect.CurrentCell = null;
 
             // This mirrors the left-foot side trim, using joints 7 and 11.
-            int selID_RollR = 7;
-            if (m_nMtnTrmOffset[selID_RollR] > -511)
+            int selID_HipRoll = 7;
+            if (m_nMtnTrmOffset[selID_HipRoll] > -511)
             {
-                m_nMtnTrmOffset[selID_RollR]--;
-                dataGridView_ActuatorSelect.Rows[selID_RollR].Cells[0].Value = (m_nMtnTrmOffset[selID_RollR]).ToString();
-                Move_TempTrimActPos(selID_RollR);
+                m_nMtnTrmOffset[selID_HipRoll]--;
+                dataGridView_ActuatorSelect.Rows[selID_HipRoll].Cells[0].Value = (m_nMtnTrmOffset[selID_HipRoll]).ToString();
+                Move_TempTrimActPos(selID_HipRoll);
             }
 
-            int selID_RollLLeg = 11;
-            if (m_nMtnTrmOffset[selID_RollLLeg] < 511)
+            int selID_AnkleRoll = 11;
+            if (m_nMtnTrmOffset[selID_AnkleRoll] < 511)
             {
-                m_nMtnTrmOffset[selID_RollLLeg]++;
-                dataGridView_ActuatorSelect.Rows[selID_RollLLeg].Cells[0].Value = (m_nMtnTrmOffset[selID_RollLLeg]).ToString();
-                Move_TempTrimActPos(selID_RollLLeg);
+                m_nMtnTrmOffset[selID_AnkleRoll]++;
+                dataGridView_ActuatorSelect.Rows[selID_AnkleRoll].Cells[0].Value = (m_nMtnTrmOffset[selID_AnkleRoll]).ToString();
+                Move_TempTrimActPos(selID_AnkleRoll);
             }
         }
 
@@ -653,20 +650,20 @@ namespace HumanoidTeachingProgram
             dataGridView_ActuatorSelect.ClearSelection();
             dataGridView_ActuatorSelect.CurrentCell = null;
 
-            int selID_RollR = 7;
-            if (m_nMtnTrmOffset[selID_RollR] < 511)
+            int selID_HipRoll = 7;
+            if (m_nMtnTrmOffset[selID_HipRoll] < 511)
             {
-                m_nMtnTrmOffset[selID_RollR]++;
-                dataGridView_ActuatorSelect.Rows[selID_RollR].Cells[0].Value = (m_nMtnTrmOffset[selID_RollR]).ToString();
-                Move_TempTrimActPos(selID_RollR);
+                m_nMtnTrmOffset[selID_HipRoll]++;
+                dataGridView_ActuatorSelect.Rows[selID_HipRoll].Cells[0].Value = (m_nMtnTrmOffset[selID_HipRoll]).ToString();
+                Move_TempTrimActPos(selID_HipRoll);
             }
 
-            int selID_RollLLeg = 11;
-            if (m_nMtnTrmOffset[selID_RollLLeg] > -511)
+            int selID_AnkleRoll = 11;
+            if (m_nMtnTrmOffset[selID_AnkleRoll] > -511)
             {
-                m_nMtnTrmOffset[selID_RollLLeg]--;
-                dataGridView_ActuatorSelect.Rows[selID_RollLLeg].Cells[0].Value = (m_nMtnTrmOffset[selID_RollLLeg]).ToString();
-                Move_TempTrimActPos(selID_RollLLeg);
+                m_nMtnTrmOffset[selID_AnkleRoll]--;
+                dataGridView_ActuatorSelect.Rows[selID_AnkleRoll].Cells[0].Value = (m_nMtnTrmOffset[selID_AnkleRoll]).ToString();
+                Move_TempTrimActPos(selID_AnkleRoll);
             }
         }
         #endregion

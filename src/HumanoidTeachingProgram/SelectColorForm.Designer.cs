@@ -35,7 +35,7 @@ namespace HumanoidTeachingProgram
 
                 // LED 색상 테스트
                 if (m_nColorIndex < srcCom.ClrPlt.Length)
-                    srcCom.m_Execute.SetLED(255, (byte)srcCom.ClrPlt[m_nColorIndex].R, (byte)srcCom.ClrPlt[m_nColorIndex].G, (byte)srcCom.ClrPlt[m_nColorIndex].B);
+                    srcCom.m_Execute.SetLED(255, srcCom.ClrPlt[m_nColorIndex].R, srcCom.ClrPlt[m_nColorIndex].G, srcCom.ClrPlt[m_nColorIndex].B);
             }
         }
 
@@ -55,20 +55,20 @@ namespace HumanoidTeachingProgram
 
                 // LED 색상 테스트
                 if (m_nColorIndex < srcCom.ClrPlt.Length)
-                    srcCom.m_Execute.SetLED(255, (byte)srcCom.ClrPlt[m_nColorIndex].R, (byte)srcCom.ClrPlt[m_nColorIndex].G, (byte)srcCom.ClrPlt[m_nColorIndex].B);
+                    srcCom.m_Execute.SetLED(255, srcCom.ClrPlt[m_nColorIndex].R, srcCom.ClrPlt[m_nColorIndex].G, srcCom.ClrPlt[m_nColorIndex].B);
             }
         }
 
-        private void UpdateClrPlt(int nTemp, int nTemp2)
+        private void UpdateClrPlt(int nColumn, int nRow)
         {
-            if (nTemp < 0 || nTemp > 13 || nTemp2 < 0 || nTemp2 > 3) return;
+            if (nColumn < 0 || nColumn > 13 || nRow < 0 || nRow > 3) return;
 
             System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(Properties.Resources.NES_Color_Palette);
             System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap);
 
             System.Drawing.Size phClrPltDim = new System.Drawing.Size(this.pictureBox_ClrPlt.Size.Width / 14 - 1, this.pictureBox_ClrPlt.Size.Height / 4 - 1);
 
-            System.Drawing.Point phPos = new System.Drawing.Point(this.pictureBox_ClrPlt.Size.Width * nTemp / 14, this.pictureBox_ClrPlt.Size.Height * nTemp2 / 4);
+            System.Drawing.Point phPos = new System.Drawing.Point(this.pictureBox_ClrPlt.Size.Width * nColumn / 14, this.pictureBox_ClrPlt.Size.Height * nRow / 4);
 
             System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.FromArgb(50, System.Drawing.Color.Black), 3);
             graphics.DrawRectangle(pen, phPos.X, phPos.Y, phClrPltDim.Width, phClrPltDim.Height);
@@ -90,7 +90,7 @@ namespace HumanoidTeachingProgram
             graphics.Dispose();
 
             // 컬러 정보 갱신
-            int nCrIdx = nTemp + 16 * nTemp2;
+            int nCrIdx = nColumn + 16 * nRow;
             label_Red.Text = string.Format("Red: {0:0}", srcCom.ClrPlt[nCrIdx].R);
             label_Green.Text = string.Format("Green: {0:0}", srcCom.ClrPlt[nCrIdx].G);
             label_Blue.Text = string.Format("Blue: {0:0}", srcCom.ClrPlt[nCrIdx].B);
@@ -98,10 +98,10 @@ namespace HumanoidTeachingProgram
 
         private void UpdateClrPlt(int nColor)
         {
-            int nTemp = nColor % 16;
-            int nTemp2 = nColor / 16;
+            int nColumn = nColor % 16;
+            int nRow = nColor / 16;
 
-            this.UpdateClrPlt(nTemp, nTemp2);
+            this.UpdateClrPlt(nColumn, nRow);
         }
 
         private void button_Select_Click(object sender, System.EventArgs e)

@@ -5,9 +5,7 @@ namespace HumanoidTeachingProgram
 {
     public partial class SelectColorForm : Form
     {
-        #region Class instance
         private MainForm srcCom;
-        #endregion
         /// <summary>
         /// Palette index is column + 16 * row; e.g. column 5, row 2 gives 37.
         /// </summary>

@@ -13,7 +13,7 @@ namespace HumanoidTeachingProgram
             this.InitializeComponent();
 
             // Piezo Note 초기값 설정
-            m_nNI = srcCom.m_ActEct[srcCom.actSel].Step[srcCom.frameSel].nPiezo;
+            m_nNoteIndex = srcCom.m_ActEct[srcCom.actSel].Step[srcCom.frameSel].nPiezo;
 
             // 피아노 건반 갱신 및 Piezo 소리 테스트
             UpdatePianoKeyboard(new System.Drawing.Point(-1, -1));
@@ -25,67 +25,67 @@ namespace HumanoidTeachingProgram
             System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(Properties.Resources.Piano_Keyboard);
             System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap);
 
-            int nClickBW = 255;
-            int nClickWW = 255;
+            int nClickWhiteKey = 255;
+            int nClickBlackKey = 255;
 
             System.Drawing.Size phToneDim = new System.Drawing.Size(this.pictureBox_PianoKeyboard.Size.Width / nSingleToneCount - 1, this.pictureBox_PianoKeyboard.Size.Height - 1);
             System.Drawing.Size phSemiToneDim = new System.Drawing.Size(phToneDim.Width * 4 / 5, phToneDim.Height * 3 / 5);
 
             if (ClickPoint.Y > phSemiToneDim.Height)
-                nClickBW = ClickPoint.X * nSingleToneCount / this.pictureBox_PianoKeyboard.Size.Width;
+                nClickWhiteKey = ClickPoint.X * nSingleToneCount / this.pictureBox_PianoKeyboard.Size.Width;
             else
             {
-                int nClickWWIdx = ((phSemiToneDim.Width >> 1) + ClickPoint.X) * nSingleToneCount / this.pictureBox_PianoKeyboard.Size.Width - 1;
-                int nClickWWPos = this.pictureBox_PianoKeyboard.Size.Width * (nClickWWIdx + 1) / nSingleToneCount;
+                int nClickBlackKeyIdx = ((phSemiToneDim.Width >> 1) + ClickPoint.X) * nSingleToneCount / this.pictureBox_PianoKeyboard.Size.Width - 1;
+                int nClickBlackKeyPos = this.pictureBox_PianoKeyboard.Size.Width * (nClickBlackKeyIdx + 1) / nSingleToneCount;
 
-                if (nClickWWIdx % 7 != 2 && nClickWWIdx % 7 != 6 && System.Math.Abs(nClickWWPos - ClickPoint.X) <= phSemiToneDim.Width >> 1)
-                    nClickWW = nClickWWIdx;
+                if (nClickBlackKeyIdx % 7 != 2 && nClickBlackKeyIdx % 7 != 6 && System.Math.Abs(nClickBlackKeyPos - ClickPoint.X) <= phSemiToneDim.Width >> 1)
+                    nClickBlackKey = nClickBlackKeyIdx;
                 else
-                    nClickBW = ClickPoint.X * nSingleToneCount / this.pictureBox_PianoKeyboard.Size.Width;
+                    nClickWhiteKey = ClickPoint.X * nSingleToneCount / this.pictureBox_PianoKeyboard.Size.Width;
             }
 
-            System.Drawing.SolidBrush solidBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(160, System.Drawing.Color.SkyBlue));
-            System.Drawing.Font font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Bold);
-            System.Drawing.Font font2 = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
+            System.Drawing.SolidBrush whiteKeyHighlightBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(160, System.Drawing.Color.SkyBlue));
+            System.Drawing.Font noteFont = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Bold);
+            System.Drawing.Font octaveFont = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
             for (int i = 0; i < nSingleToneCount; i++)
             {
-                int nBWPos = this.pictureBox_PianoKeyboard.Size.Width * i / nSingleToneCount;
+                int nWhiteKeyPos = this.pictureBox_PianoKeyboard.Size.Width * i / nSingleToneCount;
 
-                if (i == nClickBW)
+                if (i == nClickWhiteKey)
                 {
-                    graphics.FillRectangle(solidBrush, nBWPos, 0, phToneDim.Width + 1, phToneDim.Height);
+                    graphics.FillRectangle(whiteKeyHighlightBrush, nWhiteKeyPos, 0, phToneDim.Width + 1, phToneDim.Height);
 
-                    graphics.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.FromArgb(255, System.Drawing.Color.DarkTurquoise), 1.0f), nBWPos + 1, 1, phToneDim.Width - 1, phToneDim.Height - 2);
+                    graphics.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.FromArgb(255, System.Drawing.Color.DarkTurquoise), 1.0f), nWhiteKeyPos + 1, 1, phToneDim.Width - 1, phToneDim.Height - 2);
                 }
 
-                graphics.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.FromArgb(255, System.Drawing.Color.DimGray), 1.0f), nBWPos, 0, phToneDim.Width + 1, phToneDim.Height);
+                graphics.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.FromArgb(255, System.Drawing.Color.DimGray), 1.0f), nWhiteKeyPos, 0, phToneDim.Width + 1, phToneDim.Height);
 
-                int nClrIdx = i % 7;
+                int nNoteNameIdx = i % 7;
                 int nOctIdx = i / 7 + 2;
 
-                string szText = string.Format("{0:0}", (char)((nClrIdx < 5) ? (0x43 + nClrIdx) : (0x41 + nClrIdx - 5)));
-                graphics.DrawString(szText, font, new System.Drawing.SolidBrush((i == nClickBW) ? System.Drawing.Color.Navy : System.Drawing.Color.DarkGray), nBWPos + 3, phToneDim.Height - 30);
+                string szText = string.Format("{0:0}", (char)((nNoteNameIdx < 5) ? (0x43 + nNoteNameIdx) : (0x41 + nNoteNameIdx - 5)));
+                graphics.DrawString(szText, noteFont, new System.Drawing.SolidBrush((i == nClickWhiteKey) ? System.Drawing.Color.Navy : System.Drawing.Color.DarkGray), nWhiteKeyPos + 3, phToneDim.Height - 30);
                 szText = string.Format("{0:0}", nOctIdx);
-                graphics.DrawString(szText, font2, new System.Drawing.SolidBrush((i == nClickBW) ? System.Drawing.Color.Navy : System.Drawing.Color.DarkGray), nBWPos + 17, phToneDim.Height - 27);
+                graphics.DrawString(szText, octaveFont, new System.Drawing.SolidBrush((i == nClickWhiteKey) ? System.Drawing.Color.Navy : System.Drawing.Color.DarkGray), nWhiteKeyPos + 17, phToneDim.Height - 27);
             }
 
-            System.Drawing.SolidBrush solidBrush2 = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(255, System.Drawing.Color.SteelBlue));
-            System.Drawing.SolidBrush solidBrush3 = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(255, System.Drawing.Color.Black));
+            System.Drawing.SolidBrush blackKeyHighlightBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(255, System.Drawing.Color.SteelBlue));
+            System.Drawing.SolidBrush blackKeyBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(255, System.Drawing.Color.Black));
             for (int i = 0; i < nSingleToneCount; i++)
             {
-                int nWWPos = this.pictureBox_PianoKeyboard.Size.Width * (i + 1) / nSingleToneCount - (phSemiToneDim.Width >> 1);
+                int nBlackKeyPos = this.pictureBox_PianoKeyboard.Size.Width * (i + 1) / nSingleToneCount - (phSemiToneDim.Width >> 1);
 
                 if (i % 7 != 2 && i % 7 != 6)
                 {
-                    if (i == nClickWW)
+                    if (i == nClickBlackKey)
                     {
-                        graphics.FillRectangle(solidBrush2, nWWPos, 0, phSemiToneDim.Width, phSemiToneDim.Height);
-                        graphics.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.FromArgb(255, System.Drawing.Color.Black), 2.0f), nWWPos + 1, 1, phSemiToneDim.Width - 1, phSemiToneDim.Height - 1);
+                        graphics.FillRectangle(blackKeyHighlightBrush, nBlackKeyPos, 0, phSemiToneDim.Width, phSemiToneDim.Height);
+                        graphics.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.FromArgb(255, System.Drawing.Color.Black), 2.0f), nBlackKeyPos + 1, 1, phSemiToneDim.Width - 1, phSemiToneDim.Height - 1);
                     }
                     else
-                        graphics.FillRectangle(solidBrush3, nWWPos, 0, phSemiToneDim.Width, phSemiToneDim.Height);
+                        graphics.FillRectangle(blackKeyBrush, nBlackKeyPos, 0, phSemiToneDim.Width, phSemiToneDim.Height);
 
-                    graphics.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.FromArgb(255, System.Drawing.Color.Gray), 1.0f), nWWPos, 0, phSemiToneDim.Width, phSemiToneDim.Height);
+                    graphics.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.FromArgb(255, System.Drawing.Color.Gray), 1.0f), nBlackKeyPos, 0, phSemiToneDim.Width, phSemiToneDim.Height);
                 }
             }
 
@@ -108,42 +108,42 @@ namespace HumanoidTeachingProgram
 
         private int RetrieveNoteIndexPianoKeyboard(System.Drawing.Point ClickPoint)
         {
-            int nClickBW = 255;
-            int nClickWW = 255;
+            int nClickWhiteKey = 255;
+            int nClickBlackKey = 255;
 
             System.Drawing.Size phToneDim = new System.Drawing.Size(this.pictureBox_PianoKeyboard.Size.Width / nSingleToneCount - 1, this.pictureBox_PianoKeyboard.Size.Height - 1);
             System.Drawing.Size phSemiToneDim = new System.Drawing.Size(phToneDim.Width * 4 / 5, phToneDim.Height * 3 / 5);
 
             if (ClickPoint.Y > phSemiToneDim.Height)
-                nClickBW = ClickPoint.X * nSingleToneCount / this.pictureBox_PianoKeyboard.Size.Width;
+                nClickWhiteKey = ClickPoint.X * nSingleToneCount / this.pictureBox_PianoKeyboard.Size.Width;
             else
             {
-                int nClickWWIdx = ((phSemiToneDim.Width >> 1) + ClickPoint.X) * nSingleToneCount / this.pictureBox_PianoKeyboard.Size.Width - 1;
-                int nClickWWPos = this.pictureBox_PianoKeyboard.Size.Width * (nClickWWIdx + 1) / nSingleToneCount;
+                int nClickBlackKeyIdx = ((phSemiToneDim.Width >> 1) + ClickPoint.X) * nSingleToneCount / this.pictureBox_PianoKeyboard.Size.Width - 1;
+                int nClickBlackKeyPos = this.pictureBox_PianoKeyboard.Size.Width * (nClickBlackKeyIdx + 1) / nSingleToneCount;
 
-                if (nClickWWIdx % 7 != 2 && nClickWWIdx % 7 != 6 && System.Math.Abs(nClickWWPos - ClickPoint.X) <= phSemiToneDim.Width >> 1)
-                    nClickWW = nClickWWIdx;
+                if (nClickBlackKeyIdx % 7 != 2 && nClickBlackKeyIdx % 7 != 6 && System.Math.Abs(nClickBlackKeyPos - ClickPoint.X) <= phSemiToneDim.Width >> 1)
+                    nClickBlackKey = nClickBlackKeyIdx;
                 else
-                    nClickBW = ClickPoint.X * nSingleToneCount / this.pictureBox_PianoKeyboard.Size.Width;
+                    nClickWhiteKey = ClickPoint.X * nSingleToneCount / this.pictureBox_PianoKeyboard.Size.Width;
             }
 
-            int nNI = 0;
-            if (nClickBW != 255)
+            int nNoteIndex = 0;
+            if (nClickWhiteKey != 255)
             {
-                nNI = (nClickBW << 1) + 1;
-                for (int i = 0; i < nNI; i++)
+                nNoteIndex = (nClickWhiteKey << 1) + 1;
+                for (int i = 0; i < nNoteIndex; i++)
                 {
                     // 음으로 나타내는 12-반음계는 3-4와 7-8에 공백, 즉 E와 F, B와 C의 간격이 반음이다.
-                    if (i % 12 == 5 || i % 12 == 0) nNI--;
+                    if (i % 12 == 5 || i % 12 == 0) nNoteIndex--;
                 }
             }
-            else if (nClickWW != 255)
+            else if (nClickBlackKey != 255)
             {
-                nNI = (nClickWW << 1) + 2;
-                for (int i = 0; i < nNI; i++)
+                nNoteIndex = (nClickBlackKey << 1) + 2;
+                for (int i = 0; i < nNoteIndex; i++)
                 {
                     // 음으로 나타내는 12-반음계는 3-4와 7-8에 공백, 즉 E와 F, B와 C의 간격이 반음이다.
-                    if (i % 12 == 5 || i % 12 == 0) nNI--;
+                    if (i % 12 == 5 || i % 12 == 0) nNoteIndex--;
                 }
             }
             else
@@ -151,13 +151,13 @@ namespace HumanoidTeachingProgram
                 return -1;
             }
 
-            return nNI;
+            return nNoteIndex;
         }
 
         private void button_Select_Click(object sender, System.EventArgs e)
         {
-            if (this.m_nNI >= 0 && this.m_nNI < 64)
-                srcCom.m_ActEct[srcCom.actSel].Step[srcCom.frameSel].nPiezo = m_nNI;
+            if (this.m_nNoteIndex >= 0 && this.m_nNoteIndex < 64)
+                srcCom.m_ActEct[srcCom.actSel].Step[srcCom.frameSel].nPiezo = m_nNoteIndex;
 
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Close();
@@ -173,11 +173,11 @@ namespace HumanoidTeachingProgram
             {
                 UpdatePianoKeyboard(phPos);
 
-                this.m_nNI = RetrieveNoteIndexPianoKeyboard(phPos);
-                if (this.m_nNI >= 0 && this.m_nNI < 64)
+                this.m_nNoteIndex = RetrieveNoteIndexPianoKeyboard(phPos);
+                if (this.m_nNoteIndex >= 0 && this.m_nNoteIndex < 64)
                 {
-                    byte tone_octave = (byte)(this.m_nNI / 12 + 2);
-                    byte tone_semi = (byte)(this.m_nNI % 12);
+                    byte tone_octave = (byte)(this.m_nNoteIndex / 12 + 2);
+                    byte tone_semi = (byte)(this.m_nNoteIndex % 12);
 
                     srcCom.m_Execute.PlayPiezo(tone_octave, tone_semi, 125);
                 }
@@ -196,11 +196,11 @@ namespace HumanoidTeachingProgram
             {
                 UpdatePianoKeyboard(phPos);
 
-                this.m_nNI = RetrieveNoteIndexPianoKeyboard(phPos);
-                if (this.m_nNI >= 0 && this.m_nNI < 64)
+                this.m_nNoteIndex = RetrieveNoteIndexPianoKeyboard(phPos);
+                if (this.m_nNoteIndex >= 0 && this.m_nNoteIndex < 64)
                 {
-                    byte tone_octave = (byte)(this.m_nNI / 12 + 2);
-                    byte tone_semi = (byte)(this.m_nNI % 12);
+                    byte tone_octave = (byte)(this.m_nNoteIndex / 12 + 2);
+                    byte tone_semi = (byte)(this.m_nNoteIndex % 12);
 
                     srcCom.m_Execute.PlayPiezo(tone_octave, tone_semi, 125);
                 }
@@ -217,11 +217,11 @@ namespace HumanoidTeachingProgram
 
             if ((System.Windows.Forms.Control.MouseButtons & System.Windows.Forms.MouseButtons.Left) != 0 && phPos.X >= 0 && phPos.X < this.pictureBox_PianoKeyboard.Size.Width && phPos.Y >= 0 && phPos.Y < this.pictureBox_PianoKeyboard.Size.Height)
             {
-                this.m_nNI = RetrieveNoteIndexPianoKeyboard(phPos);
-                if (this.m_nNI >= 0 && this.m_nNI < 64)
+                this.m_nNoteIndex = RetrieveNoteIndexPianoKeyboard(phPos);
+                if (this.m_nNoteIndex >= 0 && this.m_nNoteIndex < 64)
                 {
-                    byte tone_octave = (byte)(this.m_nNI / 12 + 2);
-                    byte tone_semi = (byte)(this.m_nNI % 12);
+                    byte tone_octave = (byte)(this.m_nNoteIndex / 12 + 2);
+                    byte tone_semi = (byte)(this.m_nNoteIndex % 12);
 
                     srcCom.m_Execute.PlayPiezo(tone_octave, tone_semi, 125);
                 }
@@ -229,7 +229,7 @@ namespace HumanoidTeachingProgram
             else
                 timerSndPiezo.Stop();
         }
-        private int m_nNI = 255;
+        private int m_nNoteIndex = 255;
 
         /// <summary>
         /// 사용 중인 모든 리소스를 정리합니다.

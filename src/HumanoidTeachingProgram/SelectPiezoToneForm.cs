@@ -5,9 +5,7 @@ namespace HumanoidTeachingProgram
 {
     public partial class SelectPiezoToneForm : Form
     {
-        #region Class instance
         private MainForm srcCom;
-        #endregion
 
         /// <summary>
         /// White keys drawn: seven per octave, five octaves labelled from 2.

@@ -217,7 +217,7 @@ namespace HumanoidTeachingProgram
 				if (( srcCom.m_nCtrlBndMtn[i] < 0 ) || ( srcCom.m_nCtrlBndMtn[i] > Constants.nIronActMax )) srcCom.m_nCtrlBndMtn[i] = Constants.nIronActMax;
 			}
 		}
-		
+
 		/// <summary>
 		/// Uses the same key names as Load_BndMtn_Reg ("Ctrl Binding Motion 0" to "Ctrl Binding
 		/// Motion 69"). Renaming the keys in one method without the other breaks the round trip.
@@ -248,7 +248,7 @@ namespace HumanoidTeachingProgram
 			Set_MotionSpeedRate(  (( nRegistry2Load[1] < 50 )	   ||  ( nRegistry2Load[1] > 150 )) ? 100 : nRegistry2Load[1] );
 			Set_FunctionEnable(	  (( nRegistry2Load[2] < 0 ) 	   ||  ( nRegistry2Load[2] > 255 )) ? (int)RobotData.FunctionEnableByte.TotalTorque : nRegistry2Load[2]  );
 		}
-		
+
 		private void Save_RealTimeAdjustTo_Registry()
 		{
 			int		i;
@@ -282,7 +282,7 @@ namespace HumanoidTeachingProgram
 			trackBar_MotionSpeedRate.Value = ( n > trackBar_MotionSpeedRate.Maximum ) ? trackBar_MotionSpeedRate.Maximum : ( n < trackBar_MotionSpeedRate.Minimum ) ? trackBar_MotionSpeedRate.Minimum : n;
 			srcCom.StartRobotRealTimeSetting();
 		}
-		
+
 		private void trackBar_MotionSpeedRate_ValueChanged(object sender, EventArgs e)
 		{
 			int	n, m;
@@ -300,7 +300,7 @@ namespace HumanoidTeachingProgram
 			if (( m >= 0 ) && ( m < motorJogMotionSpeedRate.Items.Count )) motorJogMotionSpeedRate.SelectedIndex = m;
 			srcCom.StartRobotRealTimeSetting();
 		}
-		
+
 		private void DisRbRealTimeAdjustControl_Status() {
 			int		n;
 			
@@ -381,7 +381,7 @@ namespace HumanoidTeachingProgram
 		{
 			return srcCom.m_Robot.nRTS_Tx_MotionSpeedRate;
 		}
-		
+
 		private void Set_FunctionEnable( int nFunctionEnable ) {
 			// The integer is cast to the flag enum without masking. Each check box shows one bit,
 			// and the remaining bits are kept as they are and saved back unchanged.

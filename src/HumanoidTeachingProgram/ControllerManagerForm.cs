@@ -43,7 +43,7 @@ namespace HumanoidTeachingProgram {
             // reading the motion's name back in TrsMtnProperty.
             if (srcCom.motion_lst_block == 1) {
                 nRows = srcCom.dataGridView_FMLtn.Rows.Count;
-                offset = 100;
+                offset = Constants.nIronLibActBase;
             } else {
                 nRows = srcCom.dataGridView_FMtn.Rows.Count;
                 offset = 0;
@@ -68,7 +68,7 @@ namespace HumanoidTeachingProgram {
                     while (m_bPROTOCOL_THREAD_PAUSE) srcCom.Delay(1);
                     // Retry the header until it is acknowledged; each failure disables the
                     // dialog's controls and asks the user, and declining stops the whole download.
-                    while (!TrsMtnProperty(iMoveNum, 0x6e) && m_bPROTOCOL_SENDBACKGROUND_EXECUTE) {
+                    while (!TrsMtnProperty(iMoveNum, (byte)Constants.SendTag.MotionPropertySave) && m_bPROTOCOL_SENDBACKGROUND_EXECUTE) {
                         m_bFORMCONTROL_UPDATE = true;
                         m_bFORMCONTROL_ENABLE = false;
                         if (!srcCom.HI_CommunicationFailure_MessageShow()) {
@@ -87,7 +87,7 @@ namespace HumanoidTeachingProgram {
                     Notify_MtnStrPercentage(1, srcCom.m_ActEct[iMoveNum].nStepSize + 1);
                     for (s = 0; s < srcCom.m_ActEct[iMoveNum].nStepSize && m_bPROTOCOL_SENDBACKGROUND_EXECUTE; ++s) {
                         while (m_bPROTOCOL_THREAD_PAUSE) srcCom.Delay(1);
-                        while (!TrsMtnStep(iMoveNum, s, 0x6f) && m_bPROTOCOL_SENDBACKGROUND_EXECUTE) {
+                        while (!TrsMtnStep(iMoveNum, s, (byte)Constants.SendTag.MotionStepSave) && m_bPROTOCOL_SENDBACKGROUND_EXECUTE) {
                             m_bFORMCONTROL_UPDATE = true;
                             m_bFORMCONTROL_ENABLE = false;
                             if (!srcCom.HI_CommunicationFailure_MessageShow()) {
@@ -128,8 +128,8 @@ namespace HumanoidTeachingProgram {
             
             txdt[0] = 0xff;
             txdt[1] = 0xff;
-            txdt[2] = (byte)0xfe;
-            txdt[3] = 110;
+            txdt[2] = Constants.nBroadcastID;
+            txdt[3] = (byte)Constants.SendTag.MotionPropertySave;
             txdt[4] = tag;
             txdt[5] = (byte)mot;
             txdt[6] = (byte)srcCom.m_ActEct[mot].nStepSize;
@@ -157,9 +157,9 @@ namespace HumanoidTeachingProgram {
                 int offset;
                 // Must match the offset rule in backGroundMotionTransfer, or the name would be read
                 // from the wrong grid row.
-                if (mot >= 100) {
+                if (mot >= Constants.nIronLibActBase) {
                     dgv = srcCom.dataGridView_FMLtn;
-                    offset = 100;
+                    offset = Constants.nIronLibActBase;
                 } else {
                     dgv = srcCom.dataGridView_FMtn;
                     offset = 0;
@@ -223,8 +223,8 @@ namespace HumanoidTeachingProgram {
 
             txdt[0] = 0xff;
             txdt[1] = 0xff;
-            txdt[2] = (byte)0xfe;
-            txdt[3] = 111;
+            txdt[2] = Constants.nBroadcastID;
+            txdt[3] = (byte)Constants.SendTag.MotionStepSave;
             txdt[4] = tag;
             txdt[5] = (byte)mot;
             txdt[6] = (byte)stp;
@@ -246,7 +246,7 @@ namespace HumanoidTeachingProgram {
             txdt[15] = (byte)srcCom.LB_int16(srcCom.m_ActEct[mot].Step[stp].nRefAngle_Roll); // ROLL
             txdt[16] = (byte)srcCom.HB_int16(srcCom.m_ActEct[mot].Step[stp].nRefAngle_Roll); // ROLL
 
-            for (i = 0; i < 24; ++i) {
+            for (i = 0; i < Constants.mtMax; ++i) {
                 byte lb = (byte)srcCom.LB_Aim(srcCom.m_ActEct[mot].Step[stp].nAxPosition[i]);
                 byte hb = (byte)srcCom.HB_Aim(srcCom.m_ActEct[mot].Step[stp].nAxPosition[i],
                     srcCom.m_ActEct[mot].Step[stp].bAxTorque[i],

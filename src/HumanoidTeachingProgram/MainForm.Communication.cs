@@ -161,7 +161,7 @@ namespace HumanoidTeachingProgram
 
                             this.m_Robot.nRobotID = nRxID;
 
-                            for (byte i = 0; i < 24; i++) {
+                            for (byte i = 0; i < Constants.mtMax; i++) {
 
                                 // Actuator i uses bytes 3+2i and 4+2i. For example, i=23 reads
                                 // indices 49 and 50, the last payload byte.
@@ -266,7 +266,7 @@ namespace HumanoidTeachingProgram
 
                             this.m_Robot.nRobotID = nRxID;
 
-                            for (byte i = 0; i < 24; i++) {
+                            for (byte i = 0; i < Constants.mtMax; i++) {
 
                                 byte LB_Pos = rxPayload[3 + (i << 1)];
                                 byte HB_Pos_Flag = rxPayload[4 + (i << 1)];
@@ -309,7 +309,7 @@ namespace HumanoidTeachingProgram
                             nCapEnRx[1] = rxPayload[2];
                             nCapEnRx[2] = rxPayload[3];
 
-                            for (byte i = 0; i < 24; i++)
+                            for (byte i = 0; i < Constants.mtMax; i++)
                             {
                                 byte LB_Pos = rxPayload[5 + (i << 1)];
                                 byte HB_Pos_Flag = rxPayload[6 + (i << 1)];
@@ -403,7 +403,7 @@ namespace HumanoidTeachingProgram
                             nCapEnRx[1] = rxPayload[2];
                             nCapEnRx[2] = rxPayload[3];
 
-                            for (byte i = 0; i < 24; i++) {
+                            for (byte i = 0; i < Constants.mtMax; i++) {
 
                                 byte LB_Pos = rxPayload[5 + (i << 1)];
                                 byte HB_Pos_Flag = rxPayload[6 + (i << 1)];
@@ -531,7 +531,7 @@ namespace HumanoidTeachingProgram
                                 ironActRx[imot].Step[istep].nRefAngle_Pitch = int16Bytes(rxPayload[9], rxPayload[10]);
                                 ironActRx[imot].Step[istep].nRefAngle_Roll = int16Bytes(rxPayload[11], rxPayload[12]);
 
-                                for (byte i = 0; i < 24; i++) {
+                                for (byte i = 0; i < Constants.mtMax; i++) {
 
                                     byte LB_Pos = rxPayload[13 + (i << 1)];
                                     byte HB_Pos_Flag = rxPayload[14 + (i << 1)];
@@ -884,7 +884,7 @@ namespace HumanoidTeachingProgram
 
                 // The first grid always has exactly 100 rows, one per motion 0–99. Row index
                 // therefore equals the motion index used elsewhere.
-                for (int i = 0; i < 100; i++) {
+                for (int i = 0; i < Constants.nIronUserActMax; i++) {
 
                     if (this.m_ActEct[i].nStepSize > 0) {
 
@@ -943,7 +943,7 @@ namespace HumanoidTeachingProgram
                     dataGridView_FMtn.Rows[row.Index].Cells[1].Value = "";
                     // An empty motion gets next-motion 255, which the grid then shows as "-" once
                     // the motion gains steps.
-                    this.m_ActEct[row.Index].nNextMotion = 255;
+                    this.m_ActEct[row.Index].nNextMotion = (int)Constants.Motion.Stop;
                 }
             }
         }
@@ -954,11 +954,11 @@ namespace HumanoidTeachingProgram
 
                 dataGridView_FMLtn.Rows.Clear();
 
-                for (int i = 0; i < 100; i++) {
+                for (int i = 0; i < Constants.nIronLibActMax; i++) {
 
-                    if (this.m_ActEct[i + 100].nStepSize > 0) {
+                    if (this.m_ActEct[i + Constants.nIronLibActBase].nStepSize > 0) {
 
-                        dataGridView_FMLtn.Rows.Add(new object[] { this.m_File[1].MotionName[i], (this.m_ActEct[i + 100].nNextMotion > 200) ? "-" : this.m_ActEct[i + 100].nNextMotion.ToString() });
+                        dataGridView_FMLtn.Rows.Add(new object[] { this.m_File[1].MotionName[i], (this.m_ActEct[i + Constants.nIronLibActBase].nNextMotion > 200) ? "-" : this.m_ActEct[i + Constants.nIronLibActBase].nNextMotion.ToString() });
                     }
                     else {
 
@@ -971,7 +971,7 @@ namespace HumanoidTeachingProgram
 
                 foreach (System.Windows.Forms.DataGridViewRow row in dataGridView_FMLtn.Rows)
                 {
-                    row.HeaderCell.Value = String.Format("{0:0}", row.Index + 100);
+                    row.HeaderCell.Value = String.Format("{0:0}", row.Index + Constants.nIronLibActBase);
                     
                     style = row.HeaderCell.Style;
 
@@ -984,11 +984,11 @@ namespace HumanoidTeachingProgram
                     // The first 22 rows (motions 100–121) use a distinct colour pair.
                     if (row.Index < Constants.nIronLibActPerfectMax) {
 
-                        row.DefaultCellStyle.BackColor = (this.m_ActEct[row.Index + 100].nStepSize > 0) ? System.Drawing.Color.LightPink : System.Drawing.Color.SlateGray;
+                        row.DefaultCellStyle.BackColor = (this.m_ActEct[row.Index + Constants.nIronLibActBase].nStepSize > 0) ? System.Drawing.Color.LightPink : System.Drawing.Color.SlateGray;
                     }
                     else {
 
-                        row.DefaultCellStyle.BackColor = (this.m_ActEct[row.Index + 100].nStepSize > 0) ? System.Drawing.Color.LightGreen : System.Drawing.Color.WhiteSmoke;
+                        row.DefaultCellStyle.BackColor = (this.m_ActEct[row.Index + Constants.nIronLibActBase].nStepSize > 0) ? System.Drawing.Color.LightGreen : System.Drawing.Color.WhiteSmoke;
 
                     }
                 }
@@ -999,31 +999,31 @@ namespace HumanoidTeachingProgram
                 {
                     if (row.Index < Constants.nIronLibActPerfectMax) {
 
-                        row.DefaultCellStyle.BackColor = (this.m_ActEct[row.Index + 100].nStepSize > 0) ? System.Drawing.Color.LightPink : System.Drawing.Color.SlateGray;
+                        row.DefaultCellStyle.BackColor = (this.m_ActEct[row.Index + Constants.nIronLibActBase].nStepSize > 0) ? System.Drawing.Color.LightPink : System.Drawing.Color.SlateGray;
                     } else {
 
-                        row.DefaultCellStyle.BackColor = (this.m_ActEct[row.Index + 100].nStepSize > 0) ? System.Drawing.Color.LightGreen : System.Drawing.Color.WhiteSmoke;
+                        row.DefaultCellStyle.BackColor = (this.m_ActEct[row.Index + Constants.nIronLibActBase].nStepSize > 0) ? System.Drawing.Color.LightGreen : System.Drawing.Color.WhiteSmoke;
                     }
                 }
             }
 
             foreach (System.Windows.Forms.DataGridViewRow row in dataGridView_FMLtn.Rows) {
 
-                if (this.m_ActEct[row.Index + 100].nStepSize > 0) {
+                if (this.m_ActEct[row.Index + Constants.nIronLibActBase].nStepSize > 0) {
 
                     if ((string)dataGridView_FMLtn.Rows[row.Index].Cells[0].Value == "" || dataGridView_FMLtn.Rows[row.Index].Cells[0].Value == null) {
 
                         dataGridView_FMLtn.Rows[row.Index].Cells[0].Value = this.m_File[1].MotionName[row.Index] = resManager.GetString("MOTION_NAME_NEW", cultureInfo); // "new";
                     }
 
-                    dataGridView_FMLtn.Rows[row.Index].Cells[1].Value = (this.m_ActEct[row.Index + 100].nNextMotion > 200) ? "-" : this.m_ActEct[row.Index + 100].nNextMotion.ToString();
+                    dataGridView_FMLtn.Rows[row.Index].Cells[1].Value = (this.m_ActEct[row.Index + Constants.nIronLibActBase].nNextMotion > 200) ? "-" : this.m_ActEct[row.Index + Constants.nIronLibActBase].nNextMotion.ToString();
                 }
                 else {
 
                     dataGridView_FMLtn.Rows[row.Index].Cells[0].Value = this.m_File[1].MotionName[row.Index] = "";
                     dataGridView_FMLtn.Rows[row.Index].Cells[1].Value = "";
 
-                    this.m_ActEct[row.Index + 100].nNextMotion = 255;
+                    this.m_ActEct[row.Index + Constants.nIronLibActBase].nNextMotion = (int)Constants.Motion.Stop;
                 }
             }
         }
@@ -1092,7 +1092,7 @@ namespace HumanoidTeachingProgram
                 this.UpdatePresentStep(true);
                 this.Select_CurrentStep(frameSel, true);
 
-                if (actSel < 100) {
+                if (actSel < Constants.nIronLibActBase) {
                     UpdateFileMotionGridView_FMtn(false);
                 }
                 else {

@@ -79,7 +79,7 @@ namespace HumanoidTeachingProgram
 
         public bool IsPoseCaptureEnable(int nID)
         {
-            if (nID >= 24)
+            if (nID >= Constants.mtMax)
                 return false;
 
             if (nID < 8)
@@ -106,7 +106,7 @@ namespace HumanoidTeachingProgram
 
         public bool IsZeroCaptureEnable(int nID)
         {
-            if (nID >= 24)
+            if (nID >= Constants.mtMax)
                 return false;
 
             if (nID < 8)
@@ -133,7 +133,7 @@ namespace HumanoidTeachingProgram
 
         private bool IsPoseCaptureEnable(int nID, byte nByte_1st, byte nByte_2nd, byte nByte_3rd)
         {
-            if (nID >= 24)
+            if (nID >= Constants.mtMax)
                 return false;
 
 
@@ -169,7 +169,7 @@ namespace HumanoidTeachingProgram
         {
             Array.Clear(m_bPOSE_EDIT_ENABLE, 0, m_bPOSE_EDIT_ENABLE.Length);
 
-            if (motID < 24)
+            if (motID < Constants.mtMax)
             {
                 m_bPOSE_EDIT_ENABLE[motID] = true;
 
@@ -191,7 +191,7 @@ namespace HumanoidTeachingProgram
         {
             Array.Clear(m_bPOSE_EDIT_ENABLE, 0, m_bPOSE_EDIT_ENABLE.Length);
 
-            if (motID < 24)
+            if (motID < Constants.mtMax)
             {
                 m_bPOSE_EDIT_ENABLE[motID] = true;
 
@@ -255,9 +255,9 @@ namespace HumanoidTeachingProgram
                     while (phi > +180) phi -= 360;
 
                     int pos;
-                    if (phi < -150) pos = -511;
-                    else if (phi > +150) pos = +511;
-                    else pos = (int)(511 * phi / 150);
+                    if (phi < -150) pos = Constants.nActuatorPositionAim_Min;
+                    else if (phi > +150) pos = Constants.nActuatorPositionAim_Max;
+                    else pos = (int)(Constants.nActuatorPositionAim_Max * phi / 150);
 
                     if (RetrieveNumericUpDown(motID) != null)
                         Set_PoseEdit_NumericUpDown(motID, pos);
@@ -336,7 +336,7 @@ namespace HumanoidTeachingProgram
                 }
                 else
                 {
-                    for (int i = 0; i < 24; i++)
+                    for (int i = 0; i < Constants.mtMax; i++)
                     {
                         // If there's active drag
                         if (RetrieveNumericUpDown(i).Focused && m_enableMsClkMvActuatorPositionChange)

@@ -44,7 +44,7 @@ namespace HumanoidTeachingProgram
                 UpdateMotionData_ListView(true);
                 UpdatePresentStep(true);
                 Select_CurrentStep(frameSel, true);
-                if (actSel < 100) UpdateFileMotionGridView_FMtn(false);
+                if (actSel < Constants.nIronLibActBase) UpdateFileMotionGridView_FMtn(false);
                 else UpdateFileMotionGridView_FMLtn(false);
                 // A recovery copy is saved only after the step list and the UI reflect the
                 // deletion.
@@ -159,7 +159,7 @@ namespace HumanoidTeachingProgram
             mtnStp.bEnablePiezo = false;
             mtnStp.nRefAngle_Pitch = 0;
             mtnStp.nRefAngle_Roll = 0;
-            for (int i = 0; i < 24; i++)
+            for (int i = 0; i < Constants.mtMax; i++)
             {
                 mtnStp.nAxPosition[i] = 0;
                 mtnStp.bAxTorque[i] = true;
@@ -168,7 +168,7 @@ namespace HumanoidTeachingProgram
             StartSingleStepMove(mtnStp); // Trim 전
             // The bounds match the 200 motion slots and the 24-step limit checked elsewhere, so
             // out-of-range selections are skipped.
-            if ((actSel >= 0 && actSel < 200) && (frameSel >= 0 && frameSel < 24))
+            if ((actSel >= 0 && actSel < Constants.nIronActMax) && (frameSel >= 0 && frameSel < Constants.nStepSize_Max))
             {
                 m_ActEct[actSel].Step[frameSel].StepCopyTo(mtnStp);
                 // The selected step is replayed with a fixed move time of 150 rather than its own
@@ -304,7 +304,7 @@ namespace HumanoidTeachingProgram
             // Everything below indexes Step[frameSel], so an invalid selection must stop here.
             if (frameSel < 0 || frameSel >= m_ActEct[actSel].nStepSize) return; // 유효 범위 밖의 STEP 인가? -> 이 경우는 아래의 상태로
 
-            for (int i = 0; i < 24; i++) // 한번 값을 모두 갱신해준다.
+            for (int i = 0; i < Constants.mtMax; i++) // 한번 값을 모두 갱신해준다.
                 RetrieveNumericUpDown(i).Value = (m_ActEct[actSel].nStepSize > 0) ? m_ActEct[actSel].Step[frameSel].nAxPosition[i] : 0;
                 
             if (selectablePictureBox_LegFront_L.Focused || selectablePictureBox_LegSide_L.Focused || selectablePictureBox_LegUp_L.Focused)
@@ -426,7 +426,7 @@ namespace HumanoidTeachingProgram
             Color ClrTextActivate = Color.Black;
             Color ClrTextDeactivate = Color.Gray;
 
-            for (int i = 0; i < 24; i++)
+            for (int i = 0; i < Constants.mtMax; i++)
             {
                 // Axes under pose capture are locked for editing. If such an axis was the selected
                 // one, it is deselected.
@@ -479,14 +479,14 @@ namespace HumanoidTeachingProgram
             buttonFootParallel_R.Enabled = bAllowed;
 
             // Jog Dial 상태 업데이트
-            if (motID >= 0 && motID < 24)
+            if (motID >= 0 && motID < Constants.mtMax)
             {
                 UpdateJogDial(true, m_ActEct[actSel].Step[frameSel].nAxPosition[motID]);
             }
             else UpdateJogDial(false, 0);
 
             // 액추에이터의 활성화(구동) 상태 제어
-            if (motID >= 0 && motID < 24)
+            if (motID >= 0 && motID < Constants.mtMax)
             {
                 checkActuatorEnable.Enabled = true;
                 checkActuatorTorque.Enabled = true;
@@ -606,7 +606,7 @@ namespace HumanoidTeachingProgram
         private void UpdateMotionStepEditInput_Status()
         {
             // 스텝추가가 가능한가?
-            button_StepAdd.Enabled = (m_ActEct[actSel].nStepSize < 24) ? true : false;
+            button_StepAdd.Enabled = m_ActEct[actSel].nStepSize < Constants.nStepSize_Max;
             // 스텝 삭제가 가능한가?
             button_StepDelete.Enabled = (m_ActEct[actSel].nStepSize > 0) ? true : false;
             // 위로 움직임이 가능한가?
@@ -691,7 +691,7 @@ namespace HumanoidTeachingProgram
                 buttonFootParallel_R.BackColor = (bEnable) ? Color.IndianRed : Color.Gainsboro;
 
 
-                for (int i = 0; i < 24; i++)
+                for (int i = 0; i < Constants.mtMax; i++)
                 {
                     // Visibility follows the robot's actuator activation, independent of whether
                     // any step exists.
